@@ -1,0 +1,34 @@
+namespace nsoftware.IBizQB {
+using System;
+  using System;
+  using System.ComponentModel;
+
+	/// <summary>
+	/// The event args class for the class Warning event.
+	/// </summary>
+	public class CustomerWarningEventArgs : EventArgs {
+	
+	/// <summary>
+	/// A code indicating the warning type.
+	/// </summary>
+	public int Code {
+    get {
+      int retval = _Code;
+      return retval;  
+    }
+  
+  }internal int _Code = 0;
+
+  /// <summary>
+	/// A description of the warning.
+	/// </summary>
+	public string Description {
+    get {
+      string retval = _Description;
+      return retval; 
+    }
+  
+  }internal string _Description = null;
+	
+  }
+}

@@ -1,0 +1,303 @@
+namespace nsoftware.core
+{
+	using nsoftware.core.j2cs;
+
+	internal class ibq31dz : ibq31dm
+	{
+		internal override ibq31t a()
+		{
+			ibq31t rVal = (ibq31t.a("Estimate"));
+			return rVal;
+		}
+
+		internal override int b()
+		{
+			int rVal = (23);
+			return rVal;
+		}
+
+		internal override int c()
+		{
+			int rVal = (-1);
+			return rVal;
+		}
+
+		protected internal override void m()
+		{
+			((ibq31c4)this).j = (new ibq31b6[24]);
+			((ibq31c4)this).k = (24);
+			rd = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Id"), ibq31t.a(""), 2, 0, 0));
+			rf = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("TimeCreated"), ibq31t.a("TimeCreated"), 2, 2, 0));
+			rg = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("TimeModified"), ibq31t.a("TimeModified"), 2, 2, 0));
+			rh = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("EditSequence"), ibq31t.a("EditSequence"), 2, 0, 0, 16));
+			re = (new ibq31ay(((object)this), 0, ibq31t.a("TransactionNumber"), ibq31t.a("TxnNumber"), 2, 2, 0));
+			ri = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("Customer"), ibq31t.a("CustomerRef"), 0, 1, 2));
+			rj = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("RefNumber"), ibq31t.a("RefNumber"), 1, 1, 2, 20));
+			rk = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("TransactionDate"), ibq31t.a("TxnDate"), 1, 1, 2));
+			rl = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("DueDate"), ibq31t.a("DueDate"), 1, 1, 2));
+			rm = (new ibq31bo(((object)this), ibq31t.a(""), ibq31t.a("BillingAddress"), ibq31t.a("BillAddress"), 1, 1, 2));
+			w = (new ibq31ab(((object)this), 0, ibq31t.a("Amount"), ibq31t.a("TotalAmount"), 2, 2, 0));
+			rn = (new ibq31ab(((object)this), 0, ibq31t.a("Subtotal"), ibq31t.a("Subtotal"), 2, 2, 0));
+			ro = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("TaxItem"), ibq31t.a("ItemSalesTaxRef"), 1, 1, 2));
+			ro.p(ibq31t.a("EXCLUDE"));
+			rp = (new ibq31ab(((object)this), 0, ibq31t.a("SalesTaxTotal"), ibq31t.a("SalesTaxTotal"), 2, 2, 0));
+			rp.p(ibq31t.a("EXCLUDE"));
+			base.a = (new ibq31d0(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 1, 2));
+			rq = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Memo"), ibq31t.a("Memo"), 1, 1, 2, 4095));
+			rr = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("CustomerMessage"), ibq31t.a("CustomerMsgRef"), 1, 1, 2));
+			rs = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("SalesRep"), ibq31t.a("SalesRepRef"), 1, 1, 2));
+			rt = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("CustomerSalesTax"), ibq31t.a("CustomerSalesTaxCodeRef"), 1, 1, 2));
+			rt.p(ibq31t.a("CustomerTaxCodeRef"));
+			ru = (new ibq31dv(this, 0, ibq31t.a("SalesTaxPercentage"), ibq31t.a("SalesTaxPercentage"), 2, 2, 2));
+			ru.p(ibq31t.a("EXCLUDE"));
+			rv = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("FOB"), ibq31t.a("FOB"), 1, 1, 2, 13));
+			rw = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("Class"), ibq31t.a("ClassRef"), 1, 1, 2));
+			rx = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("PONumber"), ibq31t.a("PONumber"), 1, 1, 2, 25));
+			ry = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("Terms"), ibq31t.a("TermsRef"), 1, 1, 2));
+			((ibq31c4)this).j[0] = rd;
+			((ibq31c4)this).j[1] = rf;
+			((ibq31c4)this).j[2] = rg;
+			((ibq31c4)this).j[3] = rh;
+			((ibq31c4)this).j[4] = re;
+			((ibq31c4)this).j[5] = ri;
+			((ibq31c4)this).j[8] = rj;
+			((ibq31c4)this).j[7] = rk;
+			((ibq31c4)this).j[12] = rl;
+			((ibq31c4)this).j[23] = base.a;
+			((ibq31d0)((ibq31d0)base.a)).e(ibq31t.a("EstimateLine"));
+			((ibq31d0)((ibq31d0)base.a)).f(ibq31t.a("EstimateLineGroup"));
+			((ibq31c4)this).j[9] = rm;
+			((ibq31c4)this).j[15] = rn;
+			((ibq31c4)this).j[16] = ro;
+			((ibq31c4)this).j[18] = rp;
+			((ibq31c4)this).j[20] = rq;
+			((ibq31c4)this).j[21] = rr;
+			((ibq31c4)this).j[13] = rs;
+			((ibq31c4)this).j[10] = rx;
+			((ibq31c4)this).j[11] = ry;
+			((ibq31c4)this).j[22] = rt;
+			((ibq31c4)this).j[17] = ru;
+			((ibq31c4)this).j[14] = rv;
+			((ibq31c4)this).j[6] = rw;
+			((ibq31c4)this).j[19] = w;
+		}
+
+		public ibq31dz(object owner, object context):base(context)
+		{
+			if (owner is ibq31bp)
+			{
+				this.kw = (ibq31bp) owner;
+			}
+			m();
+		}
+
+		protected internal override void ad()
+		{
+			if (!aq(ibq31t.a("3.0")))
+			{
+				throw (new ibq31ej(752, ibq31t.a("QBXMLVersion must be 3.0 or higher to modify estimates.")));
+			}
+		}
+
+		public ibq31t g()
+		{
+			ibq31t rVal = rd.a();
+			return rVal;
+		}
+
+		public ibq31t ah()
+		{
+			ibq31t rVal = ri.a();
+			return rVal;
+		}
+
+		public void o(ibq31t value)
+		{
+			ri.d(value);
+		}
+
+		public ibq31t aa()
+		{
+			ibq31t rVal = ri.c();
+			return rVal;
+		}
+
+		public void d(ibq31t value)
+		{
+			ri.a(value);
+		}
+
+		public ibq31t u()
+		{
+			ibq31t rVal = rj.a();
+			return rVal;
+		}
+
+		public void a(ibq31t value)
+		{
+			rj.e(value);
+		}
+
+		public ibq31t k()
+		{
+			ibq31t rVal = rk.a();
+			return rVal;
+		}
+
+		public void p(ibq31t value)
+		{
+			rk.e(value);
+		}
+
+		public ibq31t d()
+		{
+			ibq31t rVal = rl.a();
+			return rVal;
+		}
+
+		public void f(ibq31t value)
+		{
+			rl.e(value);
+		}
+
+		public ibq31t r()
+		{
+			ibq31t rVal = rm.g();
+			return rVal;
+		}
+
+		public void i(ibq31t value)
+		{
+			rm.k(value);
+		}
+
+		public int t()
+		{
+			int rVal = rn.a();
+			return rVal;
+		}
+
+		public ibq31t ac()
+		{
+			ibq31t rVal = ro.a();
+			return rVal;
+		}
+
+		public void h(ibq31t value)
+		{
+			ro.d(value);
+		}
+
+		public ibq31t e()
+		{
+			ibq31t rVal = ro.c();
+			return rVal;
+		}
+
+		public void k(ibq31t value)
+		{
+			ro.a(value);
+		}
+
+		public int l()
+		{
+			int rVal = rp.a();
+			return rVal;
+		}
+
+		public ibq31t ab()
+		{
+			ibq31t rVal = rq.a();
+			return rVal;
+		}
+
+		public void m(ibq31t value)
+		{
+			rq.e(value);
+		}
+
+		public ibq31t f()
+		{
+			ibq31t rVal = rr.a();
+			return rVal;
+		}
+
+		public void g(ibq31t value)
+		{
+			rr.d(value);
+		}
+
+		public ibq31t z()
+		{
+			ibq31t rVal = rr.c();
+			return rVal;
+		}
+
+		public void n(ibq31t value)
+		{
+			rr.a(value);
+		}
+
+		public ibq31t q()
+		{
+			ibq31t rVal = rs.a();
+			return rVal;
+		}
+
+		public void b(ibq31t value)
+		{
+			rs.d(value);
+		}
+
+		public ibq31t s()
+		{
+			ibq31t rVal = rs.c();
+			return rVal;
+		}
+
+		public void l(ibq31t value)
+		{
+			rs.a(value);
+		}
+
+		public ibq31t p()
+		{
+			ibq31t rVal = rx.a();
+			return rVal;
+		}
+
+		public void e(ibq31t value)
+		{
+			rx.e(value);
+		}
+
+		public ibq31t o()
+		{
+			ibq31t rVal = ry.c();
+			return rVal;
+		}
+
+		public void c(ibq31t value)
+		{
+			ry.a(value);
+		}
+
+		public ibq31t v()
+		{
+			ibq31t rVal = ry.a();
+			return rVal;
+		}
+
+		public void j(ibq31t value)
+		{
+			ry.d(value);
+		}
+
+		public int x()
+		{
+			int rVal = w.a();
+			return rVal;
+		}
+
+	}
+}
