@@ -1,4 +1,3 @@
-using nsoftware.Async;
 using nsoftware.IBizQB;
 using System;
 using System.ComponentModel;

@@ -1,8 +1,5 @@
 using System;
-using nsoftware.core.ibq31b2;
-using nsoftware.core.ibq31ax;
-using nsoftware.core.ibq31b3;
-using nsoftware.core.ibq31dy;
+using nsoftware.core;
 using System.Reflection;
 using System.ComponentModel;
 using System.Drawing.Design;
@@ -13,7 +10,7 @@ namespace nsoftware.IBizQB {
 
     public override License GetLicense(LicenseContext context, Type type, Object instance, bool allowExceptions) {
       int nError = 0;
-      nsoftware.core.ibq31b3.CccreditProvider rtp = null;
+      nsoftware.core.ibq31b3 rtp = null;
       try {
         if (context != null) {
           if (context.UsageMode == LicenseUsageMode.Runtime) {
@@ -23,15 +20,15 @@ namespace nsoftware.IBizQB {
             // unmanaged or ASP.NET hosting), so the key is looked up through the helper instead of
             // the saved licence.
             if (runtimeKey == null && Assembly.GetEntryAssembly() == null) {
-              runtimeKey = nsoftware.core.ibq31dy.helserviceConfiguration.GetRuntimeKey(34, type, ref nError);
+              runtimeKey = nsoftware.core.ibq31dy.a(34, type, ref nError);
             }
 
             if (runtimeKey != null) {
-              rtp = new nsoftware.core.ibq31b3.CccreditProvider(nsoftware.core.ibq31b2.PrimitiveConverter.StringToByte(nsoftware.core.j2cs.ibq31t.ToBinary(runtimeKey + "\0")));
+              rtp = new nsoftware.core.ibq31b3(nsoftware.core.ibq31b2.b(nsoftware.core.j2cs.ibq31t.a(runtimeKey + "\0")));
             }
             // Runs even when rtp is null, so the context object for id 34 is always reset on a
             // runtime check.
-            nsoftware.core.ibq31dy.helserviceConfiguration.SetContextObject(34, type, rtp);
+            nsoftware.core.ibq31dy.a(34, type, rtp);
 
             if (rtp != null) {
               return rtp;
@@ -43,7 +40,7 @@ namespace nsoftware.IBizQB {
           if (rtp == null) {
             String designTimeKey = null;
             try {
-              designTimeKey = nsoftware.core.ibq31dy.helserviceConfiguration.GetDesignTimeKey(34, type, ref nError);
+              designTimeKey = nsoftware.core.ibq31dy.a(34, type, ref nError);
             } catch (Exception) {}
 
             if (designTimeKey != null) {
@@ -55,7 +52,7 @@ namespace nsoftware.IBizQB {
 
       // Every failure path ends here, returning a provider built from a null key instead of
       // throwing, even when allowExceptions is true.
-      return new CccreditProvider((byte[])null);
+      return new ibq31b3((byte[])null);
     }
 
   } // internal class CccreditExtraValues
@@ -67,15 +64,15 @@ namespace nsoftware.IBizQB {
       int nError = 0;
       String password = null;
       try {
-        password = nsoftware.core.ibq31dy.helserviceConfiguration.GetRuntimePassword(34, (Type)null, ref nError, ref password, false);
+        password = nsoftware.core.ibq31dy.a(34, (Type)null, ref nError, ref password, false);
       } catch (Exception) {}
       // A nonzero error replaces the password with a localized message, so the dialog shows the
       // error text instead.
       if (nError != 0) {
-        password = nsoftware.core.ibq31dy.helserviceConfiguration.GetLocalizedMessage(nError);
+        password = nsoftware.core.ibq31dy.a(nError);
       }
 
-      AboutDialog dlg = new AboutDialog(password);
+      ibq31ax dlg = new ibq31ax(password);
       dlg.ShowDialog();
 				
 			// The edited value is always replaced by an empty string; the editor only opens the
@@ -103,7 +100,7 @@ namespace nsoftware.IBizQB {
 		public IBizQBCheckException(String msg, Exception e) : base(msg, e) { }
 
     #pragma warning disable 169
-    internal IBizQBCheckException(nsoftware.core.ibq31dt.Exception e) : base(e) { }
+    internal IBizQBCheckException(nsoftware.core.ibq31dt e) : base(e) { }
     #pragma warning restore 169
   } // class IBizQBCheckException
 

@@ -104,7 +104,7 @@ namespace nsoftware.IBizQB {
 					string key = context.GetSavedLicenseKey(type, null);
 					// With no saved key and no entry assembly, as when the caller is not a managed
 					// executable, the key is looked up through the core instead.
-					if (key == null && System.Reflection.Assembly.GetEntryAssembly() == null) key = core.ibq31dy.a(62, type, out errstatus);
+					if (key == null && System.Reflection.Assembly.GetEntryAssembly() == null) key = core.ibq31dy.a(62, type, ref errstatus);
 					// The key gets a trailing null character before it is passed on.
 					if (key != null) lic = new core.ibq31b3(core.ibq31b2.b(core.j2cs.ibq31t.a(key + "\0")));
 					// This runs whether or not a licence object was built, so it also receives
@@ -119,7 +119,7 @@ namespace nsoftware.IBizQB {
 				if (lic == null) {
 					string condkey = null;
 					try {
-						condkey = core.ibq31dy.a(62, type, out errstatus);
+						condkey = core.ibq31dy.a(62, type, ref errstatus);
 					} catch(Exception) {;}
 					// Saving the key in the context lets a later run-time call read it back with
 					// GetSavedLicenseKey.

@@ -77,11 +77,11 @@ public class AboutInvoiceTypeEditor : UITypeEditor
     String _r = null;
     try {
       // Exceptions are ignored, so rrc stays whatever the call left it, starting from 0.
-      _r = core.ibq31dy.Convert(38, null, ref rrc, ref _r, false);
+      _r = core.ibq31dy.a(38, null, ref rrc, ref _r, false);
     } catch(Exception){}
     // A nonzero rrc replaces the text with the message for that code.
     if (rrc != 0) {
-      _r = core.ibq31dy.IBQ31BN(rrc);
+      _r = core.ibq31dy.a(rrc);
     }
     new core.ibq31ax(_r).ShowDialog();
     return "";

@@ -17,14 +17,14 @@ internal class InvoiceExtraValues : LicenseProvider {
         // With no saved key and no entry assembly, such as when hosted from unmanaged code, the
         // key is computed instead of read.
         if (tmp == null && Assembly.GetEntryAssembly() == null) {
-          tmp = core.ibq31dy.Convert(38, type, ref rrc);
+          tmp = core.ibq31dy.a(38, type, ref rrc);
         }
         if (tmp != null) {
-          lic = new core.ibq31b3(core.ibq31b2.IBQ31B4A(core.j2cs.ibq31t.a(
+          lic = new core.ibq31b3(core.ibq31b2.b(core.j2cs.ibq31t.a(
             tmp+"\0")));
         }
         // Runs even when lic is null, so the outcome is passed on either way.
-        core.ibq31dy.IBQ31BO(38, type, lic);
+        core.ibq31dy.a(38, type, lic);
         if (lic != null) {
           return lic;
         }
@@ -32,7 +32,7 @@ internal class InvoiceExtraValues : LicenseProvider {
       if (lic == null) {
         string key = null;
         // Errors while computing the key are ignored; a null key simply means nothing is saved.
-        try { key = core.ibq31dy.Convert(38, type, ref rrc); } catch(Exception){}
+        try { key = core.ibq31dy.a(38, type, ref rrc); } catch(Exception){}
         if (key != null) {
           context.SetSavedLicenseKey(type, key);
         }

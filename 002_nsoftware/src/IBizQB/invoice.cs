@@ -12,7 +12,7 @@ namespace nsoftware.IBizQB {
 ///</summary>
 [DefaultEvent("OnWarning")]
 [LicenseProviderAttribute(typeof(nsoftware.IBizQB.InvoiceExtraValues))]
-public partial class Invoice : System.ComponentModel.Component, nsoftware.core.IInvoiceSink {
+public partial class Invoice : System.ComponentModel.Component, nsoftware.core.ibq31dr {
 	private System.ComponentModel.License lob;
 
 	#region Indexers
@@ -69,7 +69,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		try {
 			// The component passes itself twice, once for each callback role; it also implements
 			// the event sink that the FireOn methods below serve.
-			obj = new nsoftware.core.InvoiceCore(this, this);
+			obj = new nsoftware.core.ibq31dg(this, this);
 
 
 			// Every indexer wraps the same core object, so writes through any indexer and through
@@ -92,43 +92,43 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 			// These defaults match the DefaultValue attributes on the properties: empty strings,
 			// false and connection mode 0. If one changes without the other, the designer will
 			// serialize values wrongly.
-			obj.set_ARAccountName(JavaString.Convert(""));
-			obj.set_ARAccountId(JavaString.Convert(""));
-			obj.set_BillingAddress(JavaString.Convert(""));
-			obj.set_CustomerName(JavaString.Convert(""));
-			obj.set_CustomerId(JavaString.Convert(""));
-			obj.set_CustomerMessageName(JavaString.Convert(""));
-			obj.set_CustomerMessageId(JavaString.Convert(""));
-			obj.set_DueDate(JavaString.Convert(""));
-			obj.set_IsPending(false);
-			obj.set_IsToBePrinted(false);
-			obj.set_Memo(JavaString.Convert(""));
-			obj.set_PONumber(JavaString.Convert(""));
-			obj.set_QBResponseAggregate(JavaString.Convert(""));
-			obj.set_QBConnectionString(JavaString.Convert(""));
+			obj.c(ibq31t.a(""));
+			obj.d(ibq31t.a(""));
+			obj.w(ibq31t.a(""));
+			obj.g(ibq31t.a(""));
+			obj.k(ibq31t.a(""));
+			obj.i(ibq31t.a(""));
+			obj.r(ibq31t.a(""));
+			obj.n(ibq31t.a(""));
+			obj.a(false);
+			obj.b(false);
+			obj.o(ibq31t.a(""));
+			obj.e(ibq31t.a(""));
+			obj.ai(ibq31t.a(""));
+			obj.ar(ibq31t.a(""));
 			// Mode 0 is the value cast to InvoiceQBConnectionModes by the QBConnectionMode
 			// property.
-			obj.set_QBConnectionMode(0);
-			obj.set_RefNumber(JavaString.Convert(""));
-			obj.set_SalesRepName(JavaString.Convert(""));
-			obj.set_SalesRepId(JavaString.Convert(""));
-			obj.set_ShipDate(JavaString.Convert(""));
-			obj.set_ShipMethodName(JavaString.Convert(""));
-			obj.set_ShipMethodId(JavaString.Convert(""));
-			obj.set_ShippingAddress(JavaString.Convert(""));
-			obj.set_TaxItemName(JavaString.Convert(""));
-			obj.set_TaxItemId(JavaString.Convert(""));
-			obj.set_TermsName(JavaString.Convert(""));
-			obj.set_TermsId(JavaString.Convert(""));
-			obj.set_TransactionDate(JavaString.Convert(""));
-		} catch (nsoftware.core.CoreException) {
+			obj.ah(0);
+			obj.m(ibq31t.a(""));
+			obj.x(ibq31t.a(""));
+			obj.p(ibq31t.a(""));
+			obj.s(ibq31t.a(""));
+			obj.h(ibq31t.a(""));
+			obj.u(ibq31t.a(""));
+			obj.j(ibq31t.a(""));
+			obj.l(ibq31t.a(""));
+			obj.f(ibq31t.a(""));
+			obj.t(ibq31t.a(""));
+			obj.v(ibq31t.a(""));
+			obj.q(ibq31t.a(""));
+		} catch (nsoftware.core.ibq31dt) {
 		}
 
 		// An explicit init string replaces the licence-manager path with a single evaluation
 		// check, and no licence object is kept.
 		if (init != null)
 		{
-			nsoftware.core.Evaluation.Check(38, typeof(Invoice), init);
+			nsoftware.core.ibq31dy.a(38, typeof(Invoice), init);
 		} else {
 			// A request that FromLocalHost judges to come from the local machine skips licence
 			// validation entirely, and lob stays null.
@@ -146,7 +146,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 					lock (typeof(LicenseManager)) {
 						temp = LicenseManager.CurrentContext;
 						try {
-							LicenseManager.CurrentContext = new nsoftware.core.RuntimeLicenseContext();
+							LicenseManager.CurrentContext = new nsoftware.core.ibq31cy();
 							// LockContext keeps other code from replacing the runtime context
 							// while Validate runs. The matching UnlockContext in the finally block
 							// must use this same lock object, or it throws.
@@ -155,7 +155,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 						} catch {
 							// zero is passed by reference, so the callee may write back into it.
 							// It is a local and is not read afterwards.
-							nsoftware.core.Evaluation.Check(38, typeof(Invoice), ref zero);
+							nsoftware.core.ibq31dy.a(38, typeof(Invoice), ref zero);
 						}
 						finally {
 							LicenseManager.UnlockContext(licenseManagerLock);
@@ -280,7 +280,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		get {
 			// Amounts and totals are exposed as int, exactly as the core returns them, with no
 			// conversion at this layer.
-			int val = obj.get_AppliedAmount();
+			int val = obj.f();
 			return val;
 		}
 	}
@@ -298,7 +298,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string ARAccountName {
 		get {
-			string val = JavaString.Convert(obj.get_ARAccountName());
+			string val = ibq31t.a(obj.y());
 			return val;
 		}
 		set {
@@ -306,8 +306,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 				// Null and managed strings pass through JavaString.Convert before reaching the
 				// core. A core rejection surfaces as IBizQBInvoiceException, never as the internal
 				// CoreException.
-				obj.set_ARAccountName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.c(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -325,13 +325,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string ARAccountId {
 		get {
-			string val = JavaString.Convert(obj.get_ARAccountId());
+			string val = ibq31t.a(obj.i());
 			return val;
 		}
 		set {
 			try {
-				obj.set_ARAccountId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.d(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -409,13 +409,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		get {
 			// Line items are addressed by index through the Item indexers. The core decides the
 			// valid range relative to this count and reports any violation as an exception.
-			int val = obj.get_ItemCount();
+			int val = obj.ax();
 			return val;
 		}
 		set {
 			try {
-				obj.set_ItemCount(value);
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.o(value);
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -533,7 +533,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public int BalanceRemaining {
 		get {
-			int val = obj.get_BalanceRemaining();
+			int val = obj.d();
 			return val;
 		}
 	}
@@ -550,13 +550,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string BillingAddress {
 		get {
-			string val = JavaString.Convert(obj.get_BillingAddress());
+			string val = ibq31t.a(obj.ab());
 			return val;
 		}
 		set {
 			try {
-				obj.set_BillingAddress(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.w(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -574,13 +574,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string CustomerName {
 		get {
-			string val = JavaString.Convert(obj.get_CustomerName());
+			string val = ibq31t.a(obj.ar());
 			return val;
 		}
 		set {
 			try {
-				obj.set_CustomerName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.g(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -598,13 +598,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string CustomerId {
 		get {
-			string val = JavaString.Convert(obj.get_CustomerId());
+			string val = ibq31t.a(obj.v());
 			return val;
 		}
 		set {
 			try {
-				obj.set_CustomerId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.k(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -622,13 +622,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string CustomerMessageName {
 		get {
-			string val = JavaString.Convert(obj.get_CustomerMessageName());
+			string val = ibq31t.a(obj.ak());
 			return val;
 		}
 		set {
 			try {
-				obj.set_CustomerMessageName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.i(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -646,13 +646,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string CustomerMessageId {
 		get {
-			string val = JavaString.Convert(obj.get_CustomerMessageId());
+			string val = ibq31t.a(obj.al());
 			return val;
 		}
 		set {
 			try {
-				obj.set_CustomerMessageId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.r(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -670,13 +670,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string DueDate {
 		get {
-			string val = JavaString.Convert(obj.get_DueDate());
+			string val = ibq31t.a(obj.aa());
 			return val;
 		}
 		set {
 			try {
-				obj.set_DueDate(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.n(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -695,7 +695,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string Id {
 		get {
-			string val = JavaString.Convert(obj.get_Id());
+			string val = ibq31t.a(obj.t());
 			return val;
 		}
 	}
@@ -713,7 +713,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public bool IsFinanceCharge {
 		get {
-			bool val = obj.get_IsFinanceCharge();
+			bool val = obj.e();
 			return val;
 		}
 	}
@@ -730,13 +730,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public bool IsPending {
 		get {
-			bool val = obj.get_IsPending();
+			bool val = obj.l();
 			return val;
 		}
 		set {
 			try {
-				obj.set_IsPending(value);
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.a(value);
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -754,13 +754,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public bool IsToBePrinted {
 		get {
-			bool val = obj.get_IsToBePrinted();
+			bool val = obj.u();
 			return val;
 		}
 		set {
 			try {
-				obj.set_IsToBePrinted(value);
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.b(value);
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -778,13 +778,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string Memo {
 		get {
-			string val = JavaString.Convert(obj.get_Memo());
+			string val = ibq31t.a(obj.aj());
 			return val;
 		}
 		set {
 			try {
-				obj.set_Memo(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.o(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -802,13 +802,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string PONumber {
 		get {
-			string val = JavaString.Convert(obj.get_PONumber());
+			string val = ibq31t.a(obj.n());
 			return val;
 		}
 		set {
 			try {
-				obj.set_PONumber(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.e(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -826,13 +826,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string QBResponseAggregate {
 		get {
-			string val = JavaString.Convert(obj.get_QBResponseAggregate());
+			string val = ibq31t.a(obj.a8());
 			return val;
 		}
 		set {
 			try {
-				obj.set_QBResponseAggregate(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.ai(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -850,13 +850,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string QBConnectionString {
 		get {
-			string val = JavaString.Convert(obj.get_QBConnectionString());
+			string val = ibq31t.a(obj.bp());
 			return val;
 		}
 		set {
 			try {
-				obj.set_QBConnectionString(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.ar(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -875,7 +875,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string QBOpenCompanyFile {
 		get {
-			string val = JavaString.Convert(obj.get_QBOpenCompanyFile());
+			string val = ibq31t.a(obj.bd());
 			return val;
 		}
 	}
@@ -894,15 +894,15 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		get {
 			// The core's int is cast straight to the enum, so a value with no named member still
 			// comes back as an unnamed enum value.
-			InvoiceQBConnectionModes val = (InvoiceQBConnectionModes) obj.get_QBConnectionMode();
+			InvoiceQBConnectionModes val = (InvoiceQBConnectionModes) obj.bh();
 			return val;
 		}
 		set {
 			try {
 				// The enum's underlying int goes to the core unchanged; rejecting a value with no
 				// named member is left to the core.
-				obj.set_QBConnectionMode((int) value);
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.ah((int) value);
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -921,14 +921,14 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string QBRequestId {
 		get {
-			string val = JavaString.Convert(obj.get_QBRequestId());
+			string val = ibq31t.a(obj.bg());
 			return val;
 		}
 		set {
 			try {
 				// Setting this replaces the Id used for the next request sent.
-				obj.set_QBRequestId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.al(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -947,13 +947,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string QBXMLVersion {
 		get {
-			string val = JavaString.Convert(obj.get_QBXMLVersion());
+			string val = ibq31t.a(obj.bm());
 			return val;
 		}
 		set {
 			try {
-				obj.set_QBXMLVersion(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.aa(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -971,13 +971,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string RefNumber {
 		get {
-			string val = JavaString.Convert(obj.get_RefNumber());
+			string val = ibq31t.a(obj.r());
 			return val;
 		}
 		set {
 			try {
-				obj.set_RefNumber(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.m(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -995,13 +995,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string SalesRepName {
 		get {
-			string val = JavaString.Convert(obj.get_SalesRepName());
+			string val = ibq31t.a(obj.am());
 			return val;
 		}
 		set {
 			try {
-				obj.set_SalesRepName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.x(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1019,13 +1019,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string SalesRepId {
 		get {
-			string val = JavaString.Convert(obj.get_SalesRepId());
+			string val = ibq31t.a(obj.ap());
 			return val;
 		}
 		set {
 			try {
-				obj.set_SalesRepId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.p(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1044,7 +1044,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public int SalesTaxTotal {
 		get {
-			int val = obj.get_SalesTaxTotal();
+			int val = obj.ac();
 			return val;
 		}
 	}
@@ -1061,13 +1061,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string ShipDate {
 		get {
-			string val = JavaString.Convert(obj.get_ShipDate());
+			string val = ibq31t.a(obj.z());
 			return val;
 		}
 		set {
 			try {
-				obj.set_ShipDate(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.s(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1085,13 +1085,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string ShipMethodName {
 		get {
-			string val = JavaString.Convert(obj.get_ShipMethodName());
+			string val = ibq31t.a(obj.x());
 			return val;
 		}
 		set {
 			try {
-				obj.set_ShipMethodName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.h(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1109,13 +1109,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string ShipMethodId {
 		get {
-			string val = JavaString.Convert(obj.get_ShipMethodId());
+			string val = ibq31t.a(obj.@as());
 			return val;
 		}
 		set {
 			try {
-				obj.set_ShipMethodId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.u(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1133,13 +1133,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string ShippingAddress {
 		get {
-			string val = JavaString.Convert(obj.get_ShippingAddress());
+			string val = ibq31t.a(obj.aw());
 			return val;
 		}
 		set {
 			try {
-				obj.set_ShippingAddress(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.j(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1158,7 +1158,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public int Subtotal {
 		get {
-			int val = obj.get_Subtotal();
+			int val = obj.s();
 			return val;
 		}
 	}
@@ -1175,13 +1175,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string TaxItemName {
 		get {
-			string val = JavaString.Convert(obj.get_TaxItemName());
+			string val = ibq31t.a(obj.aq());
 			return val;
 		}
 		set {
 			try {
-				obj.set_TaxItemName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.l(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1199,13 +1199,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string TaxItemId {
 		get {
-			string val = JavaString.Convert(obj.get_TaxItemId());
+			string val = ibq31t.a(obj.av());
 			return val;
 		}
 		set {
 			try {
-				obj.set_TaxItemId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.f(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1223,13 +1223,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string TermsName {
 		get {
-			string val = JavaString.Convert(obj.get_TermsName());
+			string val = ibq31t.a(obj.p());
 			return val;
 		}
 		set {
 			try {
-				obj.set_TermsName(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.t(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1247,13 +1247,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string TermsId {
 		get {
-			string val = JavaString.Convert(obj.get_TermsId());
+			string val = ibq31t.a(obj.q());
 			return val;
 		}
 		set {
 			try {
-				obj.set_TermsId(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.v(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1271,13 +1271,13 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	[Category("Invoice")]
 	public string TransactionDate {
 		get {
-			string val = JavaString.Convert(obj.get_TransactionDate());
+			string val = ibq31t.a(obj.ah());
 			return val;
 		}
 		set {
 			try {
-				obj.set_TransactionDate(JavaString.Convert(value));
-			} catch(nsoftware.core.CoreException __ex__) {
+				obj.q(ibq31t.a(value));
+			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);
 			}
 		}
@@ -1294,7 +1294,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		/// InvalidCastException when the indexer is created.
 		/// </summary>
 		internal ItemNameIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		/// <summary>
@@ -1304,15 +1304,15 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemName(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.w(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemName(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.r(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1324,21 +1324,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemIdIndexer {
 		internal ItemIdIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemId(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.u(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemId(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.j(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1350,21 +1350,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemAmountIndexer {
 		internal ItemAmountIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public int this[int index] {
 			get {
 				try {
-					return obj.get_ItemAmount(index);
-				} catch(nsoftware.core.CoreException __ex__) {
+					return obj.ae(index);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemAmount(index, value);
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.f(index, value);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1376,21 +1376,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemClassNameIndexer {
 		internal ItemClassNameIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemClassName(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.x(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemClassName(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.i(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1402,21 +1402,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemClassIdIndexer {
 		internal ItemClassIdIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemClassId(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.q(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemClassId(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.l(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1428,21 +1428,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemDescriptionIndexer {
 		internal ItemDescriptionIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemDescription(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.ag(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemDescription(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.h(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1454,21 +1454,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemGroupNameIndexer {
 		internal ItemGroupNameIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemGroupName(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.m(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemGroupName(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.s(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1480,21 +1480,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemGroupIdIndexer {
 		internal ItemGroupIdIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemGroupId(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.s(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemGroupId(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.m(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1506,21 +1506,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemQuantityIndexer {
 		internal ItemQuantityIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public int this[int index] {
 			get {
 				try {
-					return obj.get_ItemQuantity(index);
-				} catch(nsoftware.core.CoreException __ex__) {
+					return obj.af(index);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemQuantity(index, value);
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.c(index, value);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1532,21 +1532,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemRateIndexer {
 		internal ItemRateIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public int this[int index] {
 			get {
 				try {
-					return obj.get_ItemRate(index);
-				} catch(nsoftware.core.CoreException __ex__) {
+					return obj.p(index);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemRate(index, value);
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.d(index, value);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1558,21 +1558,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemRatePercentIndexer {
 		internal ItemRatePercentIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public int this[int index] {
 			get {
 				try {
-					return obj.get_ItemRatePercent(index);
-				} catch(nsoftware.core.CoreException __ex__) {
+					return obj.n(index);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemRatePercent(index, value);
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.g(index, value);
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1584,21 +1584,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemTaxCodeIdIndexer {
 		internal ItemTaxCodeIdIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemTaxCodeId(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.ab(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemTaxCodeId(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.q(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1610,21 +1610,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemTaxCodeNameIndexer {
 		internal ItemTaxCodeNameIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemTaxCodeName(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.ac(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemTaxCodeName(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.n(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1636,21 +1636,21 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 
 	public partial class ItemServiceDateIndexer {
 		internal ItemServiceDateIndexer(object obj) {
-			this.obj = (nsoftware.core.InvoiceCore) obj;
+			this.obj = (nsoftware.core.ibq31dg) obj;
 		}
 
 		public string this[int index] {
 			get {
 				try {
-					return JavaString.Convert(obj.get_ItemServiceDate(index));
-				} catch(nsoftware.core.CoreException __ex__) {
+					return ibq31t.a(obj.y(index));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
 			set {
 				try {
-					obj.set_ItemServiceDate(index, JavaString.Convert(value));
-				} catch(nsoftware.core.CoreException __ex__) {
+					obj.o(index, ibq31t.a(value));
+				} catch(nsoftware.core.ibq31dt __ex__) {
 					throw new IBizQBInvoiceException(__ex__);
 				}
 			}
@@ -1673,12 +1673,12 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	/// The event args are built only when a handler is attached, so with no subscriber the core's
 	/// notification costs nothing beyond the null test.
 	/// </summary>
-	void nsoftware.core.IEventSink.FireOnError(int errorCode, JavaString description) {
+	void nsoftware.core.ibq31dr.a(int errorCode, ibq31t description) {
 		if (OnError != null)
 		{
 			InvoiceErrorEventArgs e = new InvoiceErrorEventArgs();
 			e._ErrorCode = errorCode;
-			e._Description = JavaString.Convert(description);
+			e._Description = ibq31t.a(description);
 			try {
 				// Exceptions from user handlers are swallowed so that a faulty handler cannot
 				// break the core operation that raised the event.
@@ -1698,11 +1698,11 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	public event Invoice.OnStatusHandler OnStatus;
 
 	public delegate void OnStatusHandler(object sender, InvoiceStatusEventArgs e);
-	void nsoftware.core.IEventSink.FireOnStatus(JavaString message) {
+	void nsoftware.core.ibq31v.a(ibq31t message) {
 		if (OnStatus != null)
 		{
 			InvoiceStatusEventArgs e = new InvoiceStatusEventArgs();
-			e._Message = JavaString.Convert(message);
+			e._Message = ibq31t.a(message);
 			try {
 				// As with OnError, exceptions from status handlers never reach the core.
 				OnStatus(this, e);
@@ -1721,12 +1721,12 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	public event Invoice.OnWarningHandler OnWarning;
 
 	public delegate void OnWarningHandler(object sender, InvoiceWarningEventArgs e);
-	void nsoftware.core.IEventSink.FireOnWarning(int code, JavaString description) {
+	void nsoftware.core.ibq31v.a(int code, ibq31t description) {
 		if (OnWarning != null)
 		{
 			InvoiceWarningEventArgs e = new InvoiceWarningEventArgs();
 			e._Code = code;
-			e._Description = JavaString.Convert(description);
+			e._Description = ibq31t.a(description);
 			try {
 				// Handler exceptions are swallowed here too; warnings are informational and never
 				// stop the operation.
@@ -1748,8 +1748,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		try {
 			// All methods below follow one rule: strings are converted both ways at this boundary,
 			// and only IBizQBInvoiceException escapes to callers.
-			return JavaString.Convert(obj.Config(JavaString.Convert(configurationString)));
-		} catch(nsoftware.core.CoreException __ex__) {
+			return ibq31t.a(obj.av(ibq31t.a(configurationString)));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1757,8 +1757,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/GetSpecialField/*'/>
 	public string GetSpecialField(string fieldName) {
 		try {
-			return JavaString.Convert(obj.GetSpecialField(JavaString.Convert(fieldName)));
-		} catch(nsoftware.core.CoreException __ex__) {
+			return ibq31t.a(obj.ao(ibq31t.a(fieldName)));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1766,8 +1766,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/SetSpecialField/*'/>
 	public void SetSpecialField(string fieldName, string newValue) {
 		try {
-			obj.SetSpecialField(JavaString.Convert(fieldName), JavaString.Convert(newValue));
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.c(ibq31t.a(fieldName), ibq31t.a(newValue));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1775,8 +1775,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/Add/*'/>
 	public void Add() {
 		try {
-			obj.Add();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.an();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1784,8 +1784,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/Delete/*'/>
 	public void Delete() {
 		try {
-			obj.Delete();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.a9();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1795,8 +1795,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		try {
 			// The Id is passed to the core unchanged. Validating it and loading the header and
 			// line properties from the response happen there.
-			obj.Get(JavaString.Convert(id));
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.ae(ibq31t.a(id));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1806,8 +1806,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		try {
 			// Reset is delegated entirely to the core. The indexer objects stay valid because they
 			// keep the same core reference.
-			obj.Reset();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.bc();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1815,8 +1815,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/OpenQBConnection/*'/>
 	public void OpenQBConnection() {
 		try {
-			obj.OpenQBConnection();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.bo();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1824,8 +1824,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/CloseQBConnection/*'/>
 	public void CloseQBConnection() {
 		try {
-			obj.CloseQBConnection();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.br();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1833,8 +1833,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/AXMImport/*'/>
 	public void AXMImport(string XMLData) {
 		try {
-			obj.AXMImport(JavaString.Convert(XMLData));
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.ag(ibq31t.a(XMLData));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1842,8 +1842,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/AXMExport/*'/>
 	public string AXMExport() {
 		try {
-			return JavaString.Convert(obj.AXMExport());
-		} catch(nsoftware.core.CoreException __ex__) {
+			return ibq31t.a(obj.at());
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1851,8 +1851,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/WebExport/*'/>
 	public void WebExport() {
 		try {
-			obj.WebExport();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.a6();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1860,8 +1860,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/CheckRequestStatus/*'/>
 	public string CheckRequestStatus(string requestId) {
 		try {
-			return JavaString.Convert(obj.CheckRequestStatus(JavaString.Convert(requestId)));
-		} catch(nsoftware.core.CoreException __ex__) {
+			return ibq31t.a(obj.an(ibq31t.a(requestId)));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1869,8 +1869,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/GetCustomField/*'/>
 	public string GetCustomField(string fieldName) {
 		try {
-			return JavaString.Convert(obj.GetCustomField(JavaString.Convert(fieldName)));
-		} catch(nsoftware.core.CoreException __ex__) {
+			return ibq31t.a(obj.af(ibq31t.a(fieldName)));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1880,8 +1880,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 		try {
 			// Both the name and the value go to the core as given. Rules on unknown fields and on
 			// empty values are enforced there.
-			obj.SetCustomField(JavaString.Convert(fieldName), JavaString.Convert(fieldValue));
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.b(ibq31t.a(fieldName), ibq31t.a(fieldValue));
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1889,8 +1889,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/Cancel/*'/>
 	public void Cancel() {
 		try {
-			obj.Cancel();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.ay();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}
@@ -1898,8 +1898,8 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.I
 	///<include file='Invoice_methods.xml' path='Invoice/Update/*'/>
 	public void Update() {
 		try {
-			obj.Update();
-		} catch(nsoftware.core.CoreException __ex__) {
+			obj.ao();
+		} catch(nsoftware.core.ibq31dt __ex__) {
 			throw new IBizQBInvoiceException(__ex__);
 		}
 	}

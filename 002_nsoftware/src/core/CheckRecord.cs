@@ -1,7 +1,11 @@
 namespace nsoftware.core
 {
-	internal partial class CheckRecord : ibq31d3
+	internal partial class ibq31az : ibq31d3
 	{
+		internal ibq31eo nm;	// Payee
+		internal ibq31eo nn;	// Account
+		internal ibq31bo no;	// Address
+		internal ibq31an np;	// IsToBePrinted
 		internal override j2cs.ibq31t a()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("Check");
@@ -24,8 +28,8 @@ namespace nsoftware.core
 		protected internal override void m()
 		{
 			base.m();
-			j = new ibq31b6[15];
-			k = 15;
+			((ibq31c4)this).j = new ibq31b6[15];
+			((ibq31c4)this).k = 15;
 			nm = new ibq31eo(this, j2cs.ibq31t.a(""), j2cs.ibq31t.a("Payee"), j2cs.ibq31t.a("PayeeEntityRef"), 1, 2, 2);
 			// Account uses 0 where Payee uses 1 in the fourth argument, so the two references are
 			// configured differently.
@@ -39,26 +43,26 @@ namespace nsoftware.core
 			np = new ibq31an(this, false, j2cs.ibq31t.a("IsToBePrinted"), j2cs.ibq31t.a("IsToBePrinted"), 1, 2, 2);
 			nd = new ibq31a2(this, j2cs.ibq31t.a(""), j2cs.ibq31t.a("TransactionDate"), j2cs.ibq31t.a("TxnDate"), 0, 2, 2);
 			// Slots are assigned out of order; each index 0–14 is filled exactly once.
-			j[0] = my;
-			j[1] = na;
-			j[2] = nb;
-			j[3] = nc;
-			j[4] = mz;
-			j[6] = nm;
-			j[8] = nd;
-			j[5] = nn;
-			j[9] = nf;
-			j[13] = nh;
-			j[14] = ((ibq31dm)this).a;
-			j[11] = no;
-			j[10] = ne;
-			j[7] = ng;
-			j[12] = np;
+			((ibq31c4)this).j[0] = my;
+			((ibq31c4)this).j[1] = na;
+			((ibq31c4)this).j[2] = nb;
+			((ibq31c4)this).j[3] = nc;
+			((ibq31c4)this).j[4] = mz;
+			((ibq31c4)this).j[6] = nm;
+			((ibq31c4)this).j[8] = nd;
+			((ibq31c4)this).j[5] = nn;
+			((ibq31c4)this).j[9] = nf;
+			((ibq31c4)this).j[13] = nh;
+			((ibq31c4)this).j[14] = ((ibq31dm)this).mw;
+			((ibq31c4)this).j[11] = no;
+			((ibq31c4)this).j[10] = ne;
+			((ibq31c4)this).j[7] = ng;
+			((ibq31c4)this).j[12] = np;
 		}
 		/// <summary>
 		/// kw is taken only from an ibq31aw component; m() then builds the fields.
 		/// </summary>
-		public CheckRecord(object component, object context)
+		public ibq31az(object component, object context)
 			: base(context)
 		{
 			if (component is ibq31aw) {
@@ -66,60 +70,60 @@ namespace nsoftware.core
 			}
 			m();
 		}
-		public j2cs.ibq31t GetPayeeName()
+		public j2cs.ibq31t g()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nm.a();
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public void SetPayeeName(j2cs.ibq31t value)
+		public void c(j2cs.ibq31t value)
 		{
 			nm.d(value);
 		}
-		public j2cs.ibq31t GetPayeeId()
+		public j2cs.ibq31t f()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nm.c();
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public void SetPayeeId(j2cs.ibq31t value)
+		public void b(j2cs.ibq31t value)
 		{
 			nm.a(value);
 		}
-		public j2cs.ibq31t GetAccountName()
+		public j2cs.ibq31t k()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nn.a();
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public void SetAccountName(j2cs.ibq31t value)
+		public void a(j2cs.ibq31t value)
 		{
 			nn.d(value);
 		}
-		public j2cs.ibq31t GetAccountId()
+		public j2cs.ibq31t e()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nn.c();
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public void SetAccountId(j2cs.ibq31t value)
+		public void e(j2cs.ibq31t value)
 		{
 			nn.a(value);
 		}
 		/// <summary>
 		/// The address is read and written as a single ibq31t value.
 		/// </summary>
-		public j2cs.ibq31t GetAddress()
+		public j2cs.ibq31t d()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = no.g();
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public void SetAddress(j2cs.ibq31t value)
+		public void d(j2cs.ibq31t value)
 		{
 			no.d(value);
 		}
-		public bool IsToBePrinted()
+		public bool l()
 		{
 			bool assemblyFieldMappedConstantExpressionValue = np.a();
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public void SetToBePrinted(bool value)
+		public void a(bool value)
 		{
 			np.b(value);
 		}

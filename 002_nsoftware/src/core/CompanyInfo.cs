@@ -2,190 +2,190 @@ using nsoftware.core.j2cs;
 
 namespace nsoftware.core
 {
-  internal class CompanyInfo : QBObject
+  internal class ibq31c3 : ibq31c4
   {
-    internal override JString GetObjectName()
+    internal override ibq31t a()
     {
-      JString result;
-      result = JString.FromString("Company");
+      ibq31t result;
+      result = ibq31t.a("Company");
       return result;
     }
-    internal override JString GetAddRequestName()
+    internal override ibq31t ag()
     {
-      JString result;
-      result = JString.FromString("");
+      ibq31t result;
+      result = ibq31t.a("");
       return result;
     }
-    internal override JString GetModRequestName()
+    internal override ibq31t ai()
     {
-      JString result;
-      result = JString.FromString("");
+      ibq31t result;
+      result = ibq31t.a("");
       return result;
     }
-    internal override JString GetQueryRequestName()
+    internal override ibq31t ae()
     {
-      JString result;
-      result = JString.FromString("");
+      ibq31t result;
+      result = ibq31t.a("");
       return result;
     }
-    internal override JString GetDeleteRequestName()
+    internal override ibq31t af()
     {
-      JString result;
-      result = JString.FromString("");
+      ibq31t result;
+      result = ibq31t.a("");
       return result;
     }
-    protected internal override void InitFields()
+    protected internal override void m()
     {
-      FieldCount = 15;
-      Fields = new Field[(int) (uint) FieldCount];
+      ((ibq31c4)this).k = 15;
+      ((ibq31c4)this).j = new ibq31b6[(int) (uint) ((ibq31c4)this).k];
       int index = 0;
-      companyNameField = new StringField(this, JString.FromString(""), JString.FromString("CompanyName"), JString.FromString("CompanyName"), 2, 2, 0);
-       Fields[index++] = companyNameField;
-      legalNameField = new StringField(this, JString.FromString(""), JString.FromString("LegalName"), JString.FromString("LegalCompanyName"), 2, 2, 0);
-       Fields[index++] = legalNameField;
-      addressField = new AddressField(this, JString.FromString(""), JString.FromString("Address"), JString.FromString("Address"), 2, 2, 0);
-       Fields[index++] = addressField;
-      legalAddressField = new AddressField(this, JString.FromString(""), JString.FromString("LegalAddress"), JString.FromString("LegalAddress"), 2, 2, 0);
-       Fields[index++] = legalAddressField;
-      shipToAddressField = new AddressField(this, JString.FromString(""), JString.FromString("ShipToAddress"), JString.FromString("CompanyAddressForCustomer"), 2, 2, 0);
-       Fields[index++] = shipToAddressField;
-      phoneField = new StringField(this, JString.FromString(""), JString.FromString("Phone"), JString.FromString("Phone"), 2, 2, 0);
-       Fields[index++] = phoneField;
-      faxField = new StringField(this, JString.FromString(""), JString.FromString("Fax"), JString.FromString("Fax"), 2, 2, 0);
-       Fields[index++] = faxField;
-      emailField = new StringField(this, JString.FromString(""), JString.FromString("Email"), JString.FromString("Email"), 2, 2, 0);
-       Fields[index++] = emailField;
-      websiteField = new StringField(this, JString.FromString(""), JString.FromString("Website"), JString.FromString("CompanyWebSite"), 2, 2, 0);
-       Fields[index++] = websiteField;
-      firstMonthFiscalField = new StringField(this, JString.FromString(""), JString.FromString("FirstMonthFiscal"), JString.FromString("FirstMonthFiscalYear"), 2, 2, 0);
-       Fields[index++] = firstMonthFiscalField;
-      firstMonthTaxField = new StringField(this, JString.FromString(""), JString.FromString("FirstMonthTax"), JString.FromString("FirstMonthIncomeTaxYear"), 2, 2, 0);
-       Fields[index++] = firstMonthTaxField;
-      companyTypeField = new StringField(this, JString.FromString(""), JString.FromString("CompanyType"), JString.FromString("CompanyType"), 2, 2, 0);
-       Fields[index++] = companyTypeField;
-      einField = new StringField(this, JString.FromString(""), JString.FromString("EIN"), JString.FromString("EIN"), 2, 2, 0);
-       Fields[index++] = einField;
-      ssnField = new StringField(this, JString.FromString(""), JString.FromString("SSN"), JString.FromString("SSN"), 2, 2, 0);
-       Fields[index++] = ssnField;
-      taxFormField = new StringField(this, JString.FromString(""), JString.FromString("TaxForm"), JString.FromString("TaxForm"), 2, 2, 0);
-       Fields[index++] = taxFormField;
+      companyNameField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("CompanyName"), ibq31t.a("CompanyName"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = companyNameField;
+      legalNameField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("LegalName"), ibq31t.a("LegalCompanyName"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = legalNameField;
+      addressField = new ibq31bo(this, ibq31t.a(""), ibq31t.a("Address"), ibq31t.a("Address"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = addressField;
+      legalAddressField = new ibq31bo(this, ibq31t.a(""), ibq31t.a("LegalAddress"), ibq31t.a("LegalAddress"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = legalAddressField;
+      shipToAddressField = new ibq31bo(this, ibq31t.a(""), ibq31t.a("ShipToAddress"), ibq31t.a("CompanyAddressForCustomer"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = shipToAddressField;
+      phoneField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Phone"), ibq31t.a("Phone"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = phoneField;
+      faxField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Fax"), ibq31t.a("Fax"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = faxField;
+      emailField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Email"), ibq31t.a("Email"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = emailField;
+      websiteField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Website"), ibq31t.a("CompanyWebSite"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = websiteField;
+      firstMonthFiscalField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("FirstMonthFiscal"), ibq31t.a("FirstMonthFiscalYear"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = firstMonthFiscalField;
+      firstMonthTaxField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("FirstMonthTax"), ibq31t.a("FirstMonthIncomeTaxYear"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = firstMonthTaxField;
+      companyTypeField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("CompanyType"), ibq31t.a("CompanyType"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = companyTypeField;
+      einField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("EIN"), ibq31t.a("EIN"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = einField;
+      ssnField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("SSN"), ibq31t.a("SSN"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = ssnField;
+      taxFormField = new ibq31dn(this, ibq31t.a(""), ibq31t.a("TaxForm"), ibq31t.a("TaxForm"), 2, 2, 0);
+       ((ibq31c4)this).j[index++] = taxFormField;
     }
-    internal StringField companyNameField = null;
-    internal StringField legalNameField = null;
-    internal AddressField addressField = null;
-    internal AddressField legalAddressField = null;
-    internal AddressField shipToAddressField = null;
-    internal StringField phoneField = null;
-    internal StringField faxField = null;
-    internal StringField emailField = null;
-    internal StringField websiteField = null;
-    internal StringField firstMonthFiscalField = null;
-    internal StringField firstMonthTaxField = null;
-    internal StringField companyTypeField = null;
-    internal StringField einField = null;
-    internal StringField ssnField = null;
-    internal StringField taxFormField = null;
-    public CompanyInfo(object connection, object owner) : base(owner)
+    internal ibq31dn companyNameField = null;
+    internal ibq31dn legalNameField = null;
+    internal ibq31bo addressField = null;
+    internal ibq31bo legalAddressField = null;
+    internal ibq31bo shipToAddressField = null;
+    internal ibq31dn phoneField = null;
+    internal ibq31dn faxField = null;
+    internal ibq31dn emailField = null;
+    internal ibq31dn websiteField = null;
+    internal ibq31dn firstMonthFiscalField = null;
+    internal ibq31dn firstMonthTaxField = null;
+    internal ibq31dn companyTypeField = null;
+    internal ibq31dn einField = null;
+    internal ibq31dn ssnField = null;
+    internal ibq31dn taxFormField = null;
+    public ibq31c3(object connection, object owner) : base(owner)
     {
-      if (connection is QBConnection)
+      if (connection is ibq31cm)
       {
-        Connection = (QBConnection)connection;
+        kw = (ibq31cm)connection;
       }
-      InitFields();
+      m();
     }
-    public void Query()
+    public void t()
     {
-      JString request = JString.Concat(JString.Concat(GetRequestHeader(), JString.FromString("<CompanyQueryRq />")), GetRequestFooter());
-      SendRequest(request, 3);
+      ibq31t request = ibq31t.a(ibq31t.a(be(), ibq31t.a("<CompanyQueryRq />")), bl());
+      a(request, 3);
     }
-    public JString GetCompanyName()
+    public ibq31t q()
     {
-      JString result;
-      result = companyNameField.GetValue();
+      ibq31t result;
+      result = companyNameField.a();
       return result;
     }
-    public JString GetLegalName()
+    public ibq31t u()
     {
-      JString result;
-      result = legalNameField.GetValue();
+      ibq31t result;
+      result = legalNameField.a();
       return result;
     }
-    public JString GetAddress()
+    public ibq31t o()
     {
-      JString result;
-      result = addressField.GetValue();
+      ibq31t result;
+      result = addressField.g();
       return result;
     }
-    public JString GetLegalAddress()
+    public ibq31t c()
     {
-      JString result;
-      result = legalAddressField.GetValue();
+      ibq31t result;
+      result = legalAddressField.g();
       return result;
     }
-    public JString GetShipToAddress()
+    public ibq31t e()
     {
-      JString result;
-      result = shipToAddressField.GetValue();
+      ibq31t result;
+      result = shipToAddressField.g();
       return result;
     }
-    public JString GetPhone()
+    public ibq31t k()
     {
-      JString result;
-      result = phoneField.GetValue();
+      ibq31t result;
+      result = phoneField.a();
       return result;
     }
-    public JString GetFax()
+    public ibq31t g()
     {
-      JString result;
-      result = faxField.GetValue();
+      ibq31t result;
+      result = faxField.a();
       return result;
     }
-    public JString GetEmail()
+    public ibq31t l()
     {
-      JString result;
-      result = emailField.GetValue();
+      ibq31t result;
+      result = emailField.a();
       return result;
     }
-    public JString GetWebsite()
+    public ibq31t s()
     {
-      JString result;
-      result = websiteField.GetValue();
+      ibq31t result;
+      result = websiteField.a();
       return result;
     }
-    public JString GetFirstMonthFiscal()
+    public ibq31t f()
     {
-      JString result;
-      result = firstMonthFiscalField.GetValue();
+      ibq31t result;
+      result = firstMonthFiscalField.a();
       return result;
     }
-    public JString GetFirstMonthTax()
+    public ibq31t b()
     {
-      JString result;
-      result = firstMonthTaxField.GetValue();
+      ibq31t result;
+      result = firstMonthTaxField.a();
       return result;
     }
-    public JString GetCompanyType()
+    public ibq31t r()
     {
-      JString result;
-      result = companyTypeField.GetValue();
+      ibq31t result;
+      result = companyTypeField.a();
       return result;
     }
-    public JString GetEIN()
+    public ibq31t d()
     {
-      JString result;
-      result = einField.GetValue();
+      ibq31t result;
+      result = einField.a();
       return result;
     }
-    public JString GetSSN()
+    public ibq31t v()
     {
-      JString result;
-      result = ssnField.GetValue();
+      ibq31t result;
+      result = ssnField.a();
       return result;
     }
-    public JString GetTaxForm()
+    public ibq31t p()
     {
-      JString result;
-      result = taxFormField.GetValue();
+      ibq31t result;
+      result = taxFormField.a();
       return result;
     }
   }

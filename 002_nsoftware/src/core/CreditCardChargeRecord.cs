@@ -3,16 +3,19 @@ namespace nsoftware.core
 	/// <summary>
 	/// Only the record type name differs from the card credit record; all fields come from ibq31cc.
 	/// </summary>
-	internal class CreditCardChargeRecord : ibq31cc
+	internal class ibq31du : ibq31cc
 	{
 		internal override j2cs.ibq31t a()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("CreditCardCharge");
 			return assemblyFieldMappedConstantExpressionValue;
 		}
-		public CreditCardChargeRecord(object component, object context)
+		public ibq31du(object component, object context)
 			: base(context)
 		{
+			if (component is ibq31cn) {
+				kw = ((ibq31cn)component);
+			}
 		}
 	}
 }

@@ -2,6 +2,7 @@ namespace nsoftware.core
 {
 	internal partial class CreditMemoRecord : ibq31dd
 	{
+		internal ibq31ab pb;	// TotalAmount
 		internal override j2cs.ibq31t a()
 		{
 			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("CreditMemo");
@@ -24,44 +25,44 @@ namespace nsoftware.core
 		protected internal override void w()
 		{
 			base.w();
-			j = new ibq31b6[30];
-			k = 30;
+			((ibq31c4)this).j = new ibq31b6[30];
+			((ibq31c4)this).k = 30;
 			// TotalAmount is created before slot 24 refers to it.
 			pb = new ibq31ab(this, 0, j2cs.ibq31t.a("TotalAmount"), j2cs.ibq31t.a("TotalAmount"), 2, 2, 0);
-			j[0] = ((ibq31el)this).a;
-			j[1] = ((ibq31el)this).c;
-			j[2] = ((ibq31el)this).d;
-			j[3] = ((ibq31el)this).e;
-			j[4] = ob;
-			j[5] = oc;
-			j[7] = ox;
-			j[9] = od;
-			j[8] = oe;
-			j[18] = of;
-			j[15] = og;
+			((ibq31c4)this).j[0] = ((ibq31el)this).nx;
+			((ibq31c4)this).j[1] = ((ibq31el)this).ny;
+			((ibq31c4)this).j[2] = ((ibq31el)this).nz;
+			((ibq31c4)this).j[3] = ((ibq31el)this).oa;
+			((ibq31c4)this).j[4] = ob;
+			((ibq31c4)this).j[5] = oc;
+			((ibq31c4)this).j[7] = ox;
+			((ibq31c4)this).j[9] = od;
+			((ibq31c4)this).j[8] = oe;
+			((ibq31c4)this).j[18] = of;
+			((ibq31c4)this).j[15] = og;
 			// Slot 29 holds the line collection, whose element names are set to the credit memo
 			// line and line-group names.
-			j[29] = ((ibq31dm)this).a;
-			((ibq31df)(object)((ibq31dm)this).a).e(j2cs.ibq31t.a("CreditMemoLine"));
-			((ibq31df)(object)((ibq31dm)this).a).f(j2cs.ibq31t.a("CreditMemoLineGroup"));
-			j[11] = oh;
-			j[10] = oi;
-			j[19] = oj;
-			j[20] = ok;
-			j[21] = ol;
-			j[23] = om;
-			j[24] = pb;
-			j[25] = oo;
-			j[26] = op;
-			j[27] = oq;
-			j[16] = os;
-			j[12] = pa;
-			j[13] = oy;
-			j[14] = oz;
-			j[28] = ot;
-			j[22] = ou;
-			j[17] = ov;
-			j[6] = ow;
+			((ibq31c4)this).j[29] = ((ibq31dm)this).mw;
+			((ibq31df)(object)((ibq31dm)this).mw).e(j2cs.ibq31t.a("CreditMemoLine"));
+			((ibq31df)(object)((ibq31dm)this).mw).f(j2cs.ibq31t.a("CreditMemoLineGroup"));
+			((ibq31c4)this).j[11] = oh;
+			((ibq31c4)this).j[10] = oi;
+			((ibq31c4)this).j[19] = oj;
+			((ibq31c4)this).j[20] = ok;
+			((ibq31c4)this).j[21] = ol;
+			((ibq31c4)this).j[23] = om;
+			((ibq31c4)this).j[24] = pb;
+			((ibq31c4)this).j[25] = oo;
+			((ibq31c4)this).j[26] = op;
+			((ibq31c4)this).j[27] = oq;
+			((ibq31c4)this).j[16] = os;
+			((ibq31c4)this).j[12] = pa;
+			((ibq31c4)this).j[13] = oy;
+			((ibq31c4)this).j[14] = oz;
+			((ibq31c4)this).j[28] = ot;
+			((ibq31c4)this).j[22] = ou;
+			((ibq31c4)this).j[17] = ov;
+			((ibq31c4)this).j[6] = ow;
 		}
 		/// <summary>
 		/// This calls m(), not w(), so the table is built only if the base m() dispatches to w().

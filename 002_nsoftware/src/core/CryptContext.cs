@@ -47,19 +47,19 @@ namespace nsoftware.core {
 		    // Acquire CSP.
 		    if(!SecurityInterop.CryptAcquireContext(ref providerHandle, containerName, providerName, providerType, flags)) {
 			    // Try creating new keyset if container was not found.
-			    if(nsoftware.Sys.Internal.Private.CSystem.GetLastError() == ErrorKeysetNotFound) {
+			    if(NativeMethods.GetLastError() == ErrorKeysetNotFound) {
 				    if(!SecurityInterop.CryptAcquireContext(ref providerHandle, containerName, providerName, providerType, NewKeyset | flags)) {
-					    throw new ibq31d(ErrorCspContext, ibq31t.a("Could not create new keyset."));
+					    throw new ibq31dc(ErrorCspContext, ibq31t.a("Could not create new keyset."));
 				    }
 			    } else {
-				    throw new ibq31d(ErrorCspContext, ibq31t.a("Could not acquire CSP."));
+				    throw new ibq31dc(ErrorCspContext, ibq31t.a("Could not acquire CSP."));
 			    }
 		    }
 	    }
 
 	    internal void ImportKey(byte[] keyBlob, uint flags) {
 		    if(!SecurityInterop.CryptImportKey(providerHandle, keyBlob, keyBlob.Length, IntPtr.Zero, flags, ref keyHandle)) {
-			    throw new ibq31bb(nsoftware.Sys.Internal.Private.CSystem.GetLastError(), "Could not import key.");
+			    throw new ibq31dc(NativeMethods.GetLastError(), ibq31t.a("Could not import key."));
 		    }
 	    }
 

@@ -2,190 +2,193 @@ using nsoftware.core.j2cs;
 
 namespace nsoftware.core
 {
-  internal abstract class ExpenseTransaction : TransactionBase
+  internal abstract class ibq31d3 : ibq31dm
   {
-    internal StringField idField;
-    internal StringField timeCreatedField;
-    internal StringField timeModifiedField;
-    internal StringField editSequenceField;
-    internal DateField txnDateField;
-    internal StringField memoField;
-    internal StringField refNumberField;
-    public ExpenseTransaction(object owner) : base(owner)
+    internal ibq31dn my;
+    internal ibq31dn na;
+    internal ibq31dn nb;
+    internal ibq31dn nc;
+    internal ibq31a2 nd;
+    internal ibq31dn ne;
+    internal ibq31dn ng;
+    internal ibq31ay mz;
+    internal ibq31ab nf;
+    internal ibq31ac nh;
+    public ibq31d3(object owner) : base(owner)
     {
     }
-    protected internal override void InitFields()
+    protected internal override void m()
     {
-      idField = new StringField(this, JString.FromString(""), JString.FromString("Id"), JString.FromString(""), 2, 0, 0);
-      timeCreatedField = new StringField(this, JString.FromString(""), JString.FromString("TimeCreated"), JString.FromString("TimeCreated"), 2, 2, 0);
-      timeModifiedField = new StringField(this, JString.FromString(""), JString.FromString("TimeModified"), JString.FromString("TimeModified"), 2, 2, 0);
-      editSequenceField = new StringField(this, JString.FromString(""), JString.FromString("EditSequence"), JString.FromString("EditSequence"), 2, 0, 0, 16);
-      txnNumberField = new NumberField(this, 0, JString.FromString("TransactionNumber"), JString.FromString("TxnNumber"), 2, 2, 0);
-      refNumberField = new StringField(this, JString.FromString(""), JString.FromString("RefNumber"), JString.FromString("RefNumber"), 1, 1, 2, 20);
-      itemsField = new ItemLineList(this, JString.FromString("Items"), JString.FromString("Items Tag Undefined"), 1, 1, 2);
-      expensesField = new ExpenseLineList(this, JString.FromString("Expenses"), JString.FromString("Expenses Tag Undefined"), 1, 1, 2);
-      memoField = new StringField(this, JString.FromString(""), JString.FromString("Memo"), JString.FromString("Memo"), 1, 1, 2, 4095);
+      my = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Id"), ibq31t.a("TxnID"), 2, 0, 0);
+      na = new ibq31dn(this, ibq31t.a(""), ibq31t.a("TimeCreated"), ibq31t.a("TimeCreated"), 2, 2, 0);
+      nb = new ibq31dn(this, ibq31t.a(""), ibq31t.a("TimeModified"), ibq31t.a("TimeModified"), 2, 2, 0);
+      nc = new ibq31dn(this, ibq31t.a(""), ibq31t.a("EditSequence"), ibq31t.a("EditSequence"), 2, 0, 0, 16);
+      mz = new ibq31ay(this, 0, ibq31t.a("TransactionNumber"), ibq31t.a("TxnNumber"), 2, 2, 0);
+      ng = new ibq31dn(this, ibq31t.a(""), ibq31t.a("RefNumber"), ibq31t.a("RefNumber"), 1, 1, 2, 20);
+      mw = new ibq31j(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 1, 1, 2);
+      nh = new ibq31ac(this, ibq31t.a("Expenses"), ibq31t.a("Expenses Tag Undefined"), 1, 1, 2);
+      ne = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Memo"), ibq31t.a("Memo"), 1, 1, 2, 4095);
     }
-    public JString GetId()
+    public ibq31t s()
     {
-      JString result;
-      result = idField.GetValue();
+      ibq31t result;
+      result = my.a();
       return result;
     }
-    public JString GetTransactionDate()
+    public ibq31t t()
     {
-      JString result;
-      result = txnDateField.GetValue();
+      ibq31t result;
+      result = nd.a();
       return result;
     }
-    public void SetTransactionDate(JString value)
+    public void h(ibq31t value)
     {
-      txnDateField.SetValue(value);
+      nd.e(value);
     }
-    public JString GetMemo()
+    public ibq31t o()
     {
-      JString result;
-      result = memoField.GetValue();
+      ibq31t result;
+      result = ne.a();
       return result;
     }
-    public void SetMemo(JString value)
+    public void g(ibq31t value)
     {
-      memoField.SetValue(value);
+      ne.e(value);
     }
-    public JString GetRefNumber()
+    public ibq31t p()
     {
-      JString result;
-      result = refNumberField.GetValue();
+      ibq31t result;
+      result = ng.a();
       return result;
     }
-    public void SetRefNumber(JString value)
+    public void f(ibq31t value)
     {
-      refNumberField.SetValue(value);
+      ng.e(value);
     }
-    public int GetAmount()
+    public int q()
     {
       int result;
-      result = amountField.GetValue();
+      result = nf.a();
       return result;
     }
-    public int GetExpenseCount()
+    public int r()
     {
       int result;
-      result = expensesField.GetCount();
+      result = nh.u();
       return result;
     }
-    public void SetExpenseCount(int count)
+    public void l(int count)
     {
-      expensesField.SetCount(count);
+      nh.a(count);
     }
-    public void SetExpenseAccountId(int index, JString value)
+    public void f(int index, ibq31t value)
     {
-      expensesField.SetRefListId(index, JString.FromString("AccountRef"), value);
+      nh.e(index, ibq31t.a("AccountRef"), value);
     }
-    public JString GetExpenseAccountId(int index)
+    public ibq31t a(int index)
     {
-      JString result;
-      result = expensesField.GetRefListId(index, JString.FromString("AccountRef"));
+      ibq31t result;
+      result = nh.b(index, ibq31t.a("AccountRef"));
       return result;
     }
-    public void SetExpenseAmount(int index, int value)
+    public void b(int index, int value)
     {
-      expensesField.SetIntValue(index, JString.FromString("Amount"), value);
+      nh.b(index, ibq31t.a("Amount"), value);
     }
-    public int GetExpenseAmount(int index)
+    public int j(int index)
     {
       int result;
-      result = expensesField.GetIntValue(index, JString.FromString("Amount"));
+      result = nh.d(index, ibq31t.a("Amount"));
       return result;
     }
-    public void SetExpenseMemo(int index, JString value)
+    public void e(int index, ibq31t value)
     {
-      expensesField.SetValue(index, JString.FromString("Memo"), value);
+      nh.a(index, ibq31t.a("Memo"), value);
     }
-    public JString GetExpenseMemo(int index)
+    public ibq31t h(int index)
     {
-      JString result;
-      result = expensesField.GetValue(index, JString.FromString("Memo"));
+      ibq31t result;
+      result = nh.e(index, ibq31t.a("Memo"));
       return result;
     }
-    public void SetExpenseCustomerId(int index, JString value)
+    public void c(int index, ibq31t value)
     {
-      expensesField.SetRefListId(index, JString.FromString("CustomerRef"), value);
+      nh.e(index, ibq31t.a("CustomerRef"), value);
     }
-    public JString GetExpenseCustomerId(int index)
+    public ibq31t b(int index)
     {
-      JString result;
-      result = expensesField.GetRefListId(index, JString.FromString("CustomerRef"));
+      ibq31t result;
+      result = nh.b(index, ibq31t.a("CustomerRef"));
       return result;
     }
-    public void SetExpenseClassId(int index, JString value)
+    public void b(int index, ibq31t value)
     {
-      expensesField.SetRefListId(index, JString.FromString("ClassRef"), value);
+      nh.e(index, ibq31t.a("ClassRef"), value);
     }
-    public JString GetExpenseClassId(int index)
+    public ibq31t d(int index)
     {
-      JString result;
-      result = expensesField.GetRefListId(index, JString.FromString("ClassRef"));
+      ibq31t result;
+      result = nh.b(index, ibq31t.a("ClassRef"));
       return result;
     }
-    public void SetExpenseAccountName(int index, JString value)
+    public void d(int index, ibq31t value)
     {
-      expensesField.SetRefFullName(index, JString.FromString("AccountRef"), value);
+      nh.c(index, ibq31t.a("AccountRef"), value);
     }
-    public JString GetExpenseAccountName(int index)
+    public ibq31t c(int index)
     {
-      JString result;
-      result = expensesField.GetRefFullName(index, JString.FromString("AccountRef"));
+      ibq31t result;
+      result = nh.f(index, ibq31t.a("AccountRef"));
       return result;
     }
-    public void SetExpenseCustomerName(int index, JString value)
+    public void a(int index, ibq31t value)
     {
-      expensesField.SetRefFullName(index, JString.FromString("CustomerRef"), value);
+      nh.c(index, ibq31t.a("CustomerRef"), value);
     }
-    public JString GetExpenseCustomerName(int index)
+    public ibq31t i(int index)
     {
-      JString result;
-      result = expensesField.GetRefFullName(index, JString.FromString("CustomerRef"));
+      ibq31t result;
+      result = nh.f(index, ibq31t.a("CustomerRef"));
       return result;
     }
-    public void SetExpenseClassName(int index, JString value)
+    public void g(int index, ibq31t value)
     {
-      expensesField.SetRefFullName(index, JString.FromString("ClassRef"), value);
+      nh.c(index, ibq31t.a("ClassRef"), value);
     }
-    public JString GetExpenseClassName(int index)
+    public ibq31t k(int index)
     {
-      JString result;
-      result = expensesField.GetRefFullName(index, JString.FromString("ClassRef"));
+      ibq31t result;
+      result = nh.f(index, ibq31t.a("ClassRef"));
       return result;
     }
-    internal override void SetListProperty(JString listName, JString propertyName, JString value, int index)
+    internal override void a(ibq31t listName, ibq31t propertyName, ibq31t value, int index)
     {
-      if (listName.EqualsIgnoreCase("Expenses"))
+      if (listName.e("Expenses"))
       {
-        expensesField.SetProperty(index, propertyName, value);
+        nh.d(index, propertyName, value);
       }
       else
       {
-        base.SetListProperty(listName, propertyName, value, index);
+        base.a(listName, propertyName, value, index);
       }
     }
-    internal override JString GetListProperty(JString listName, JString propertyName, int index)
+    internal override ibq31t a(ibq31t listName, ibq31t propertyName, int index)
     {
-      JString value;
-      if (listName.EqualsIgnoreCase("Expenses"))
+      ibq31t value;
+      if (listName.e("Expenses"))
       {
         try
         {
-          value = expensesField.GetProperty(index, propertyName);
+          value = nh.a(index, propertyName);
         }
-        catch (QBException)
+        catch (ibq31ej)
         {
-          value = expensesField.GetAlternateProperty(index, propertyName);
+          value = nh.c(index, propertyName);
         }
       }
       else
       {
-        value = base.GetListProperty(listName, propertyName, index);
+        value = base.a(listName, propertyName, index);
       }
       return value;
     }

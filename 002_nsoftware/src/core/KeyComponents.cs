@@ -5,15 +5,15 @@ namespace nsoftware.core
 	/// <summary>
 	/// Flags and seven key byte arrays, kept as separate parts.
 	/// </summary>
-	internal struct KeyComponents
+	internal struct ibq31d7
 	{
-		internal uint Flags;
-		internal byte[] Part1;
-		internal byte[] Part2;
-		internal byte[] Part3;
-		internal byte[] Part4;
-		internal byte[] Part5;
-		internal byte[] Part6;
-		internal byte[] Part7;
+		internal uint a;
+		internal byte[] b;
+		internal byte[] c;
+		internal byte[] d;
+		internal byte[] e;
+		internal byte[] f;
+		internal byte[] g;
+		internal byte[] h;
 	}
 }

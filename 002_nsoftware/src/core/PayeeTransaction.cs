@@ -2,88 +2,88 @@ using nsoftware.core.j2cs;
 
 namespace nsoftware.core
 {
-  internal abstract class PayeeTransaction : ExpenseTransaction
+  internal abstract class ibq31cc : ibq31d3
   {
-    internal RefField payeeField;
-    internal RefField accountField;
-    internal override int GetExpensesIndex()
+    internal ibq31eo payeeField;
+    internal ibq31eo accountField;
+    internal override int c()
     {
       int result;
       result = 11;
       return result;
     }
-    internal override int GetItemsIndex()
+    internal override int b()
     {
       int result;
       result = 12;
       return result;
     }
-    protected internal override void InitFields()
+    protected internal override void m()
     {
-      Fields = new Field[13];
-      FieldCount = 13;
-      base.InitFields();
-      payeeField = new RefField(this, JString.FromString(""), JString.FromString("Payee"), JString.FromString("PayeeEntityRef"), 0, 2, 2);
-      accountField = new RefField(this, JString.FromString(""), JString.FromString("Account"), JString.FromString("AccountRef"), 0, 2, 2);
-      txnDateField = new DateField(this, JString.FromString(""), JString.FromString("TransactionDate"), JString.FromString("TxnDate"), 0, 2, 2);
-      amountField = new AmountField(this, 0, JString.FromString("Amount"), JString.FromString("Amount"), 2, 2, 0);
-      Fields[0] = idField;
-      Fields[4] = txnNumberField;
-      Fields[6] = payeeField;
-      Fields[5] = accountField;
-      Fields[9] = refNumberField;
-      Fields[7] = txnDateField;
-      Fields[11] = expensesField;
-      Fields[12] = itemsField;
-      Fields[8] = amountField;
-      Fields[10] = memoField;
-      Fields[1] = timeCreatedField;
-      Fields[2] = timeModifiedField;
-      Fields[3] = editSequenceField;
+      ((ibq31c4)this).j = new ibq31b6[13];
+      ((ibq31c4)this).k = 13;
+      base.m();
+      payeeField = new ibq31eo(this, ibq31t.a(""), ibq31t.a("Payee"), ibq31t.a("PayeeEntityRef"), 0, 2, 2);
+      accountField = new ibq31eo(this, ibq31t.a(""), ibq31t.a("Account"), ibq31t.a("AccountRef"), 0, 2, 2);
+      nd = new ibq31a2(this, ibq31t.a(""), ibq31t.a("TransactionDate"), ibq31t.a("TxnDate"), 0, 2, 2);
+      nf = new ibq31ab(this, 0, ibq31t.a("Amount"), ibq31t.a("Amount"), 2, 2, 0);
+      ((ibq31c4)this).j[0] = my;
+      ((ibq31c4)this).j[4] = mz;
+      ((ibq31c4)this).j[6] = payeeField;
+      ((ibq31c4)this).j[5] = accountField;
+      ((ibq31c4)this).j[9] = ng;
+      ((ibq31c4)this).j[7] = nd;
+      ((ibq31c4)this).j[11] = nh;
+      ((ibq31c4)this).j[12] = mw;
+      ((ibq31c4)this).j[8] = nf;
+      ((ibq31c4)this).j[10] = ne;
+      ((ibq31c4)this).j[1] = na;
+      ((ibq31c4)this).j[2] = nb;
+      ((ibq31c4)this).j[3] = nc;
     }
-    public PayeeTransaction(object owner) : base(owner)
+    public ibq31cc(object owner) : base(owner)
     {
-      InitFields();
+      m();
     }
-    public JString GetPayeeId()
+    public ibq31t f()
     {
-      JString result;
-      result = payeeField.GetListId();
+      ibq31t result;
+      result = payeeField.c();
       return result;
     }
-    public void SetPayeeId(JString value)
+    public void a(ibq31t value)
     {
-      payeeField.SetListId(value);
+      payeeField.a(value);
     }
-    public JString GetPayeeName()
+    public ibq31t g()
     {
-      JString result;
-      result = payeeField.GetFullName();
+      ibq31t result;
+      result = payeeField.a();
       return result;
     }
-    public void SetPayeeName(JString value)
+    public void d(ibq31t value)
     {
-      payeeField.SetFullName(value);
+      payeeField.d(value);
     }
-    public JString GetAccountId()
+    public ibq31t d()
     {
-      JString result;
-      result = accountField.GetListId();
+      ibq31t result;
+      result = accountField.c();
       return result;
     }
-    public void SetAccountId(JString value)
+    public void c(ibq31t value)
     {
-      accountField.SetListId(value);
+      accountField.a(value);
     }
-    public JString GetAccountName()
+    public ibq31t e()
     {
-      JString result;
-      result = accountField.GetFullName();
+      ibq31t result;
+      result = accountField.a();
       return result;
     }
-    public void SetAccountName(JString value)
+    public void b(ibq31t value)
     {
-      accountField.SetFullName(value);
+      accountField.d(value);
     }
   }
 }

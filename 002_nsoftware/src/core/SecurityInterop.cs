@@ -170,7 +170,7 @@ namespace nsoftware.core {
 
 		    // Validate the generated context.
 		    if((IntPtr)context == IntPtr.Zero) {
-                throw new ibq31a(ErrorPemFormat, ibq31t.a("The certificate could not be decoded"));
+                throw new ibq31dc(ErrorPemFormat, ibq31t.a("The certificate could not be decoded"));
             }
 	    }
 
@@ -575,7 +575,7 @@ namespace nsoftware.core {
 
 		    IntPtr store = OpenStore(storeData, certificate.b(), ibq31t.a(certificate.a()), readOnly);
 		    if(store == IntPtr.Zero) {
-			    throw new ibq31d(ErrorCertFormat);
+			    throw new ibq31dc(ErrorCertFormat, ibq31t.a("The certificate store could not be opened."));
 		    }
 
             a(certificate, store, ref subject);

@@ -2,40 +2,40 @@ using nsoftware.core.j2cs;
 
 namespace nsoftware.core
 {
-  internal abstract class VendorTransaction : ExpenseTransaction
+  internal abstract class ibq31l : ibq31d3
   {
-    internal RefField vendorField;
-    internal RefField apAccountField;
-    public VendorTransaction(object owner) : base(owner)
+    internal ibq31eo vendorField;
+    internal ibq31eo apAccountField;
+    public ibq31l(object owner) : base(owner)
     {
     }
-    protected internal override void InitFields()
+    protected internal override void m()
     {
-      base.InitFields();
-      vendorField = new RefField(this, JString.FromString(""), JString.FromString("Vendor"), JString.FromString("VendorRef"), 0, 1, 2);
-      apAccountField = new RefField(this, JString.FromString(""), JString.FromString("APAccount"), JString.FromString("APAccountRef"), 1, 1, 2);
-      txnDateField = new DateField(this, JString.FromString(""), JString.FromString("TransactionDate"), JString.FromString("TxnDate"), 0, 1, 2);
-       apAccountField.SetMinVersion(JString.FromString("2.0"));
+      base.m();
+      vendorField = new ibq31eo(this, ibq31t.a(""), ibq31t.a("Vendor"), ibq31t.a("VendorRef"), 0, 1, 2);
+      apAccountField = new ibq31eo(this, ibq31t.a(""), ibq31t.a("APAccount"), ibq31t.a("APAccountRef"), 1, 1, 2);
+      nd = new ibq31a2(this, ibq31t.a(""), ibq31t.a("TransactionDate"), ibq31t.a("TxnDate"), 0, 1, 2);
+       apAccountField.q(ibq31t.a("2.0"));
     }
-    public JString GetVendorId()
+    public ibq31t g()
     {
-      JString result;
-      result = vendorField.GetListId();
+      ibq31t result;
+      result = vendorField.c();
       return result;
     }
-    public void SetVendorId(JString value)
+    public void e(ibq31t value)
     {
-      vendorField.SetListId(value);
+      vendorField.a(value);
     }
-    public JString GetVendorName()
+    public ibq31t k()
     {
-      JString result;
-      result = vendorField.GetFullName();
+      ibq31t result;
+      result = vendorField.a();
       return result;
     }
-    public void SetVendorName(JString value)
+    public void d(ibq31t value)
     {
-      vendorField.SetFullName(value);
+      vendorField.d(value);
     }
   }
 }

@@ -15,7 +15,7 @@ namespace nsoftware.core {
     }
 
     /// <exclude />
-    internal override void o(ibq31t A_0) {
+    internal override void b(ibq31t A_0) {
       // Empty input leaves the amount unchanged.
       if (A_0.c("")) {
         return;

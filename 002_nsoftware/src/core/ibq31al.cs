@@ -11,6 +11,9 @@ namespace nsoftware.core
 		internal ibq31dn tm;                            // EditSequence
 		internal ibq31dn to;                            // RefNumber
 		internal ibq31a2 tn;                            // TransactionDate
+		internal ibq31ay tj;                            // TransactionNumber
+		internal ibq31as tp;                            // JournalDebitLines
+		internal ibq31as tq;                            // JournalCreditLines
 
 		override internal ibq31t a()
 		{
@@ -35,7 +38,7 @@ namespace nsoftware.core
 			base.j = new ibq31b6[ 9 ];
 			base.k = 9;
 
-			ti = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Id"), ibq31t.a(""), 2, 2, 0);
+			ti = new ibq31dn(this, ibq31t.a(""), ibq31t.a("Id"), ibq31t.a("TxnID"), 2, 2, 0);
 			tj = new ibq31ay(this, 0, ibq31t.a("TransactionNumber"), ibq31t.a("TxnNumber"), 2, 2, 0);
 			to = new ibq31dn(this, ibq31t.a(""), ibq31t.a("RefNumber"), ibq31t.a("RefNumber"), 1, 2, 2, 20);
 			tn = new ibq31a2(this, ibq31t.a(""), ibq31t.a("TransactionDate"), ibq31t.a("TxnDate"), 3, 2, 2);

@@ -42,8 +42,8 @@ namespace nsoftware.core {
       ((ibq31c4) this).j[2] = nb;
       ((ibq31c4) this).j[3] = nc;
       ((ibq31c4) this).j[4] = mz;
-      ((ibq31c4) this).j[5] = base.a;
-      ((ibq31c4) this).j[6] = base.b;
+      ((ibq31c4) this).j[5] = base.vendorField;
+      ((ibq31c4) this).j[6] = base.apAccountField;
       ((ibq31c4) this).j[7] = nd;
       // Created here rather than in the base so the element name becomes CreditAmount; it must
       // exist before slot 8 is filled.
@@ -51,7 +51,7 @@ namespace nsoftware.core {
       ((ibq31c4) this).j[8] = nf;
       ((ibq31c4) this).j[9] = ng;
       ((ibq31c4) this).j[10] = ne;
-      ((ibq31c4) this).j[12] = ((ibq31dm) this).a;
+      ((ibq31c4) this).j[12] = ((ibq31dm) this).mw;
       ((ibq31c4) this).j[11] = nh;
     }
 

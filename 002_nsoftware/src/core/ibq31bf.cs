@@ -69,10 +69,10 @@ namespace nsoftware.core {
       wv = new ibq31dn(this, ibq31t.a(""), ibq31t.a("CheckNumber"), ibq31t.a("CheckNumber"), 1, 2, 2, 25);
       ww = new ibq31eo(this, ibq31t.a(""), ibq31t.a("PaymentMethod"), ibq31t.a("PaymentMethodRef"), 1, 2, 2);
       wx = new ibq31an(this, false, ibq31t.a("IsPending"), ibq31t.a("IsPending"), 1, 2, 2);
-      ((ibq31c4) this).j[0] = base.a;
-      ((ibq31c4) this).j[1] = base.c;
-      ((ibq31c4) this).j[2] = base.d;
-      ((ibq31c4) this).j[3] = base.e;
+      ((ibq31c4) this).j[0] = base.nx;
+      ((ibq31c4) this).j[1] = base.ny;
+      ((ibq31c4) this).j[2] = base.nz;
+      ((ibq31c4) this).j[3] = base.oa;
       ((ibq31c4) this).j[4] = ob;
       ((ibq31c4) this).j[5] = oc;
       ((ibq31c4) this).j[28] = wu;
@@ -80,10 +80,10 @@ namespace nsoftware.core {
       ((ibq31c4) this).j[7] = oe;
       ((ibq31c4) this).j[16] = of;
       ((ibq31c4) this).j[14] = og;
-      ((ibq31dm) this).a = new ibq31df(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 2, 2);
-      ((ibq31c4) this).j[29] = ((ibq31dm) this).a;
-      ((ibq31df) ((ibq31dm) this).a).e(ibq31t.a("SalesReceiptLine"));
-      ((ibq31df) ((ibq31dm) this).a).f(ibq31t.a("SalesReceiptLineGroup"));
+      ((ibq31dm) this).mw = new ibq31df(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 2, 2);
+      ((ibq31c4) this).j[29] = ((ibq31dm) this).mw;
+      ((ibq31df) ((ibq31dm) this).mw).e(ibq31t.a("SalesReceiptLine"));
+      ((ibq31df) ((ibq31dm) this).mw).f(ibq31t.a("SalesReceiptLineGroup"));
 
       ((ibq31c4) this).j[10] = oh;
       ((ibq31c4) this).j[9] = oi;

@@ -10,7 +10,7 @@ namespace nsoftware.core
 		}
 
 		internal ibq31t az() {
-			ibq31t request = ibq31t.a("");
+			ibq31t request = ibq31t.a("</TxnVoidRq>");
 			return request;
 		}
 
@@ -20,7 +20,7 @@ namespace nsoftware.core
 		}
 
 		internal override ibq31t af() {
-			ibq31t request = ibq31t.a("");
+			ibq31t request = ibq31t.a("</TxnDelRq>");
 			return request;
 		}
 
@@ -67,7 +67,7 @@ namespace nsoftware.core
 			if(start == -1) {
 				element = ibq31t.a("");
 			} else {
-				closeTag = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"), tag), ibq31t.a(">")));
+				closeTag = ibq31t.a(ibq31t.a(ibq31t.a("</"), tag), ibq31t.a(">"));
 				end = xml.d(ibq31t.a(closeTag)) + closeTag.d();
 				if(end == closeTag.d()) {
 					throw new ibq31ej(901, ibq31t.a(ibq31t.a("Malformed XML : "), tag), xml);
@@ -96,7 +96,7 @@ namespace nsoftware.core
 			return;
 		}
 
-		public override void u(ibq31t name, ibq31t value) {
+		public override void c(ibq31t name, ibq31t value) {
 			if(name.c("TransactionId")) {
 				c(ibq31t.a("Id"), value);
 			} else {
@@ -110,7 +110,7 @@ namespace nsoftware.core
 							this.mx = false;
 						}
 					} else {
-						base.u(name, value);
+						base.c(name, value);
 					}
 				}
 			}
@@ -136,227 +136,227 @@ namespace nsoftware.core
 			: base(owner) {
 		}
 
-		internal ibq31j a;
+		internal ibq31j mw;
 		public int ax() {
-			int count = this.a.u();
+			int count = this.mw.u();
 			return count;
 		}
 
 		public void o(int count) {
-			this.a.a(count);
+			this.mw.a(count);
 			return;
 		}
 
 		public void r(int index, ibq31t value) {
-			this.a.c(index, ibq31t.a("ItemRef"), value);
+			this.mw.c(index, ibq31t.a("ItemRef"), value);
 			return;
 		}
 
 		public ibq31t w(int index) {
-			ibq31t value = this.a.f(index, ibq31t.a("ItemRef"));
+			ibq31t value = this.mw.f(index, ibq31t.a("ItemRef"));
 			return value;
 		}
 
 		public void s(int index, ibq31t value) {
-			this.a.c(index, ibq31t.a("ItemGroupRef"), value);
+			this.mw.c(index, ibq31t.a("ItemGroupRef"), value);
 			return;
 		}
 
 		public ibq31t m(int index) {
-			ibq31t value = this.a.f(index, ibq31t.a("ItemGroupRef"));
+			ibq31t value = this.mw.f(index, ibq31t.a("ItemGroupRef"));
 			return value;
 		}
 
 		public void h(int index, ibq31t value) {
-			this.a.a(index, ibq31t.a("Desc"), value);
+			this.mw.a(index, ibq31t.a("Desc"), value);
 			return;
 		}
 
 		public ibq31t ag(int index) {
-			ibq31t value = this.a.e(index, ibq31t.a("Desc"));
+			ibq31t value = this.mw.e(index, ibq31t.a("Desc"));
 			return value;
 		}
 
 		public void c(int index, int value) {
-			this.a.a(index, ibq31t.a("Quantity"), value);
+			this.mw.a(index, ibq31t.a("Quantity"), value);
 			return;
 		}
 
 		public int af(int index) {
-			int value = this.a.g(index, ibq31t.a("Quantity"));
+			int value = this.mw.g(index, ibq31t.a("Quantity"));
 			return value;
 		}
 
 		public void h(int index, int value) {
-			this.a.c(index, ibq31t.a("Cost"), value);
+			this.mw.c(index, ibq31t.a("Cost"), value);
 			return;
 		}
 
 		public int aa(int index) {
-			int value = this.a.h(index, ibq31t.a("Cost"));
+			int value = this.mw.h(index, ibq31t.a("Cost"));
 			return value;
 		}
 
 		public void f(int index, int value) {
-			this.a.b(index, ibq31t.a("Amount"), value);
+			this.mw.b(index, ibq31t.a("Amount"), value);
 			return;
 		}
 
 		public int ae(int index) {
-			int value = this.a.d(index, ibq31t.a("Amount"));
+			int value = this.mw.d(index, ibq31t.a("Amount"));
 			return value;
 		}
 
 		public void k(int index, ibq31t value) {
-			this.a.c(index, ibq31t.a("CustomerRef"), value);
+			this.mw.c(index, ibq31t.a("CustomerRef"), value);
 			return;
 		}
 
 		public ibq31t ad(int index) {
-			ibq31t value = this.a.f(index, ibq31t.a("CustomerRef"));
+			ibq31t value = this.mw.f(index, ibq31t.a("CustomerRef"));
 			return value;
 		}
 
 		public void i(int index, ibq31t value) {
-			this.a.c(index, ibq31t.a("ClassRef"), value);
+			this.mw.c(index, ibq31t.a("ClassRef"), value);
 			return;
 		}
 
 		public ibq31t x(int index) {
-			ibq31t value = this.a.f(index, ibq31t.a("ClassRef"));
+			ibq31t value = this.mw.f(index, ibq31t.a("ClassRef"));
 			return value;
 		}
 
 		public void n(int index, ibq31t value) {
-			this.a.c(index, ibq31t.a("SalesTaxCodeRef"), value);
+			this.mw.c(index, ibq31t.a("SalesTaxCodeRef"), value);
 			return;
 		}
 
 		public ibq31t ac(int index) {
-			ibq31t value = this.a.f(index, ibq31t.a("SalesTaxCodeRef"));
+			ibq31t value = this.mw.f(index, ibq31t.a("SalesTaxCodeRef"));
 			return value;
 		}
 
 		public void j(int index, ibq31t value) {
-			this.a.e(index, ibq31t.a("ItemRef"), value);
+			this.mw.e(index, ibq31t.a("ItemRef"), value);
 			return;
 		}
 
 		public ibq31t u(int index) {
-			ibq31t value = this.a.b(index, ibq31t.a("ItemRef"));
+			ibq31t value = this.mw.b(index, ibq31t.a("ItemRef"));
 			return value;
 		}
 
 		public void m(int index, ibq31t value) {
-			this.a.e(index, ibq31t.a("ItemGroupRef"), value);
+			this.mw.e(index, ibq31t.a("ItemGroupRef"), value);
 			return;
 		}
 
 		public ibq31t s(int index) {
-			ibq31t value = this.a.b(index, ibq31t.a("ItemGroupRef"));
+			ibq31t value = this.mw.b(index, ibq31t.a("ItemGroupRef"));
 			return value;
 		}
 
 		public void p(int index, ibq31t value) {
-			this.a.e(index, ibq31t.a("CustomerRef"), value);
+			this.mw.e(index, ibq31t.a("CustomerRef"), value);
 			return;
 		}
 
 		public ibq31t z(int index) {
-			ibq31t value = this.a.b(index, ibq31t.a("CustomerRef"));
+			ibq31t value = this.mw.b(index, ibq31t.a("CustomerRef"));
 			return value;
 		}
 
 		public void l(int index, ibq31t value) {
-			this.a.e(index, ibq31t.a("ClassRef"), value);
+			this.mw.e(index, ibq31t.a("ClassRef"), value);
 			return;
 		}
 
 		public ibq31t q(int index) {
-			ibq31t value = this.a.b(index, ibq31t.a("ClassRef"));
+			ibq31t value = this.mw.b(index, ibq31t.a("ClassRef"));
 			return value;
 		}
 
 		public void q(int index, ibq31t value) {
-			this.a.e(index, ibq31t.a("SalesTaxCodeRef"), value);
+			this.mw.e(index, ibq31t.a("SalesTaxCodeRef"), value);
 			return;
 		}
 
 		public ibq31t ab(int index) {
-			ibq31t value = this.a.b(index, ibq31t.a("SalesTaxCodeRef"));
+			ibq31t value = this.mw.b(index, ibq31t.a("SalesTaxCodeRef"));
 			return value;
 		}
 
 		public void d(int index, int value) {
-			this.a.c(index, ibq31t.a("Rate"), value);
-			this.a.b(index, ibq31t.a("RatePercent"), ibq31t.a(""));
+			this.mw.c(index, ibq31t.a("Rate"), value);
+			this.mw.b(index, ibq31t.a("RatePercent"), ibq31t.a(""));
 			return;
 		}
 
 		public int p(int index) {
-			int value = this.a.h(index, ibq31t.a("Rate"));
+			int value = this.mw.h(index, ibq31t.a("Rate"));
 			return value;
 		}
 
 		public void g(int index, int value) {
-			this.a.b(index, ibq31t.a("Rate"), ibq31t.a(""));
-			this.a.a(index, ibq31t.a("RatePercent"), value);
+			this.mw.b(index, ibq31t.a("Rate"), ibq31t.a(""));
+			this.mw.a(index, ibq31t.a("RatePercent"), value);
 			return;
 		}
 
 		public int n(int index) {
-			int value = this.a.g(index, ibq31t.a("RatePercent"));
+			int value = this.mw.g(index, ibq31t.a("RatePercent"));
 			return value;
 		}
 
 		public void o(int index, ibq31t value) {
-			this.a.a(index, ibq31t.a("ServiceDate"), value);
+			this.mw.a(index, ibq31t.a("ServiceDate"), value);
 			return;
 		}
 
 		public ibq31t y(int index) {
-			ibq31t value = this.a.e(index, ibq31t.a("ServiceDate"));
+			ibq31t value = this.mw.e(index, ibq31t.a("ServiceDate"));
 			return value;
 		}
 
 		public void e(int index, int value) {
-			this.a.c(index, ibq31t.a("MarkupRate"), value);
-			this.a.b(index, ibq31t.a("MarkupRatePercent"), ibq31t.a(""));
+			this.mw.c(index, ibq31t.a("MarkupRate"), value);
+			this.mw.b(index, ibq31t.a("MarkupRatePercent"), ibq31t.a(""));
 			return;
 		}
 
 		public int r(int index) {
-			int value = this.a.h(index, ibq31t.a("MarkupRate"));
+			int value = this.mw.h(index, ibq31t.a("MarkupRate"));
 			return value;
 		}
 
 		public void i(int index, int value) {
-			this.a.b(index, ibq31t.a("MarkupRate"), ibq31t.a(""));
-			this.a.a(index, ibq31t.a("MarkupRatePercent"), value);
+			this.mw.b(index, ibq31t.a("MarkupRate"), ibq31t.a(""));
+			this.mw.a(index, ibq31t.a("MarkupRatePercent"), value);
 			return;
 		}
 
 		public int t(int index) {
-			int value = this.a.g(index, ibq31t.a("MarkupRatePercent"));
+			int value = this.mw.g(index, ibq31t.a("MarkupRatePercent"));
 			return value;
 		}
 
-		internal override void r(ibq31t listName, ibq31t field, ibq31t value, int index) {
+		internal override void a(ibq31t listName, ibq31t field, ibq31t value, int index) {
 			if(listName.c("Items")) {
-				this.a.d(index, field, value);
+				this.mw.d(index, field, value);
 			} else {
 				base.a (listName, field, value, index);
 			}
 			return;
 		}
 
-		internal override ibq31t s(ibq31t listName, ibq31t field, int index) {
+		internal override ibq31t a(ibq31t listName, ibq31t field, int index) {
 			ibq31t value;
 			if(listName.c("Items")) {
 				try {
-					value = this.a.a(index, field);
+					value = this.mw.a(index, field);
 				} catch(ibq31ej) {
-					value = this.a.c(index, field);
+					value = this.mw.c(index, field);
 				}
 			} else {
 				value = base.a (listName, field, index);

@@ -32,6 +32,8 @@ namespace nsoftware.core {
 		internal ibq31dn middleInitial;
 		internal ibq31dn lastName;
 		internal ibq31dn printAs;
+		internal ibq31o qx;
+		internal ibq31o n;
 
 		internal override ibq31t a() {
 			ibq31t result = ibq31t.a("Employee"); return result;

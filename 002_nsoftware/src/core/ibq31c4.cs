@@ -789,7 +789,7 @@ internal abstract class ibq31c4 : ibq31s
 		return ibq31t.a("");
 	}
 
-	public override void u(ibq31t name, ibq31t value)
+	public override void c(ibq31t name, ibq31t value)
 	{
 		bool checkReadOnly = true;
 		name = name.b();

@@ -4,6 +4,28 @@ namespace nsoftware.core
 
 	internal class ibq31cb : ibq31dm
 	{
+		internal ibq31dn ux;                            // Id
+		internal ibq31ay uy;                            // TransactionNumber
+		internal ibq31dn uz;                            // TimeCreated
+		internal ibq31dn va;                            // TimeModified
+		internal ibq31dn vb;                            // EditSequence
+		internal ibq31eo vc;                            // Vendor
+		internal ibq31eo vd;                            // ShipTo
+		internal ibq31dn ve;                            // RefNumber
+		internal ibq31a2 vf;                            // TransactionDate
+		internal ibq31a2 vg;                            // ExpectedDate
+		internal ibq31a2 vh;                            // DueDate
+		internal ibq31bo vi;                            // ShippingAddress
+		internal ibq31bo vj;                            // VendorAddress
+		internal ibq31eo vk;                            // ShipMethod
+		internal ibq31ab vl;                            // TotalAmount
+		internal ibq31dn vm;                            // Memo
+		internal ibq31dn vn;                            // VendorMessage
+		internal ibq31an vo;                            // IsToBePrinted
+		internal ibq31eo vp;                            // Terms
+		internal ibq31dn vq;                            // FOB
+		internal ibq31eo vr;                            // Class
+
 		internal override ibq31t a()
 		{
 			ibq31t rVal = (ibq31t.a("PurchaseOrder"));
@@ -26,7 +48,7 @@ namespace nsoftware.core
 		{
 			((ibq31c4)this).j = (new ibq31b6[22]);
 			((ibq31c4)this).k = (22);
-			ux = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Id"), ibq31t.a(""), 2, 0, 0));
+			ux = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Id"), ibq31t.a("TxnID"), 2, 0, 0));
 			uy = (new ibq31ay(((object)this), 0, ibq31t.a("TransactionNumber"), ibq31t.a("TxnNumber"), 2, 2, 0));
 			vc = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("Vendor"), ibq31t.a("VendorRef"), 1, 1, 2));
 			vd = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("ShipTo"), ibq31t.a("ShipToEntityRef"), 1, 1, 2));
@@ -34,7 +56,7 @@ namespace nsoftware.core
 			vf = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("TransactionDate"), ibq31t.a("TxnDate"), 1, 1, 2));
 			vg = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("ExpectedDate"), ibq31t.a("ExpectedDate"), 1, 1, 2));
 			vh = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("DueDate"), ibq31t.a("DueDate"), 1, 1, 2));
-			base.a = (new ibq31d6(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 0, 2));
+			base.mw = (new ibq31d6(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 0, 2));
 			vi = (new ibq31bo(((object)this), ibq31t.a(""), ibq31t.a("ShippingAddress"), ibq31t.a("ShipAddress"), 1, 1, 2));
 			vj = (new ibq31bo(((object)this), ibq31t.a(""), ibq31t.a("VendorAddress"), ibq31t.a("VendorAddress"), 1, 1, 2));
 			vk = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("ShipMethod"), ibq31t.a("ShipMethodRef"), 1, 1, 2));
@@ -56,7 +78,7 @@ namespace nsoftware.core
 			((ibq31c4)this).j[8] = vf;
 			((ibq31c4)this).j[14] = vg;
 			((ibq31c4)this).j[13] = vh;
-			((ibq31c4)this).j[21] = base.a;
+			((ibq31c4)this).j[21] = base.mw;
 			((ibq31c4)this).j[11] = vi;
 			((ibq31c4)this).j[10] = vj;
 			((ibq31c4)this).j[15] = vk;

@@ -70,25 +70,25 @@ namespace nsoftware.core {
       wr = new ibq31eo(this, ibq31t.a(""), ibq31t.a("Terms"), ibq31t.a("TermsRef"), 1, 1, 2);
       // Unlike the other fields, the element name passed here differs from the property name in
       // spelling.
-      ws = new ibq31ab(this, 0, ibq31t.a("Amount"), ibq31t.a("TotalAMount"), 2, 2, 0);
-      ((ibq31dm) this).a = new ibq31u(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 0, 2);
+      ws = new ibq31ab(this, 0, ibq31t.a("Amount"), ibq31t.a("TotalAmount"), 2, 2, 0);
+      ((ibq31dm) this).mw = new ibq31u(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 0, 2);
 
       ((ibq31c4) this).j[23] = wo;
       ((ibq31c4) this).j[24] = wp;
       ((ibq31c4) this).j[22] = ws;
-      ((ibq31c4) this).j[0] = base.a;
-      ((ibq31c4) this).j[1] = base.c;
-      ((ibq31c4) this).j[2] = base.d;
-      ((ibq31c4) this).j[3] = base.e;
+      ((ibq31c4) this).j[0] = base.nx;
+      ((ibq31c4) this).j[1] = base.ny;
+      ((ibq31c4) this).j[2] = base.nz;
+      ((ibq31c4) this).j[3] = base.oa;
       ((ibq31c4) this).j[4] = ob;
       ((ibq31c4) this).j[5] = oc;
       ((ibq31c4) this).j[8] = od;
       ((ibq31c4) this).j[7] = oe;
       ((ibq31c4) this).j[16] = of;
       ((ibq31c4) this).j[13] = og;
-      ((ibq31c4) this).j[29] = ((ibq31dm) this).a;
-      ((ibq31dm) this).a.e(ibq31t.a("SalesOrderLine"));
-      ((ibq31dm) this).a.f(ibq31t.a("SalesOrderLineGroup"));
+      ((ibq31c4) this).j[29] = ((ibq31dm) this).mw;
+      ((ibq31dm) this).mw.e(ibq31t.a("SalesOrderLine"));
+      ((ibq31dm) this).mw.f(ibq31t.a("SalesOrderLineGroup"));
 
       ((ibq31c4) this).j[10] = oh;
       ((ibq31c4) this).j[9] = oi;

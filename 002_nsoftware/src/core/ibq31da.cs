@@ -13,7 +13,7 @@ namespace nsoftware.core {
     }
 
     /// <exclude />
-    internal override void o(ibq31t A_0) {
+    internal override void b(ibq31t A_0) {
       // A plain integer is taken as minutes directly.
       bool parsed = true;
       try {

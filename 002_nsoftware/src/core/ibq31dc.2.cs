@@ -15,7 +15,7 @@ namespace nsoftware.core
 	/// <summary>
 	/// Count is expected to stay at or below Capacity; Blocks points to Capacity entries.
 	/// </summary>
-	internal struct BlockList
+	internal struct ibq31ca
 	{
 		internal uint Count;
 		internal uint Capacity;
@@ -33,7 +33,7 @@ namespace nsoftware.core
 	/// <summary>
 	/// Pointer-based context; Data spans Length bytes.
 	/// </summary>
-	internal struct NativeContext
+	internal struct ibq31ch
 	{
 		internal int Kind;
 		internal unsafe byte* Data;
@@ -68,7 +68,7 @@ namespace nsoftware.core
 	/// <summary>
 	/// Items points to Count list pointers.
 	/// </summary>
-	internal struct NativeListTable
+	internal struct ibq31d4
 	{
 		internal int Kind;
 		internal IntPair Range;
@@ -176,7 +176,7 @@ namespace nsoftware.core
 	/// must stay in step with native code.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 1, Size = 512)]
-	internal struct NativeFileEntry
+	internal struct ibq31ei
 	{
 		internal unsafe char* Name;
 		internal unsafe char* Value;

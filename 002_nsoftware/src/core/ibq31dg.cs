@@ -4,6 +4,12 @@ namespace nsoftware.core
 
 	internal class ibq31dg : ibq31dd
 	{
+		internal ibq31ab rz;                            // AppliedAmount
+		internal ibq31ab sa;                            // BalanceRemaining
+		internal ibq31an sb;                            // IsFinanceCharge
+		internal ibq31ab sd;                            // SuggestedDiscountAmount
+		internal ibq31a2 se;                            // SuggestedDiscountDate
+
 		internal override ibq31t a()
 		{
 			ibq31t rVal = (ibq31t.a("Invoice"));
@@ -32,10 +38,10 @@ namespace nsoftware.core
 			sb = (new ibq31an(this, false, ibq31t.a("IsFinanceCharge"), ibq31t.a("IsFinanceCharge"), 2, 2, 2));
 			sd = (new ibq31ab(((object)this), 0, ibq31t.a("SuggestedDiscountAmount"), ibq31t.a("SuggestedDiscountAmount"), 2, 2, 0));
 			se = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("SuggestedDiscountDate"), ibq31t.a("SuggestedDiscountDate"), 2, 2, 0));
-			((ibq31c4)this).j[0] = ((ibq31el)this).a;
-			((ibq31c4)this).j[1] = ((ibq31el)this).c;
-			((ibq31c4)this).j[2] = ((ibq31el)this).d;
-			((ibq31c4)this).j[3] = ((ibq31el)this).e;
+			((ibq31c4)this).j[0] = ((ibq31el)this).nx;
+			((ibq31c4)this).j[1] = ((ibq31el)this).ny;
+			((ibq31c4)this).j[2] = ((ibq31el)this).nz;
+			((ibq31c4)this).j[3] = ((ibq31el)this).oa;
 			((ibq31c4)this).j[4] = ob;
 			((ibq31c4)this).j[5] = oc;
 			((ibq31c4)this).j[7] = ox;
@@ -43,9 +49,9 @@ namespace nsoftware.core
 			((ibq31c4)this).j[8] = oe;
 			((ibq31c4)this).j[19] = of;
 			((ibq31c4)this).j[16] = og;
-			((ibq31c4)this).j[33] = ((ibq31dm)this).a;
-			((ibq31df)((ibq31df)((ibq31dm)this).a)).e(ibq31t.a("InvoiceLine"));
-			((ibq31df)((ibq31df)((ibq31dm)this).a)).f(ibq31t.a("InvoiceLineGroup"));
+			((ibq31c4)this).j[33] = ((ibq31dm)this).mw;
+			((ibq31df)((ibq31df)((ibq31dm)this).mw)).e(ibq31t.a("InvoiceLine"));
+			((ibq31df)((ibq31df)((ibq31dm)this).mw)).f(ibq31t.a("InvoiceLineGroup"));
 			((ibq31c4)this).j[11] = oh;
 			((ibq31c4)this).j[10] = oi;
 			((ibq31c4)this).j[20] = oj;

@@ -739,7 +739,7 @@ namespace nsoftware.core
 			up = parser.us;
 		}
 
-		internal class ResultParser : ibq31b
+		internal class ResultParser : IXmlEvents
 		{
 			public nsoftware.core.j2cs.ibq31t uq;
 			nsoftware.core.j2cs.ibq31t source;
@@ -797,7 +797,7 @@ namespace nsoftware.core
 				}
 				else if (capturing == true) {
 					if (awaitingId == true && elementName != null) {
-						if (elementName.c("") == true || elementName.c("ListID") == true) {
+						if (elementName.c("TxnID") == true || elementName.c("ListID") == true) {
 							awaitingId = false;
 							readingId = true;
 						}
@@ -808,7 +808,7 @@ namespace nsoftware.core
 				}
 			}
 
-			void ibq31b.b(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1, nsoftware.core.j2cs.ibq31t A_2, bool A_3)
+			void IXmlEvents.b(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1, nsoftware.core.j2cs.ibq31t A_2, bool A_3)
 			{
 				a(A_0, A_1, A_2, A_3);
 			}
@@ -828,7 +828,7 @@ namespace nsoftware.core
 			{
 			}
 
-			void ibq31b.a(nsoftware.core.j2cs.ibq31t A_0)
+			void IXmlEvents.a(nsoftware.core.j2cs.ibq31t A_0)
 			{
 				b(A_0);
 			}
@@ -851,7 +851,7 @@ namespace nsoftware.core
 				}
 			}
 
-			void ibq31b.a(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1, nsoftware.core.j2cs.ibq31t A_2, bool A_3)
+			void IXmlEvents.a(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1, nsoftware.core.j2cs.ibq31t A_2, bool A_3)
 			{
 				b(A_0, A_1, A_2, A_3);
 			}
@@ -860,7 +860,7 @@ namespace nsoftware.core
 			{
 			}
 
-			void ibq31b.b(nsoftware.core.j2cs.ibq31t A_0)
+			void IXmlEvents.b(nsoftware.core.j2cs.ibq31t A_0)
 			{
 				e(A_0);
 			}
@@ -885,7 +885,7 @@ namespace nsoftware.core
 			{
 			}
 
-			void ibq31b.e(nsoftware.core.j2cs.ibq31t A_0)
+			void IXmlEvents.e(nsoftware.core.j2cs.ibq31t A_0)
 			{
 				a(A_0);
 			}
@@ -894,7 +894,7 @@ namespace nsoftware.core
 			{
 			}
 
-			void ibq31b.a(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1)
+			void IXmlEvents.a(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1)
 			{
 				c(A_0, A_1);
 			}
@@ -903,7 +903,7 @@ namespace nsoftware.core
 			{
 			}
 
-			void ibq31b.b(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1)
+			void IXmlEvents.b(nsoftware.core.j2cs.ibq31t A_0, nsoftware.core.j2cs.ibq31t A_1)
 			{
 				d(A_0, A_1);
 			}

@@ -4,6 +4,30 @@ namespace nsoftware.core
 
 	internal class ibq31dz : ibq31dm
 	{
+		internal ibq31dn rd;                            // Id
+		internal ibq31ay re;                            // TransactionNumber
+		internal ibq31dn rf;                            // TimeCreated
+		internal ibq31dn rg;                            // TimeModified
+		internal ibq31dn rh;                            // EditSequence
+		internal ibq31eo ri;                            // Customer
+		internal ibq31dn rj;                            // RefNumber
+		internal ibq31a2 rk;                            // TransactionDate
+		internal ibq31a2 rl;                            // DueDate
+		internal ibq31bo rm;                            // BillingAddress
+		internal ibq31ab rc;                            // Amount
+		internal ibq31ab rn;                            // Subtotal
+		internal ibq31eo ro;                            // TaxItem
+		internal ibq31ab rp;                            // SalesTaxTotal
+		internal ibq31dn rq;                            // Memo
+		internal ibq31eo rr;                            // CustomerMessage
+		internal ibq31eo rs;                            // SalesRep
+		internal ibq31eo rt;                            // CustomerSalesTax
+		internal ibq31dv ru;                            // SalesTaxPercentage
+		internal ibq31dn rv;                            // FOB
+		internal ibq31eo rw;                            // Class
+		internal ibq31dn rx;                            // PONumber
+		internal ibq31eo ry;                            // Terms
+
 		internal override ibq31t a()
 		{
 			ibq31t rVal = (ibq31t.a("Estimate"));
@@ -26,7 +50,7 @@ namespace nsoftware.core
 		{
 			((ibq31c4)this).j = (new ibq31b6[24]);
 			((ibq31c4)this).k = (24);
-			rd = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Id"), ibq31t.a(""), 2, 0, 0));
+			rd = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Id"), ibq31t.a("TxnID"), 2, 0, 0));
 			rf = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("TimeCreated"), ibq31t.a("TimeCreated"), 2, 2, 0));
 			rg = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("TimeModified"), ibq31t.a("TimeModified"), 2, 2, 0));
 			rh = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("EditSequence"), ibq31t.a("EditSequence"), 2, 0, 0, 16));
@@ -36,13 +60,13 @@ namespace nsoftware.core
 			rk = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("TransactionDate"), ibq31t.a("TxnDate"), 1, 1, 2));
 			rl = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("DueDate"), ibq31t.a("DueDate"), 1, 1, 2));
 			rm = (new ibq31bo(((object)this), ibq31t.a(""), ibq31t.a("BillingAddress"), ibq31t.a("BillAddress"), 1, 1, 2));
-			w = (new ibq31ab(((object)this), 0, ibq31t.a("Amount"), ibq31t.a("TotalAmount"), 2, 2, 0));
+			rc = (new ibq31ab(((object)this), 0, ibq31t.a("Amount"), ibq31t.a("TotalAmount"), 2, 2, 0));
 			rn = (new ibq31ab(((object)this), 0, ibq31t.a("Subtotal"), ibq31t.a("Subtotal"), 2, 2, 0));
 			ro = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("TaxItem"), ibq31t.a("ItemSalesTaxRef"), 1, 1, 2));
 			ro.p(ibq31t.a("EXCLUDE"));
 			rp = (new ibq31ab(((object)this), 0, ibq31t.a("SalesTaxTotal"), ibq31t.a("SalesTaxTotal"), 2, 2, 0));
 			rp.p(ibq31t.a("EXCLUDE"));
-			base.a = (new ibq31d0(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 1, 2));
+			base.mw = (new ibq31d0(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 1, 2));
 			rq = (new ibq31dn(((object)this), ibq31t.a(""), ibq31t.a("Memo"), ibq31t.a("Memo"), 1, 1, 2, 4095));
 			rr = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("CustomerMessage"), ibq31t.a("CustomerMsgRef"), 1, 1, 2));
 			rs = (new ibq31eo(this, ibq31t.a(""), ibq31t.a("SalesRep"), ibq31t.a("SalesRepRef"), 1, 1, 2));
@@ -63,9 +87,9 @@ namespace nsoftware.core
 			((ibq31c4)this).j[8] = rj;
 			((ibq31c4)this).j[7] = rk;
 			((ibq31c4)this).j[12] = rl;
-			((ibq31c4)this).j[23] = base.a;
-			((ibq31d0)((ibq31d0)base.a)).e(ibq31t.a("EstimateLine"));
-			((ibq31d0)((ibq31d0)base.a)).f(ibq31t.a("EstimateLineGroup"));
+			((ibq31c4)this).j[23] = base.mw;
+			((ibq31d0)((ibq31d0)base.mw)).e(ibq31t.a("EstimateLine"));
+			((ibq31d0)((ibq31d0)base.mw)).f(ibq31t.a("EstimateLineGroup"));
 			((ibq31c4)this).j[9] = rm;
 			((ibq31c4)this).j[15] = rn;
 			((ibq31c4)this).j[16] = ro;
@@ -79,7 +103,7 @@ namespace nsoftware.core
 			((ibq31c4)this).j[17] = ru;
 			((ibq31c4)this).j[14] = rv;
 			((ibq31c4)this).j[6] = rw;
-			((ibq31c4)this).j[19] = w;
+			((ibq31c4)this).j[19] = rc;
 		}
 
 		public ibq31dz(object owner, object context):base(context)
@@ -295,7 +319,7 @@ namespace nsoftware.core
 
 		public int x()
 		{
-			int rVal = w.a();
+			int rVal = rc.a();
 			return rVal;
 		}
 

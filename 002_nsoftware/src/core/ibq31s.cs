@@ -932,7 +932,7 @@ namespace nsoftware.core
             }
             ibq31b8 http = new ibq31b8(new ibq31ef(), new object());
             ibq31t loginUrl = z;
-            loginUrl = ibq31t.a(loginUrl, ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("?serviceid=2004&appid="), applicationId), ibq31t.a("")), qboeConnectionTicket), ibq31t.a("&sessiontkt=")), ab));
+            loginUrl = ibq31t.a(loginUrl, ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("?serviceid=2004&appid="), applicationId), ibq31t.a("&conntkt=")), qboeConnectionTicket), ibq31t.a("&sessiontkt=")), ab));
             if (!lh.c(""))
             {
                 loginUrl = lh;

@@ -27,6 +27,9 @@ namespace nsoftware.core {
         internal ibq31dn middleName; // The middle name of the Contact.
         internal ibq31dn lastName; // The last name of the contact.
         internal ibq31dn contact; // The contact name for the vendor.
+        internal ibq31ab yb; // The credit limit associated with the vendor.
+        internal ibq31ab xx; // The vendor's balance.
+        internal ibq31ab w; // The opening balance for the vendor.
         
         internal override nsoftware.core.j2cs.ibq31t a() {
             nsoftware.core.j2cs.ibq31t result = nsoftware.core.j2cs.ibq31t.a("Vendor");
