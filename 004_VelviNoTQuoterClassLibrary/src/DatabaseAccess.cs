@@ -2884,6 +2884,7 @@ namespace VelviNo.T_QuoterClassLibrary
                 try
                 {
                     da.RowUpdating += new OleDbRowUpdatingEventHandler(OnRowUpdating);
+                    da.RowUpdated += new OleDbRowUpdatedEventHandler(OnRowUpdated);
                     ChangeDBDateToDate(da);
                     da.ContinueUpdateOnError = true;
                     da.Update(ds, sTable);
@@ -2917,6 +2918,7 @@ namespace VelviNo.T_QuoterClassLibrary
             finally
             {
                 da.RowUpdating -= new OleDbRowUpdatingEventHandler(OnRowUpdating);
+                da.RowUpdated -= new OleDbRowUpdatedEventHandler(OnRowUpdated);
             }
 
             mbServerChecked = false;

@@ -55,7 +55,7 @@ namespace VelviNo.T_QuoterClassLibrary
             {
                 // Reading this property creates an empty queue file with its schema when none
                 // exists, so callers can always read the path it returns.
-                string sFile = this.EMailDirectory + @"\EMail.xml";
+                string sFile = CommonUtilities.PathSlash(this.EMailDirectory) + "Email.xml";
                 if (!CommonUtilities.FileExists (sFile))
                 {
                     this.CreateDataset();
@@ -69,7 +69,7 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             get
             {
-                string sFile = this.EMailDirectory + @"\EMailStatus.xml";
+                string sFile = CommonUtilities.PathSlash(this.EMailDirectory) + "EmailStatus.xml";
                 if (!CommonUtilities.FileExists(sFile))
                 {
                     this.CreateStatusDataset();
@@ -236,9 +236,7 @@ namespace VelviNo.T_QuoterClassLibrary
                 ds.Tables["Status"].Columns["ID"].AutoIncrementStep = 1;
                 ds.Tables["Status"].Columns.Add("Email", System.Type.GetType("System.String"));
                 ds.Tables["Status"].Columns.Add("MessagesRemaining", System.Type.GetType ("System.Int32"));
-                // The file is written as EmailStatus.xml, while StatusFile checks for
-                // EMailStatus.xml. On a case-insensitive Windows file system these are the same
-                // file.
+                // Written under the name StatusFile reads.
                 ds.WriteXml(CommonUtilities.PathSlash(this.EMailDirectory) + "EmailStatus.xml", System.Data.XmlWriteMode.WriteSchema);
             }
             catch (Exception ex)
@@ -983,7 +981,7 @@ namespace VelviNo.T_QuoterClassLibrary
                 bResult = false;
             }
 
-            if (Log.IsDebugEnabled) { Log.Pop (CLASS_NAME, "QueueEmail"); }
+            if (Log.IsDebugEnabled) { Log.Pop (CLASS_NAME, "QueueEMail"); }
 
             return bResult;
         }
@@ -1186,6 +1184,7 @@ namespace VelviNo.T_QuoterClassLibrary
             clsMessage oMessage;
             Process oServiceProcess = null;
             String sEmail = "";
+            bool bSendFailed = false;
 
             if (Log.IsDebugEnabled) { Log.Push (CLASS_NAME, "ProcessQueue"); }
 
@@ -1278,7 +1277,7 @@ namespace VelviNo.T_QuoterClassLibrary
                             // A message that fails every route stops the whole pass. The failed
                             // row is still removed below before the break takes effect, and the
                             // rows after it stay in the file for the next start.
-                            break;
+                            bSendFailed = true;
                         }
                     }
                 }
@@ -1300,7 +1299,7 @@ namespace VelviNo.T_QuoterClassLibrary
                 ds = ReadDataSet();
 
                 //Loop back and retrieve next message
-                if (mbStopService == true)
+                if (mbStopService == true || bSendFailed)
                 {
                     break;
                 }

@@ -155,9 +155,8 @@ namespace VelviNo.T_QuoterClassLibrary
 					}
 				}
 
-				// Returns a fresh DateTime.Now, not the value written, so it differs from dtSaved
-				// by a few ticks.
-				return DateTime.Now;
+				// Returns the value written, so the next check of this flag sees no change.
+				return dtSaved;
 			}
 			return dtSaved;
 		}

@@ -282,7 +282,7 @@ namespace VelviNo.T_Quoter
 			get
 			{
 				// Convert.ToInt32 gives 0 when no press is selected and the value is null.
-				return Convert.ToInt32(cboPress.Value);
+				return u.cInt32(cboPress.Value);
 			}
 		}
 
@@ -796,11 +796,11 @@ namespace VelviNo.T_Quoter
 					BindTeamDetails();
 					break;
 				case SectionTypeEnum.None:
-					BindHeaders();
 					break;
 				default:
 					throw new Exception("Programmer Error:  Not Implemented: " + meSectionType.ToString());
 			}
+			BindHeaders();
 		}
 		#endregion
 		#region Team Details Methods

@@ -1,0 +1,24 @@
+using System;
+
+namespace VelviNo.T_QuoterClassLibrary
+{
+    /// <summary>
+    /// Thrown by DatabaseAccess.SaveUpdateDate when a table lacks one of the maintenance columns
+    /// (UpdateUser, UpdateDate, CreateDate, MachineName).
+    /// </summary>
+    public class MissingMaintenanceFields : Exception
+    {
+        private string msTable = "";
+
+        public MissingMaintenanceFields(string sTable)
+            : base("Table " + sTable + " is missing one of the maintenance fields UpdateUser, UpdateDate, CreateDate, MachineName.")
+        {
+            msTable = sTable;
+        }
+
+        public string Table
+        {
+            get { return msTable; }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the commercial button control (Infragistics.Win.Misc.UltraButton) that frmError uses:
+// a plain WinForms button with the ButtonStyle property the designer code sets.
+namespace Infragistics.Win
+{
+	/// <summary>Button look the designer code asks for; the stand-in draws every style as a standard button.</summary>
+	public enum UIElementButtonStyle
+	{
+		Default,
+		WindowsXPCommandButton
+	}
+
+	/// <summary>Three-state setting: default, true or false.</summary>
+	public enum DefaultableBoolean
+	{
+		Default,
+		True,
+		False
+	}
+}
+
+namespace Infragistics.Win.Misc
+{
+	/// <summary>A push button.</summary>
+	public class UltraButton : System.Windows.Forms.Button
+	{
+		public Infragistics.Win.UIElementButtonStyle ButtonStyle { get; set; }
+	}
+}
