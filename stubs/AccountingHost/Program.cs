@@ -58,12 +58,7 @@ namespace AccountingHost
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                string answer;
-                lock (host)
-                {
-                    answer = host.Handle(context.Request);
-                }
-                byte[] body = Encoding.UTF8.GetBytes(answer);
+                byte[] body = Encoding.UTF8.GetBytes(host.Handle(context.Request));
                 context.Response.ContentType = "text/xml; charset=utf-8";
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);

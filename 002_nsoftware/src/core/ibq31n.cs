@@ -17,7 +17,7 @@ namespace nsoftware.core
     /// </remarks>
     internal class ibq31n
     {
-        private static readonly ibq31t requestProcessor = ibq31t.a("QBXMLRP2.RequestProcessor");
+        private const string requestProcessor = "QBXMLRP2.RequestProcessor";
         private readonly object owner;
         private volatile bool interrupted;
         private HttpWebRequest current;
@@ -59,7 +59,7 @@ namespace nsoftware.core
             Type processorType = null;
             try
             {
-                processorType = Type.GetTypeFromProgID(ibq31t.a(requestProcessor));
+                processorType = Type.GetTypeFromProgID(requestProcessor);
             }
             catch (NotImplementedException)
             {
@@ -70,11 +70,10 @@ namespace nsoftware.core
                 zz = ibq31t.a("The request processor is not registered on this machine.");
                 return ibq31t.a("Error: -2147221005");
             }
-            object processor = null;
             try
             {
                 session.am(ibq31t.a("Connecting to the local request processor."));
-                processor = Activator.CreateInstance(processorType);
+                object processor = Activator.CreateInstance(processorType);
                 Call(processor, "OpenConnection2", ibq31t.a(applicationId), ibq31t.a(applicationName), 1);
                 object ticket = Call(processor, "BeginSession", ibq31t.a(companyFile), mode == 3 ? 2 : mode - 1);
                 try
