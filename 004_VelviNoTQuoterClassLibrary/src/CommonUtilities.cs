@@ -20,7 +20,6 @@ namespace VelviNo.T_QuoterClassLibrary
     /// </summary>
     public class CommonUtilities
     {
-        private const string CLASS_NAME = "CommonUtilities";
         private const string NOTEPAD_FILE = "NotepadMessage.txt";
         private const string CRYPT_PHRASE = "VelviNo.T_QuoterClassLibrary.CommonUtilities";
         private static readonly byte[] CRYPT_SALT = Encoding.ASCII.GetBytes("T-Quoter Settings");
@@ -500,14 +499,7 @@ namespace VelviNo.T_QuoterClassLibrary
         /// </summary>
         public static bool FileExists(string sFile)
         {
-            try
-            {
-                return sFile != null && sFile.Length > 0 && File.Exists(sFile);
-            }
-            catch
-            {
-                return false;
-            }
+            return File.Exists(sFile);
         }
 
         /// <summary>
@@ -780,22 +772,12 @@ namespace VelviNo.T_QuoterClassLibrary
         /// </summary>
         public static string Left(string s, int iLength)
         {
-            s = s ?? "";
-            if (iLength <= 0)
-            {
-                return "";
-            }
-            return iLength >= s.Length ? s : s.Substring(0, iLength);
+            return Microsoft.VisualBasic.Strings.Left(s, Math.Max(0, iLength));
         }
 
         public static string Right(string s, int iLength)
         {
-            s = s ?? "";
-            if (iLength <= 0)
-            {
-                return "";
-            }
-            return iLength >= s.Length ? s : s.Substring(s.Length - iLength);
+            return Microsoft.VisualBasic.Strings.Right(s, Math.Max(0, iLength));
         }
 
         /// <summary>

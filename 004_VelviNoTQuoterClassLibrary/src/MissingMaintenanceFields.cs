@@ -8,17 +8,9 @@ namespace VelviNo.T_QuoterClassLibrary
     /// </summary>
     public class MissingMaintenanceFields : Exception
     {
-        private string msTable = "";
-
         public MissingMaintenanceFields(string sTable)
             : base("Table " + sTable + " is missing one of the maintenance fields UpdateUser, UpdateDate, CreateDate, MachineName.")
         {
-            msTable = sTable;
-        }
-
-        public string Table
-        {
-            get { return msTable; }
         }
     }
 }
