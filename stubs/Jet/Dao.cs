@@ -85,16 +85,11 @@ namespace DAO
                     string sPattern = @"CONSTRAINT\s+(\[[^\]]+\]|""[^""]+""|\S+)\s+FOREIGN\s+KEY\s*\([^)]*\)\s*REFERENCES\s+(\[[^\]]+\]|""[^""]+""|[^\s(]+)";
                     foreach (Match x in Regex.Matches(Convert.ToString(dr["sql"]), sPattern, RegexOptions.IgnoreCase))
                     {
-                        rels.Add(new Relation(Unquote(x.Groups[1].Value), Unquote(x.Groups[2].Value), (string)dr["name"]));
+                        rels.Add(new Relation(JetSql.Unquote(x.Groups[1].Value), JetSql.Unquote(x.Groups[2].Value), (string)dr["name"]));
                     }
                 }
                 return rels;
             }
-        }
-
-        private static string Unquote(string s)
-        {
-            return s.Length > 1 && (s[0] == '[' || s[0] == '"') ? s.Substring(1, s.Length - 2) : s;
         }
 
         public void CreateQueryDef(string Name, string SQLText)
@@ -104,10 +99,6 @@ namespace DAO
 
         public void DeleteQueryDef(string Name)
         {
-            if (Select("SELECT name FROM sqlite_master WHERE type = 'view' AND name = '" + Name.Replace("'", "''") + "'").Rows.Count == 0)
-            {
-                throw new InvalidOperationException("Item not found in this collection.");
-            }
             new OleDbCommand("DROP VIEW [" + Name + "]", mConn).ExecuteNonQuery();
         }
 
@@ -178,7 +169,7 @@ namespace DAO
         {
             get
             {
-                return Item is string ? mItems.Find(r => string.Equals(r.Name, (string)Item, StringComparison.OrdinalIgnoreCase)) : mItems[Convert.ToInt32(Item)];
+                return mItems[Convert.ToInt32(Item)];
             }
         }
     }

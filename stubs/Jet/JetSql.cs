@@ -19,6 +19,7 @@ namespace System.Data.OleDb
 
         internal sealed class Statement
         {
+            public string Jet;         // the Jet SQL it was translated from
             public string Sql;
             public string Rebuild;     // null, "ALTER COLUMN", "ADD CONSTRAINT" or "DROP CONSTRAINT"
             public string Table;
@@ -37,6 +38,7 @@ namespace System.Data.OleDb
             List<string> literals = new List<string>();
             string m = Mask(sql, literals);
             Statement st = new Statement();
+            st.Jet = sql;
             Match x;
 
             m = Regex.Replace(m, @"@@IDENTITY\b", "last_insert_rowid()", IC);
@@ -165,7 +167,7 @@ namespace System.Data.OleDb
             return Regex.Replace(s, "\u0001(\\d+)\u0002", mm => literals[int.Parse(mm.Groups[1].Value, CultureInfo.InvariantCulture)]);
         }
 
-        private static string Unquote(string sName)
+        internal static string Unquote(string sName)
         {
             return sName.Length > 1 && (sName[0] == '[' || sName[0] == '"' || sName[0] == '`') ? sName.Substring(1, sName.Length - 2) : sName;
         }
@@ -375,7 +377,7 @@ namespace System.Data.OleDb
             return Unquote(Unmask(x.Groups[1].Value, literals));
         }
 
-        private static List<string> Column(SqliteConnection conn, string sql, int iColumn, params object[] values)
+        private static List<string> Column(SqliteConnection conn, string sql, params object[] values)
         {
             List<string> result = new List<string>();
             using (SqliteCommand cmd = new SqliteCommand(sql, conn))
@@ -388,7 +390,7 @@ namespace System.Data.OleDb
                 {
                     while (r.Read())
                     {
-                        result.Add(r.IsDBNull(iColumn) ? null : Convert.ToString(r.GetValue(iColumn), CultureInfo.InvariantCulture));
+                        result.Add(r.IsDBNull(0) ? null : Convert.ToString(r.GetValue(0), CultureInfo.InvariantCulture));
                     }
                 }
             }
@@ -405,13 +407,19 @@ namespace System.Data.OleDb
 
         internal static string TableSql(SqliteConnection conn, string sTable, out string sName)
         {
-            List<string> found = Column(conn, "SELECT sql, name FROM sqlite_master WHERE type = 'table' AND name = ? COLLATE NOCASE", 0, sTable);
-            if (found.Count == 0)
+            using (SqliteCommand cmd = new SqliteCommand("SELECT sql, name FROM sqlite_master WHERE type = 'table' AND name = ? COLLATE NOCASE", conn))
             {
-                throw new InvalidOperationException("The Microsoft Jet database engine cannot find the input table or query '" + sTable + "'.");
+                cmd.Parameters.Add(new SqliteParameter { Value = sTable });
+                using (SqliteDataReader r = cmd.ExecuteReader())
+                {
+                    if (!r.Read())
+                    {
+                        throw new InvalidOperationException("The Microsoft Jet database engine cannot find the input table or query '" + sTable + "'.");
+                    }
+                    sName = r.GetString(1);
+                    return r.GetString(0);
+                }
             }
-            sName = Column(conn, "SELECT name FROM sqlite_master WHERE type = 'table' AND name = ? COLLATE NOCASE", 0, sTable)[0];
-            return found[0];
         }
 
         // The key columns of a table (its primary key, else its first unique index), and the
@@ -441,9 +449,9 @@ namespace System.Data.OleDb
             List<string> keys = new List<string>(pk.Values);
             if (keys.Count == 0)
             {
-                foreach (string sIndex in Column(conn, "SELECT name FROM pragma_index_list(?) WHERE \"unique\" = 1", 0, sName))
+                foreach (string sIndex in Column(conn, "SELECT name FROM pragma_index_list(?) WHERE \"unique\" = 1", sName))
                 {
-                    keys = Column(conn, "SELECT name FROM pragma_index_info(?) ORDER BY seqno", 0, sIndex);
+                    keys = Column(conn, "SELECT name FROM pragma_index_info(?) ORDER BY seqno", sIndex);
                     break;
                 }
             }
@@ -496,7 +504,7 @@ namespace System.Data.OleDb
                 defs.RemoveAt(iFound);
             }
 
-            List<string> indexes = Column(conn, "SELECT sql FROM sqlite_master WHERE type = 'index' AND tbl_name = ? AND sql IS NOT NULL", 0, sName);
+            List<string> indexes = Column(conn, "SELECT sql FROM sqlite_master WHERE type = 'index' AND tbl_name = ? AND sql IS NOT NULL", sName);
             Exec(conn, "PRAGMA foreign_keys = OFF");
             Exec(conn, "PRAGMA legacy_alter_table = ON");
             try
@@ -512,7 +520,7 @@ namespace System.Data.OleDb
                     {
                         Exec(conn, sIndex);
                     }
-                    if (Column(conn, "PRAGMA foreign_key_check([" + sName + "])", 0).Count > 0)
+                    if (Column(conn, "PRAGMA foreign_key_check([" + sName + "])").Count > 0)
                     {
                         throw new InvalidOperationException("You cannot add or change a record because a related record is required in table '" + sName + "'.");
                     }

@@ -33,10 +33,6 @@ namespace System.Data.OleDb
         private string msDataSource = "";
         private SqliteConnection mInner;
 
-        public OleDbConnection()
-        {
-        }
-
         public OleDbConnection(string connectionString)
         {
             ConnectionString = connectionString;
@@ -170,15 +166,7 @@ namespace System.Data.OleDb
         private readonly OleDbParameterCollection mParameters = new OleDbParameterCollection();
         private UpdateRowSource mUpdatedRowSource = UpdateRowSource.Both;
         private int miTimeout = 30;
-
-        public OleDbCommand()
-        {
-        }
-
-        public OleDbCommand(string cmdText)
-        {
-            CommandText = cmdText;
-        }
+        private JetSql.Statement mStatement;
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
@@ -221,14 +209,9 @@ namespace System.Data.OleDb
         {
         }
 
-        public new OleDbParameter CreateParameter()
-        {
-            return new OleDbParameter();
-        }
-
         protected override DbParameter CreateDbParameter()
         {
-            return CreateParameter();
+            return new OleDbParameter();
         }
 
         private SqliteConnection OpenInner()
@@ -254,10 +237,20 @@ namespace System.Data.OleDb
             return cmd;
         }
 
+        // The command text translated once, until the text changes.
+        private JetSql.Statement Statement()
+        {
+            if (mStatement == null || mStatement.Jet != msCommandText)
+            {
+                mStatement = JetSql.Translate(msCommandText);
+            }
+            return mStatement;
+        }
+
         public override int ExecuteNonQuery()
         {
             SqliteConnection conn = OpenInner();
-            JetSql.Statement st = JetSql.Translate(msCommandText);
+            JetSql.Statement st = Statement();
             if (st.Rebuild != null)
             {
                 JetSql.RebuildTable(conn, st);
@@ -286,7 +279,7 @@ namespace System.Data.OleDb
 
         public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            SqliteCommand cmd = MakeInner(JetSql.Translate(msCommandText).Sql);
+            SqliteCommand cmd = MakeInner(Statement().Sql);
             return new OleDbDataReader(cmd, cmd.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), behavior, mConnection);
         }
 
@@ -312,14 +305,6 @@ namespace System.Data.OleDb
         {
             ParameterName = name;
             Value = value;
-        }
-
-        public OleDbParameter(string name, OleDbType dataType, int size, string sourceColumn)
-        {
-            ParameterName = name;
-            OleDbType = dataType;
-            Size = size;
-            SourceColumn = sourceColumn;
         }
 
         public override string ParameterName { get { return msName; } set { msName = value ?? ""; } }
@@ -691,15 +676,6 @@ namespace System.Data.OleDb
 
     public sealed class OleDbDataAdapter : DbDataAdapter
     {
-        public OleDbDataAdapter()
-        {
-        }
-
-        public OleDbDataAdapter(OleDbCommand selectCommand)
-        {
-            SelectCommand = selectCommand;
-        }
-
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
         {
             SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
