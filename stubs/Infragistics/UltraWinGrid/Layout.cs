@@ -208,7 +208,7 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	/// <summary>The bands of a layout. The designer's band, added first, is Bands[0].</summary>
-	public class GridBandsCollection : IEnumerable
+	public class GridBandsCollection
 	{
 		private readonly GridLayout mLayout;
 		private readonly List<UltraGridBand> mBands = new List<UltraGridBand>();
@@ -234,11 +234,6 @@ namespace Infragistics.Win.UltraWinGrid
 			band.Layout = mLayout;
 			mBands.Add(band);
 			mLayout.OnChanged();
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return mBands.GetEnumerator();
 		}
 	}
 

@@ -15,17 +15,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class CellEventArgs : EventArgs
 	{
-		private readonly GridCell mCell;
-
-		public CellEventArgs(GridCell cell)
-		{
-			mCell = cell;
-		}
-
-		public GridCell Cell
-		{
-			get {return mCell;}
-		}
 	}
 
 	public class RowEventArgs : EventArgs
@@ -117,11 +106,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public int IndexOf(object item)
 		{
 			return mList == null ? -1 : mList.IndexOf(item);
-		}
-
-		public PropertyDescriptorCollection Properties
-		{
-			get {return mProperties;}
 		}
 
 		public PropertyDescriptor Find(string name)
@@ -272,11 +256,6 @@ namespace Infragistics.Win.UltraWinGrid
 			msKey = key;
 		}
 
-		public GridRow Row
-		{
-			get {return mRow;}
-		}
-
 		public object Value
 		{
 			get {return mRow.Owner.List.GetValue(mRow.ListObject, msKey);}
@@ -294,7 +273,7 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	/// <summary>The rows of a grid or combo, in the order of its data source.</summary>
-	public class GridRowsCollection : IEnumerable
+	public class GridRowsCollection
 	{
 		private readonly IRowOwner mOwner;
 
@@ -311,12 +290,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public GridRow this[int index]
 		{
 			get {return new GridRow(mOwner, mOwner.List[index]);}
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			for (int i = 0; i < Count; i++)
-				yield return this[i];
 		}
 	}
 }

@@ -282,7 +282,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void Editor_TextChanged(object sender, EventArgs e)
 		{
 			if (!mbFilling && mView.IsCurrentCellInEditMode && CellChange != null)
-				CellChange(this, new CellEventArgs(CurrentCell()));
+				CellChange(this, new CellEventArgs());
 		}
 
 		private void View_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -327,7 +327,7 @@ namespace Infragistics.Win.UltraWinGrid
 				GridRow row = new GridRow(this, viewRow.Tag);
 				row.Cells[key].Value = value;
 				if (AfterCellUpdate != null)
-					AfterCellUpdate(this, new CellEventArgs(row.Cells[key]));
+					AfterCellUpdate(this, new CellEventArgs());
 			}
 			finally
 			{
@@ -377,14 +377,6 @@ namespace Infragistics.Win.UltraWinGrid
 		private void View_DataError(object sender, DataGridViewDataErrorEventArgs e)
 		{
 			e.ThrowException = false;
-		}
-
-		private GridCell CurrentCell()
-		{
-			DataGridViewCell cell = mView.CurrentCell;
-			if (cell == null || cell.OwningRow.Tag == null)
-				return null;
-			return new GridRow(this, cell.OwningRow.Tag).Cells[mView.Columns[cell.ColumnIndex].Name];
 		}
 		#endregion
 	}
