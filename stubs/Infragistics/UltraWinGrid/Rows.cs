@@ -113,6 +113,14 @@ namespace Infragistics.Win.UltraWinGrid
 			return string.IsNullOrEmpty(name) ? null : mProperties.Find(name, true);
 		}
 
+		public PropertyDescriptor Get(string name)
+		{
+			PropertyDescriptor property = Find(name);
+			if (property == null)
+				throw new ArgumentException("Key not found: " + name, "name");
+			return property;
+		}
+
 		/// <summary>Starts a new item in the list; it joins the list when its edit ends.</summary>
 		public object AddNew()
 		{
@@ -140,18 +148,14 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>The value of an item's property; DBNull when the item has none.</summary>
 		public object GetValue(object item, string name)
 		{
-			PropertyDescriptor property = Find(name);
-			if (property == null)
-				throw new ArgumentException("Key not found: " + name, "name");
+			PropertyDescriptor property = Get(name);
 			object value = property.GetValue(item);
 			return value ?? DBNull.Value;
 		}
 
 		public void SetValue(object item, string name, object value)
 		{
-			PropertyDescriptor property = Find(name);
-			if (property == null)
-				throw new ArgumentException("Key not found: " + name, "name");
+			PropertyDescriptor property = Get(name);
 			IEditableObject editable = item as IEditableObject;
 			if (editable != null)
 				editable.BeginEdit();
@@ -233,10 +237,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get
 			{
-				PropertyDescriptor property = mRow.Owner.List.Find(key);
-				if (property == null)
-					throw new ArgumentException("Key not found: " + key, "key");
-				return new GridCell(mRow, property.Name);
+				return new GridCell(mRow, mRow.Owner.List.Get(key).Name);
 			}
 		}
 	}
