@@ -15,17 +15,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class CellEventArgs : EventArgs
 	{
-		private readonly GridCell mCell;
-
-		public CellEventArgs(GridCell cell)
-		{
-			mCell = cell;
-		}
-
-		public GridCell Cell
-		{
-			get {return mCell;}
-		}
 	}
 
 	public class RowEventArgs : EventArgs
@@ -119,14 +108,17 @@ namespace Infragistics.Win.UltraWinGrid
 			return mList == null ? -1 : mList.IndexOf(item);
 		}
 
-		public PropertyDescriptorCollection Properties
-		{
-			get {return mProperties;}
-		}
-
 		public PropertyDescriptor Find(string name)
 		{
 			return string.IsNullOrEmpty(name) ? null : mProperties.Find(name, true);
+		}
+
+		public PropertyDescriptor Get(string name)
+		{
+			PropertyDescriptor property = Find(name);
+			if (property == null)
+				throw new ArgumentException("Key not found: " + name, "name");
+			return property;
 		}
 
 		/// <summary>Starts a new item in the list; it joins the list when its edit ends.</summary>
@@ -156,18 +148,14 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>The value of an item's property; DBNull when the item has none.</summary>
 		public object GetValue(object item, string name)
 		{
-			PropertyDescriptor property = Find(name);
-			if (property == null)
-				throw new ArgumentException("Key not found: " + name, "name");
+			PropertyDescriptor property = Get(name);
 			object value = property.GetValue(item);
 			return value ?? DBNull.Value;
 		}
 
 		public void SetValue(object item, string name, object value)
 		{
-			PropertyDescriptor property = Find(name);
-			if (property == null)
-				throw new ArgumentException("Key not found: " + name, "name");
+			PropertyDescriptor property = Get(name);
 			IEditableObject editable = item as IEditableObject;
 			if (editable != null)
 				editable.BeginEdit();
@@ -249,10 +237,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get
 			{
-				PropertyDescriptor property = mRow.Owner.List.Find(key);
-				if (property == null)
-					throw new ArgumentException("Key not found: " + key, "key");
-				return new GridCell(mRow, property.Name);
+				return new GridCell(mRow, mRow.Owner.List.Get(key).Name);
 			}
 		}
 	}
@@ -272,11 +257,6 @@ namespace Infragistics.Win.UltraWinGrid
 			msKey = key;
 		}
 
-		public GridRow Row
-		{
-			get {return mRow;}
-		}
-
 		public object Value
 		{
 			get {return mRow.Owner.List.GetValue(mRow.ListObject, msKey);}
@@ -294,7 +274,7 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	/// <summary>The rows of a grid or combo, in the order of its data source.</summary>
-	public class GridRowsCollection : IEnumerable
+	public class GridRowsCollection
 	{
 		private readonly IRowOwner mOwner;
 
@@ -311,12 +291,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public GridRow this[int index]
 		{
 			get {return new GridRow(mOwner, mOwner.List[index]);}
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			for (int i = 0; i < Count; i++)
-				yield return this[i];
 		}
 	}
 }
