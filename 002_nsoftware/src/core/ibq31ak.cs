@@ -326,25 +326,7 @@ namespace nsoftware.core
 		/// <summary>Escapes text for use as XML content or attribute value.</summary>
 		internal static ibq31t b(ibq31t text)
 		{
-			string value = ibq31t.a(text);
-			if (value == null)
-			{
-				return ibq31t.a("");
-			}
-			StringBuilder escaped = new StringBuilder(value.Length);
-			foreach (char c in value)
-			{
-				switch (c)
-				{
-				case '&': escaped.Append("&amp;"); break;
-				case '<': escaped.Append("&lt;"); break;
-				case '>': escaped.Append("&gt;"); break;
-				case '"': escaped.Append("&quot;"); break;
-				case '\'': escaped.Append("&apos;"); break;
-				default: escaped.Append(c); break;
-				}
-			}
-			return ibq31t.a(escaped.ToString());
+			return ibq31t.a(System.Security.SecurityElement.Escape(ibq31t.a(text)) ?? "");
 		}
 
 		/// <summary>Resolves the five predefined entities and numeric character references.</summary>

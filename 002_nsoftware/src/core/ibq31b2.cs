@@ -89,15 +89,7 @@ namespace nsoftware.core
 		/// <summary>Base64 decoding; whitespace is skipped.</summary>
 		internal static byte[] f(byte[] data)
 		{
-			StringBuilder text = new StringBuilder(data.Length);
-			foreach (byte value in data)
-			{
-				if (!char.IsWhiteSpace((char)value))
-				{
-					text.Append((char)value);
-				}
-			}
-			return Convert.FromBase64String(text.ToString());
+			return Convert.FromBase64String(Encoding.ASCII.GetString(data));
 		}
 	}
 }

@@ -27,14 +27,7 @@ namespace nsoftware.core.j2cs
 
 		internal int b(object item)
 		{
-			for (int index = 0; index < items.Count; index++)
-			{
-				if (item == null ? items[index] == null : item.Equals(items[index]))
-				{
-					return index;
-				}
-			}
-			return -1;
+			return items.IndexOf(item);
 		}
 
 		internal object b(int index)
