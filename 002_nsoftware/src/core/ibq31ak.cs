@@ -112,14 +112,10 @@ namespace nsoftware.core
 					bool isEmpty = reader.IsEmptyElement;
 					string prefix = reader.Prefix.Length == 0 ? "" : reader.Prefix + ":";
 					ElementNode child = NewNode(node, prefix, reader.NamespaceURI, reader.LocalName);
-					ibq31t ns = ibq31t.a(reader.NamespaceURI);
-					ibq31t local = ibq31t.a(reader.LocalName);
-					ibq31t qualified = ibq31t.a(reader.Name);
 					while (reader.MoveToNextAttribute())
 					{
 						child.InitListA.d(ibq31t.a(reader.Name));
 						child.InitListB.d(b(ibq31t.a(reader.Value)));
-						child.InitListC.d(ibq31t.a(reader.NamespaceURI));
 						if (others != null && (reader.Prefix == "xmlns" || reader.Name == "xmlns"))
 						{
 							others.b(ibq31t.a(reader.Prefix == "xmlns" ? reader.LocalName : ""), ibq31t.a(reader.Value));
@@ -132,13 +128,13 @@ namespace nsoftware.core
 					}
 					if (events != null)
 					{
-						events.b(ns, local, qualified, isEmpty);
+						events.b(child.Namespace, child.LocalName, child.QualifiedName, isEmpty);
 					}
 					if (isEmpty)
 					{
 						if (events != null)
 						{
-							events.a(ns, local, qualified, true);
+							events.a(child.Namespace, child.LocalName, child.QualifiedName, true);
 						}
 					}
 					else
@@ -199,7 +195,7 @@ namespace nsoftware.core
 
 		private static ElementNode NewNode(ElementNode parent, string prefix, string ns, string localName)
 		{
-			// The three lists hold the attributes: names, values (as written) and namespaces.
+			// The first two lists hold the attributes: names and values (as written); the third is not filled.
 			return new ElementNode(parent, ibq31t.a(prefix), ibq31t.a(ns), ibq31t.a(localName), new ibq31b(), new ibq31b(), new ibq31b());
 		}
 

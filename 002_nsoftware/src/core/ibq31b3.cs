@@ -23,12 +23,6 @@ namespace nsoftware.core
 			get { return key == null ? null : Encoding.UTF8.GetString(key).TrimEnd('\0'); }
 		}
 
-		/// <summary>Whether a key was given.</summary>
-		internal bool a()
-		{
-			return key != null && LicenseKey.Length > 0;
-		}
-
 		public override void Dispose()
 		{
 		}

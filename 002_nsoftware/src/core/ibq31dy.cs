@@ -47,11 +47,11 @@ namespace nsoftware.core
 			}
 		}
 
-		private static void Record(int code, Type type, string reason)
+		private static void Record(Type type)
 		{
 			if (type != null)
 			{
-				unlicensed[type] = reason;
+				unlicensed[type] = true;
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace nsoftware.core
 		/// </summary>
 		internal static string a(int code, Type type, ref int errorCode)
 		{
-			Record(code, type, "no runtime licence key was found");
+			Record(type);
 			errorCode = NotLicensed;
 			return null;
 		}
@@ -72,13 +72,13 @@ namespace nsoftware.core
 		/// </summary>
 		internal static void a(int code, Type type, ibq31b3 license)
 		{
-			Record(code, type, license != null && license.a() ? "the runtime licence key was not accepted" : "no runtime licence key was found");
+			Record(type);
 		}
 
 		/// <summary>A component created with an init string: the string does not license it.</summary>
 		internal static void a(int code, Type type, string initString)
 		{
-			Record(code, type, "the init string does not carry a licence");
+			Record(type);
 		}
 
 		/// <summary>

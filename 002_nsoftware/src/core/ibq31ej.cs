@@ -6,14 +6,10 @@ namespace nsoftware.core
 {
 	/// <summary>
 	/// The error the record engine raises. Code 0 means "no error" (a status check that passed).
-	/// Built from a code alone, it takes the standard message for that code; the response the
-	/// error was found in, when there is one, is kept with it.
+	/// Built from a code alone, it takes the standard message for that code.
 	/// </summary>
 	internal class ibq31ej : ibq31dt
 	{
-		/// <summary>The response text the error was found in ("" when there is none).</summary>
-		internal readonly ibq31t response;
-
 		internal ibq31ej(int code) : this(code, a(code))
 		{
 		}
@@ -24,7 +20,6 @@ namespace nsoftware.core
 
 		internal ibq31ej(int code, ibq31t text, ibq31t response) : base(code, text)
 		{
-			this.response = response ?? ibq31t.a("");
 		}
 
 		/// <summary>
