@@ -7,11 +7,6 @@ namespace nsoftware.core {
   /// </summary>
   internal class ibq31d0 : ibq31j {
     internal ibq31d0(object A_0, ibq31t A_1, ibq31t A_2, int A_3, int A_4, int A_5) : base(A_0, A_1, A_2, A_3, A_4, A_5, false) {
-      a(ibq31ds.c, ibq31t.a("LineId"), ibq31t.a("TxnLineID"), 2, 0, 0, 0);
-      a(ibq31ds.a, ibq31t.a("Item"), ibq31t.a("ItemRef"), 1, 1, 2, 0);
-      a(ibq31ds.a, ibq31t.a("ItemGroup"), ibq31t.a("ItemGroupRef"), 1, 1, 2, 0);
-      a(ibq31ds.c, ibq31t.a("Description"), ibq31t.a("Desc"), 1, 1, 2, 4095);
-      a(ibq31ds.d, ibq31t.a("Quantity"), ibq31t.a("Quantity"), 1, 1, 2, 0);
       // Rate and RatePercent exclude each other; the record's setters clear the other one.
       a(ibq31ds.e, ibq31t.a("Rate"), ibq31t.a("Rate"), 1, 1, 2, 0);
       a(ibq31ds.d, ibq31t.a("RatePercent"), ibq31t.a("RatePercent"), 1, 1, 2, 0);

@@ -20,17 +20,17 @@ namespace nsoftware.core {
     }
 
     /// <summary>
-    /// With false the subclass defines the columns itself.
+    /// With false the subclass defines the columns after Quantity.
     /// </summary>
     protected internal ibq31j(object A_0, ibq31t A_1, ibq31t A_2, int A_3, int A_4, int A_5, bool A_6) : base(A_0, A_1, A_2, A_3, A_4, A_5) {
-      if (!A_6) {
-        return;
-      }
       a(ibq31ds.c, ibq31t.a("LineId"), ibq31t.a("TxnLineID"), 2, 0, 0, 0);
       a(ibq31ds.a, ibq31t.a("Item"), ibq31t.a("ItemRef"), 1, 1, 2, 0);
       a(ibq31ds.a, ibq31t.a("ItemGroup"), ibq31t.a("ItemGroupRef"), 1, 1, 2, 0);
       a(ibq31ds.c, ibq31t.a("Description"), ibq31t.a("Desc"), 1, 1, 2, 4095);
       a(ibq31ds.d, ibq31t.a("Quantity"), ibq31t.a("Quantity"), 1, 1, 2, 0);
+      if (!A_6) {
+        return;
+      }
       a(ibq31ds.e, ibq31t.a("Cost"), ibq31t.a("Cost"), 1, 1, 2, 0);
       a(ibq31ds.b, ibq31t.a("Amount"), ibq31t.a("Amount"), 1, 1, 2, 0);
       a(ibq31ds.a, ibq31t.a("Customer"), ibq31t.a("CustomerRef"), 1, 1, 2, 0);
