@@ -146,16 +146,6 @@ namespace BackEnd.Tests
             var error = Assert.ThrowsAny<nsoftware.IBizQB.IBizQBException>(() => customer.OpenQBConnection());
             Assert.Equal(ibq31dy.NotLicensed, error.Code);
             Assert.Contains("not licensed", error.Message);
-
-            int code = 0;
-            string text = null;
-            text = ibq31dy.a(36, null, ref code, ref text, false);
-            if (code != 0)
-            {
-                text = ibq31dy.a(code);
-            }
-            Assert.Contains("Customer", text);
-            Assert.Contains("not licensed", text);
         }
     }
 }

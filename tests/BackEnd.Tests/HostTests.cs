@@ -565,18 +565,17 @@ namespace BackEnd.Tests
             Assert.Equal(ibq31dy.a(ibq31dy.NotLicensed), refused.Message);
 
             string shown = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (sender, args) =>
+            using (var driver = new FormDriver())
             {
-                foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                driver.On<Form>(form =>
                 {
                     shown = form.Controls[0].Text;
                     form.Close();
-                }
-            };
-            timer.Start();
-            new nsoftware.IBizQB.AboutCustomerTypeEditor().EditValue(null, null, null);
-            timer.Stop();
+                });
+                new nsoftware.IBizQB.AboutCustomerTypeEditor().EditValue(null, null, null);
+                driver.Check();
+            }
+            Assert.Contains("Customer", shown);
             Assert.Contains("not licensed", shown);
         }
         [Fact]
