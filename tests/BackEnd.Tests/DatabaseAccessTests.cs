@@ -18,10 +18,7 @@ namespace BackEnd.Tests
 {
     /// <summary>
     /// DatabaseAccess's jobs, each on a fresh database file (the Jet stand-in keeps it as SQLite).
-    /// DatabaseAccess keeps its connection and flags in statics, so these run one at a time with
-    /// the other tests of the library's statics.
     /// </summary>
-    [Collection("Library statics")]
     public class DatabaseAccessTests : IDisposable
     {
         private readonly string msFolder;

@@ -21,7 +21,6 @@ namespace BackEnd.Tests
     /// error by e-mail and frmSMTPServer saves the SMTP settings. All mail goes to a loopback sink on
     /// port 25; recipients are at domains that don't resolve, so the direct send always fails.
     /// </summary>
-    [Collection("Library statics")]
     public class EMailTests : IDisposable
     {
         private const string SUPPORT = "support@example.invalid";
