@@ -244,7 +244,7 @@ namespace BackEnd.Tests
 
             DatabaseAccess.ReplaceItem(conn, "Finish", "fnName", "matte", "Flat");
             DatabaseAccess.UpdateItem(conn, "Finish", "fnName", "Shiny", "fnID", (int)dt.Rows[1]["fnID"]);
-            Assert.Equal("Flat,Shiny,Satin", DatabaseAccess.ExecuteScalar(conn, "SELECT group_concat(fnName) FROM (SELECT fnName FROM Finish ORDER BY fnID)"));
+            Assert.Equal(new[] { "Flat", "Shiny", "Satin" }, DatabaseAccess.GetDataTable(conn, "Finish", "fnName", "", "fnID").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
             DatabaseAccess.UpdateItem(conn, "Finish", "fnGroupID", "7");
             Assert.Equal(3, DatabaseAccess.GetRowCount(conn, "Finish", "fnGroupID = 7"));
         }
