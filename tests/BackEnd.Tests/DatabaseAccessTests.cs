@@ -18,10 +18,7 @@ namespace BackEnd.Tests
 {
     /// <summary>
     /// DatabaseAccess's jobs, each on a fresh database file (the Jet stand-in keeps it as SQLite).
-    /// DatabaseAccess keeps its connection and flags in statics, so these run one at a time with
-    /// the other tests of the library's statics.
     /// </summary>
-    [Collection("Library statics")]
     public class DatabaseAccessTests : IDisposable
     {
         private readonly string msFolder;
@@ -247,7 +244,7 @@ namespace BackEnd.Tests
 
             DatabaseAccess.ReplaceItem(conn, "Finish", "fnName", "matte", "Flat");
             DatabaseAccess.UpdateItem(conn, "Finish", "fnName", "Shiny", "fnID", (int)dt.Rows[1]["fnID"]);
-            Assert.Equal("Flat,Shiny,Satin", DatabaseAccess.ExecuteScalar(conn, "SELECT group_concat(fnName) FROM (SELECT fnName FROM Finish ORDER BY fnID)"));
+            Assert.Equal(new[] { "Flat", "Shiny", "Satin" }, DatabaseAccess.GetDataTable(conn, "Finish", "fnName", "", "fnID").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
             DatabaseAccess.UpdateItem(conn, "Finish", "fnGroupID", "7");
             Assert.Equal(3, DatabaseAccess.GetRowCount(conn, "Finish", "fnGroupID = 7"));
         }
