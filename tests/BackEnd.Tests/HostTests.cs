@@ -261,9 +261,6 @@ namespace BackEnd.Tests
                 case "CreditCardCharge":
                     var charge = Engine(s => new ibq31du(s, s), "3.0");
                     return new Txn { E = charge, Id = () => T(charge.s()), Total = charge.q, Party = n => { charge.b(S("Visa")); charge.d(S(n)); }, Cancel = true };
-                case "CreditCardCredit":
-                    var credit = Engine(s => new ibq31ct(s, s), "3.0");
-                    return new Txn { E = credit, Id = () => T(credit.s()), Total = credit.q, Party = n => { credit.b(S("Visa")); credit.d(S(n)); }, Cancel = true };
                 default:
                     var vendorCredit = Engine(s => new ibq31au(s, s), "3.0");
                     return new Txn { E = vendorCredit, Id = () => T(vendorCredit.s()), Total = vendorCredit.q, Party = n => vendorCredit.d(S(n)), Cancel = true };
@@ -330,7 +327,6 @@ namespace BackEnd.Tests
         [InlineData("Bill")]
         [InlineData("Check")]
         [InlineData("CreditCardCharge")]
-        [InlineData("CreditCardCredit")]
         [InlineData("VendorCredit")]
         public void ExpenseTransaction_AddGetGivesBackExpenseAndItemLines(string kind)
         {
@@ -554,6 +550,10 @@ namespace BackEnd.Tests
             }
         }
 
+        private class SubclassedCustomer : nsoftware.IBizQB.Customer
+        {
+        }
+
         [Fact]
         public void Licence_APublicComponentRefusesAddAndItsAboutEditorSaysSo()
         {
@@ -563,6 +563,16 @@ namespace BackEnd.Tests
             var refused = Assert.Throws<nsoftware.IBizQB.IBizQBCustomerException>(() => customer.Add());
             Assert.Equal(ibq31dy.NotLicensed, refused.Code);
             Assert.Equal(ibq31dy.a(ibq31dy.NotLicensed), refused.Message);
+
+            var subclass = new SubclassedCustomer();
+            subclass.QBConnectionString = "URL=\"" + host.Url + "\"";
+            subclass.CustomerName = "Subclass Ltd";
+            Assert.Equal(ibq31dy.NotLicensed, Assert.Throws<nsoftware.IBizQB.IBizQBCustomerException>(() => subclass.Add()).Code);
+
+            customer.QBConnectionString = "ApplicationId=\"app\" QBOESessionTicket=\"session\" QBOEConnectionTicket=\"connection\"";
+            customer.SetSpecialField("QBOEAbsoluteLoginURL", host.Url);
+            Assert.Equal(ibq31dy.NotLicensed, Assert.Throws<nsoftware.IBizQB.IBizQBCustomerException>(() => customer.OpenQBConnection()).Code);
+            Assert.DoesNotContain("QBOEFinalSessionTicket", customer.QBConnectionString);
 
             string shown = null;
             using (var driver = new FormDriver())

@@ -104,10 +104,17 @@ namespace nsoftware.core
 			return "Licence error " + errorCode + ".";
 		}
 
-		/// <summary>Whether owner is a component recorded as unlicensed.</summary>
+		/// <summary>Whether owner is a component recorded as unlicensed, or derives from one.</summary>
 		internal static bool c(object owner)
 		{
-			return owner != null && unlicensed.ContainsKey(owner.GetType());
+			for (Type type = owner == null ? null : owner.GetType(); type != null; type = type.BaseType)
+			{
+				if (unlicensed.ContainsKey(type))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		/// <summary>Throws ibq31ej(NotLicensed, a(NotLicensed)) when owner is unlicensed (c(owner)).</summary>

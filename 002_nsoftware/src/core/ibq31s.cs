@@ -930,6 +930,7 @@ namespace nsoftware.core
             {
                 throw new ibq31ej(651, ibq31t.a("You have not specified your ApplicationID."));
             }
+            ibq31dy.b(base.t);
             ibq31b8 http = new ibq31b8(new ibq31ef(), new object());
             ibq31t loginUrl = z;
             loginUrl = ibq31t.a(loginUrl, ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("?serviceid=2004&appid="), applicationId), ibq31t.a("&conntkt=")), qboeConnectionTicket), ibq31t.a("&sessiontkt=")), ab));
