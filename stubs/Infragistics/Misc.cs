@@ -5,16 +5,13 @@ namespace Infragistics.Win
 	/// <summary>Button look the designer code asks for; the stand-in draws every style as a standard button.</summary>
 	public enum UIElementButtonStyle
 	{
-		Default,
 		WindowsXPCommandButton
 	}
 
-	/// <summary>Three-state setting: default, true or false.</summary>
+	/// <summary>Three-state setting; 0, the unset value, is the default.</summary>
 	public enum DefaultableBoolean
 	{
-		Default,
-		True,
-		False
+		False = 2
 	}
 }
 

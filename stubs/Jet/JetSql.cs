@@ -347,24 +347,6 @@ namespace System.Data.OleDb
             }
         }
 
-        internal static OleDbType OleDbTypeOf(Type t)
-        {
-            switch (Type.GetTypeCode(t))
-            {
-                case TypeCode.Int16: return OleDbType.SmallInt;
-                case TypeCode.Int32: return OleDbType.Integer;
-                case TypeCode.Int64: return OleDbType.BigInt;
-                case TypeCode.Byte: return OleDbType.UnsignedTinyInt;
-                case TypeCode.Single: return OleDbType.Single;
-                case TypeCode.Double: return OleDbType.Double;
-                case TypeCode.Decimal: return OleDbType.Currency;
-                case TypeCode.DateTime: return OleDbType.Date;
-                case TypeCode.Boolean: return OleDbType.Boolean;
-                case TypeCode.String: return OleDbType.VarWChar;
-                default: return t == typeof(byte[]) ? OleDbType.VarBinary : OleDbType.Variant;
-            }
-        }
-
         // The one table a SELECT reads from.
         internal static string SingleTableOf(string sSelect)
         {

@@ -23,7 +23,9 @@ namespace JRO
             using (OleDbConnection conn = new OleDbConnection(SourceConnection))
             {
                 conn.Open();
-                new OleDbCommand("VACUUM INTO '" + sDest.Replace("'", "''") + "'", conn).ExecuteNonQuery();
+                OleDbCommand vacuum = new OleDbCommand("VACUUM INTO ?", conn);
+                vacuum.Parameters.AddWithValue("@Dest", sDest);
+                vacuum.ExecuteNonQuery();
             }
         }
     }

@@ -16,12 +16,7 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
-        Empty = 0, SmallInt = 2, Integer = 3, Single = 4, Double = 5, Currency = 6, Date = 7, BSTR = 8,
-        IDispatch = 9, Error = 10, Boolean = 11, Variant = 12, IUnknown = 13, Decimal = 14, TinyInt = 16,
-        UnsignedTinyInt = 17, UnsignedSmallInt = 18, UnsignedInt = 19, BigInt = 20, UnsignedBigInt = 21,
-        Filetime = 64, Guid = 72, Binary = 128, Char = 129, WChar = 130, Numeric = 131, DBDate = 133,
-        DBTime = 134, DBTimeStamp = 135, PropVariant = 138, VarNumeric = 139, VarChar = 200,
-        LongVarChar = 201, VarWChar = 202, LongVarWChar = 203, VarBinary = 204, LongVarBinary = 205
+        Integer = 3, Double = 5, Date = 7, Boolean = 11, Decimal = 14, DBDate = 133, VarChar = 200, VarWChar = 202
     }
 
     public sealed class OleDbConnection : DbConnection
@@ -317,7 +312,7 @@ namespace System.Data.OleDb
                 mValue = value;
                 if (!mbTypeSet)
                 {
-                    mType = TypeOf(value);
+                    mType = TypeOf(value == null ? null : value.GetType());
                 }
             }
         }
@@ -334,28 +329,13 @@ namespace System.Data.OleDb
             {
                 switch (mType)
                 {
-                    case OleDbType.SmallInt: return DbType.Int16;
                     case OleDbType.Integer: return DbType.Int32;
-                    case OleDbType.BigInt: return DbType.Int64;
-                    case OleDbType.TinyInt: return DbType.SByte;
-                    case OleDbType.UnsignedTinyInt: return DbType.Byte;
-                    case OleDbType.Single: return DbType.Single;
                     case OleDbType.Double: return DbType.Double;
-                    case OleDbType.Currency: return DbType.Currency;
-                    case OleDbType.Decimal:
-                    case OleDbType.Numeric: return DbType.Decimal;
-                    case OleDbType.Date:
-                    case OleDbType.DBTimeStamp: return DbType.DateTime;
+                    case OleDbType.Decimal: return DbType.Decimal;
+                    case OleDbType.Date: return DbType.DateTime;
                     case OleDbType.DBDate: return DbType.Date;
-                    case OleDbType.DBTime: return DbType.Time;
                     case OleDbType.Boolean: return DbType.Boolean;
-                    case OleDbType.Guid: return DbType.Guid;
-                    case OleDbType.Binary:
-                    case OleDbType.VarBinary:
-                    case OleDbType.LongVarBinary: return DbType.Binary;
-                    case OleDbType.Char:
-                    case OleDbType.VarChar:
-                    case OleDbType.LongVarChar: return DbType.AnsiString;
+                    case OleDbType.VarChar: return DbType.AnsiString;
                     default: return DbType.String;
                 }
             }
@@ -372,24 +352,25 @@ namespace System.Data.OleDb
         public override void ResetDbType()
         {
             mbTypeSet = false;
-            mType = TypeOf(mValue);
+            mType = TypeOf(mValue == null ? null : mValue.GetType());
         }
 
-        internal static OleDbType TypeOf(object value)
+        // The type of a value, or of a column's values.
+        internal static OleDbType TypeOf(Type t)
         {
-            switch (Convert.GetTypeCode(value))
+            switch (Type.GetTypeCode(t))
             {
                 case TypeCode.Boolean: return OleDbType.Boolean;
-                case TypeCode.Byte: return OleDbType.UnsignedTinyInt;
-                case TypeCode.SByte: return OleDbType.TinyInt;
-                case TypeCode.Int16: return OleDbType.SmallInt;
-                case TypeCode.Int32: return OleDbType.Integer;
-                case TypeCode.Int64: return OleDbType.BigInt;
-                case TypeCode.Single: return OleDbType.Single;
+                case TypeCode.Byte:
+                case TypeCode.SByte:
+                case TypeCode.Int16:
+                case TypeCode.Int32:
+                case TypeCode.Int64: return OleDbType.Integer;
+                case TypeCode.Single:
                 case TypeCode.Double: return OleDbType.Double;
                 case TypeCode.Decimal: return OleDbType.Decimal;
                 case TypeCode.DateTime: return OleDbType.Date;
-                default: return value is byte[] ? OleDbType.VarBinary : OleDbType.VarWChar;
+                default: return OleDbType.VarWChar;
             }
         }
 
@@ -404,30 +385,14 @@ namespace System.Data.OleDb
             {
                 case OleDbType.Date:
                 case OleDbType.DBDate:
-                case OleDbType.DBTime:
-                case OleDbType.DBTimeStamp:
                     return JetSql.DateText(Convert.ToDateTime(mValue, CultureInfo.CurrentCulture));
                 case OleDbType.Boolean:
                     return Convert.ToBoolean(mValue, CultureInfo.CurrentCulture) ? 1 : 0;
-                case OleDbType.SmallInt:
                 case OleDbType.Integer:
-                case OleDbType.BigInt:
-                case OleDbType.TinyInt:
-                case OleDbType.UnsignedTinyInt:
-                case OleDbType.UnsignedSmallInt:
-                case OleDbType.UnsignedInt:
                     return Convert.ToInt64(mValue, CultureInfo.CurrentCulture);
-                case OleDbType.Single:
                 case OleDbType.Double:
-                case OleDbType.Currency:
                 case OleDbType.Decimal:
-                case OleDbType.Numeric:
-                case OleDbType.VarNumeric:
                     return Convert.ToDouble(mValue, CultureInfo.CurrentCulture);
-                case OleDbType.Binary:
-                case OleDbType.VarBinary:
-                case OleDbType.LongVarBinary:
-                    return mValue;
                 default:
                     return mValue is DateTime ? JetSql.DateText((DateTime)mValue) : Convert.ToString(mValue, CultureInfo.CurrentCulture);
             }
@@ -876,7 +841,7 @@ namespace System.Data.OleDb
             p.SourceColumn = sColumn;
             p.SourceVersion = version;
             p.SourceColumnNullMapping = bNullMapping;
-            p.OleDbType = bNullMapping ? OleDbType.Integer : JetSql.OleDbTypeOf(t);
+            p.OleDbType = bNullMapping ? OleDbType.Integer : OleDbParameter.TypeOf(t);
             return p;
         }
     }

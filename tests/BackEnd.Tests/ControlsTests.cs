@@ -201,16 +201,16 @@ namespace BackEnd.Tests
 			foreach (string sql in new[]
 			{
 				"CREATE TABLE Lookup_Size (lziID COUNTER PRIMARY KEY, lzsSize TEXT(50), lziSortOrder INTEGER)",
-				"INSERT INTO Lookup_Size (lziID, lzsSize, lziSortOrder) VALUES (31, 'S', 1)",
-				"INSERT INTO Lookup_Size (lziID, lzsSize, lziSortOrder) VALUES (32, 'M', 2)",
 				"CREATE TABLE Lookup_Front (lfiID COUNTER PRIMARY KEY, wtiID INTEGER, lfsLocation TEXT(50), lfiSortOrder INTEGER)",
-				"INSERT INTO Lookup_Front (lfiID, wtiID, lfsLocation, lfiSortOrder) VALUES (11, 7, 'Left chest', 1)",
 			})
 			{
 				DbCommand cmd = DatabaseAccess.LastConn.CreateCommand();
 				cmd.CommandText = sql;
 				cmd.ExecuteNonQuery();
 			}
+			DatabaseAccessTests.Insert(DatabaseAccess.LastConn, "Lookup_Size", "lziID, lzsSize, lziSortOrder", 31, "S", 1);
+			DatabaseAccessTests.Insert(DatabaseAccess.LastConn, "Lookup_Size", "lziID, lzsSize, lziSortOrder", 32, "M", 2);
+			DatabaseAccessTests.Insert(DatabaseAccess.LastConn, "Lookup_Front", "lfiID, wtiID, lfsLocation, lfiSortOrder", 11, 7, "Left chest", 1);
 			try
 			{
 				ctlSectionControl team = AddSectionControl(4);

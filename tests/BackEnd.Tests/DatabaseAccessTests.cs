@@ -89,6 +89,18 @@ namespace BackEnd.Tests
             return new List<string>(mShown);
         }
 
+        // One row of test data, its values as parameters.
+        internal static int Insert(OleDbConnection conn, string sTable, string sColumns, params object[] values)
+        {
+            OleDbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = "INSERT INTO " + sTable + " (" + sColumns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@P" + i)) + ")";
+            for (int i = 0; i < values.Length; i++)
+            {
+                DatabaseAccess.AddParameter(cmd, "@P" + i, values[i]);
+            }
+            return DatabaseAccess.ExecuteNonQuery(conn, cmd);
+        }
+
         private static void LookupTable(OleDbConnection conn, string sTable, string sPrefix)
         {
             DatabaseAccess.CreateTable(conn, sTable, sPrefix + "ID");
@@ -128,7 +140,7 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { typeof(int), typeof(string), typeof(decimal), typeof(int), typeof(DateTime), typeof(bool), typeof(float), typeof(double), typeof(string) },
                 dt.Columns.Cast<DataColumn>().Select(c => c.DataType).ToArray());
 
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Part (pteText, pteLong) VALUES ('12', 1)");
+            Insert(conn, "Part", "pteText, pteLong", "12", 1);
             DatabaseAccess.AlterColumn(conn, "Part", "pteText", DatabaseAccess.eColumnType.eLong);
             Assert.Equal(12, DatabaseAccess.GetDataTable(conn, "SELECT pteText FROM Part").Rows[0][0]);
 
@@ -144,7 +156,7 @@ namespace BackEnd.Tests
             // An expected SQL error: no reconnect attempt (ServerShutdown) before the error form.
             DatabaseAccess.ServerChecked = true;
             int iResult = 0;
-            List<string> shown = ClosingForms(() => iResult = DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Part (pteLong) VALUES (1)"));
+            List<string> shown = ClosingForms(() => iResult = Insert(conn, "Part", "pteLong", 1));
             Assert.Equal(-1, iResult);
             Assert.Contains("frmError", shown);
             Assert.Equal(1, DatabaseAccess.GetRowCount(conn, "Part", "pteLong = 1"));
@@ -161,10 +173,10 @@ namespace BackEnd.Tests
             LookupTable(conn, "Vendor", "vn");
             LookupTable(conn, "Contact", "co");
             DatabaseAccess.AddColumn(conn, "Contact", "coVendorID", DatabaseAccess.eColumnType.eLong);
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName) VALUES ('Acme')");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName) VALUES ('Bolt')");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Contact (coName, coVendorID) VALUES ('Ann', 1)");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Contact (coName, coVendorID) VALUES ('Bob', 2)");
+            Insert(conn, "Vendor", "vnName", "Acme");
+            Insert(conn, "Vendor", "vnName", "Bolt");
+            Insert(conn, "Contact", "coName, coVendorID", "Ann", 1);
+            Insert(conn, "Contact", "coName, coVendorID", "Bob", 2);
 
             DatabaseAccess.AddRelationship(conn, msPath, "Vendor", "vnID", "Contact", "coVendorID");
             DatabaseAccess.AlterRelationship(conn, msPath, "Vendor", "vnID", "Contact", "coVendorID");
@@ -195,7 +207,12 @@ namespace BackEnd.Tests
             Assert.Equal(1, DatabaseAccess.ExecuteNonQuery(conn, cmd));
 
             Assert.Equal("O'Brien", DatabaseAccess.ExecuteScalar(conn, "SELECT itName FROM Item WHERE itQty = 7 AND itPrice = 2.5"));
-            Assert.Equal(1, DatabaseAccess.ExecuteNonQuery(conn, "UPDATE Item SET itQty = 8 WHERE itActive = true AND itDate = #05/06/2021 01:14:15 PM#"));
+            cmd = conn.CreateCommand();
+            cmd.CommandText = "UPDATE Item SET itQty = @Qty WHERE itActive = @Active AND itDate = @Date";
+            DatabaseAccess.AddParameter(cmd, "@Qty", 8);
+            DatabaseAccess.AddParameter(cmd, "@Active", true);
+            DatabaseAccess.AddParameter(cmd, "@Date", new DateTime(2021, 5, 6, 13, 14, 15));
+            Assert.Equal(1, DatabaseAccess.ExecuteNonQuery(conn, cmd));
             Assert.Equal("8", DatabaseAccess.ExecuteScalar(conn, "SELECT itQty FROM Item"));
             Assert.Equal("-1", DatabaseAccess.ExecuteScalar(conn, "SELECT itQty FROM Item WHERE itQty = 7"));
         }
@@ -205,9 +222,9 @@ namespace BackEnd.Tests
         {
             OleDbConnection conn = Open();
             LookupTable(conn, "Color", "cl");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Color (clName, clSortOrder) VALUES ('Red', 10)");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Color (clName, clSortOrder) VALUES ('Blue', 20)");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Color (clName, clSortOrder) VALUES ('Green', 30)");
+            Insert(conn, "Color", "clName, clSortOrder", "Red", 10);
+            Insert(conn, "Color", "clName, clSortOrder", "Blue", 20);
+            Insert(conn, "Color", "clName, clSortOrder", "Green", 30);
 
             Assert.Equal(3, DatabaseAccess.GetDataTable(conn, "SELECT * FROM Color").Rows.Count);
             Assert.Single(DatabaseAccess.GetDataTable(conn, "Color", "clName").Columns.Cast<DataColumn>());
@@ -255,8 +272,8 @@ namespace BackEnd.Tests
             OleDbConnection conn = Open();
             LookupTable(conn, "Quote", "qt");
             LookupTable(conn, "QuoteCopy", "qt");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Quote (qtName, qtGroupID, qtCreateDate, qtUpdateDate, qtMachineName) VALUES ('First', 1, #01/02/2001 10:00:00 AM#, #01/02/2001 10:00:00 AM#, 'OLDPC')");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Quote (qtName, qtGroupID) VALUES ('Second', 2)");
+            Insert(conn, "Quote", "qtName, qtGroupID, qtCreateDate, qtUpdateDate, qtMachineName", "First", 1, new DateTime(2001, 1, 2, 10, 0, 0), new DateTime(2001, 1, 2, 10, 0, 0), "OLDPC");
+            Insert(conn, "Quote", "qtName, qtGroupID", "Second", 2);
 
             Assert.Equal(1, DatabaseAccess.CopyRecords(conn, "Quote", "QuoteCopy", "qtGroupID = 1", "qtGroupID", 9, true));
 
@@ -273,8 +290,8 @@ namespace BackEnd.Tests
             OleDbConnection conn = Open();
             LookupTable(conn, "Vendor", "vn");
             LookupTable(conn, "Contact", "co");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName) VALUES ('Acme')");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName) VALUES ('Bolt')");
+            Insert(conn, "Vendor", "vnName", "Acme");
+            Insert(conn, "Vendor", "vnName", "Bolt");
 
             DataSet ds = new DataSet();
             OleDbDataAdapter daVendor = DatabaseAccess.BuildDataAdapter(conn, "SELECT * FROM Vendor", "vnID");
@@ -324,8 +341,8 @@ namespace BackEnd.Tests
         {
             OleDbConnection conn = Open();
             LookupTable(conn, "Vendor", "vn");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName) VALUES ('Acme')");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName) VALUES ('Bolt')");
+            Insert(conn, "Vendor", "vnName", "Acme");
+            Insert(conn, "Vendor", "vnName", "Bolt");
             DataSet ds = new DataSet();
             OleDbDataAdapter da = DatabaseAccess.BuildDataAdapter(conn, "SELECT * FROM Vendor", "vnID");
             DatabaseAccess.FillDataSet(ds, da, "Vendor");
@@ -355,8 +372,8 @@ namespace BackEnd.Tests
             DatabaseAccess.AddColumn(conn, "Vendor", "vnName", DatabaseAccess.eColumnType.eText);
             DatabaseAccess.AddColumn(conn, "Vendor", "vnBalance", DatabaseAccess.eColumnType.eDouble);
             DatabaseAccess.AddColumn(conn, "Vendor", "vnSince", DatabaseAccess.eColumnType.eDate);
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName, vnBalance, vnSince) VALUES ('Acme Tools', 125.5, #03/04/2020#)");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName, vnBalance, vnSince) VALUES ('Bolt Supply', 99, #01/02/2019#)");
+            Insert(conn, "Vendor", "vnName, vnBalance, vnSince", "Acme Tools", 125.5, new DateTime(2020, 3, 4));
+            Insert(conn, "Vendor", "vnName, vnBalance, vnSince", "Bolt Supply", 99.0, new DateTime(2019, 1, 2));
 
             Func<string, string> find = s => string.Join(",", DatabaseAccess.Search(conn, "Vendor", " ORDER BY vnName", "Vendor", "vnID", s, "vnid")
                 .Rows.Cast<DataRow>().Select(r => (string)r["vnName"]));
@@ -371,8 +388,8 @@ namespace BackEnd.Tests
         {
             OleDbConnection conn = Open();
             LookupTable(conn, "Vendor", "vn");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName, vnSortOrder) VALUES ('Acme', 2)");
-            DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Vendor (vnName, vnSortOrder) VALUES ('Bolt', 1)");
+            Insert(conn, "Vendor", "vnName, vnSortOrder", "Acme", 2);
+            Insert(conn, "Vendor", "vnName, vnSortOrder", "Bolt", 1);
 
             DatabaseAccess.CreateQueryDef(msPath, "qryFirstVendor", "SELECT TOP 1 vnName FROM Vendor ORDER BY vnSortOrder");
             Assert.Equal("Bolt", DatabaseAccess.ExecuteScalar(conn, "SELECT vnName FROM qryFirstVendor"));
@@ -404,7 +421,7 @@ namespace BackEnd.Tests
             conn.Open();
             for (int i = 0; i < 20; i++)
             {
-                DatabaseAccess.ExecuteNonQuery(conn, "INSERT INTO Note (ntText) VALUES ('" + new string('x', 4000) + "')");
+                Insert(conn, "Note", "ntText", new string('x', 4000));
             }
             conn.Close();
             Assert.True(DatabaseAccess.Backup(msPath, sBackup, 3, 0, 48, true, true));

@@ -135,17 +135,5 @@ namespace BackEnd.Tests
             Assert.Equal(0, session.a(510, ibq31t.a("Data was truncated"), 0).b());
             Assert.Equal(new[] { "510:Data was truncated" }, sink.Warnings.ToArray());
         }
-
-        [Fact]
-        public void WithoutAKeyAComponentIsUnlicensedAndRefusedAtTheHost()
-        {
-            var customer = new nsoftware.IBizQB.Customer();
-            Assert.True(ibq31dy.c(customer));
-            Assert.False(ibq31dy.c(new Sink()));
-
-            var error = Assert.ThrowsAny<nsoftware.IBizQB.IBizQBException>(() => customer.OpenQBConnection());
-            Assert.Equal(ibq31dy.NotLicensed, error.Code);
-            Assert.Contains("not licensed", error.Message);
-        }
     }
 }

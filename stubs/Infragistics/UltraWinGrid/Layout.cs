@@ -13,40 +13,31 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		AllowEdit,
 		ActivateOnly,
-		NoEdit,
-		Disabled
+		NoEdit
 	}
 
-	/// <summary>How a column shows its cells.</summary>
+	/// <summary>How a column shows its cells; 0, the unset value, shows them by their type.</summary>
 	public enum ColumnStyle
 	{
-		Default,
-		Edit,
-		CheckBox
+		CheckBox = 1
 	}
 
-	/// <summary>Whether and where the grid offers a row for adding new rows.</summary>
+	/// <summary>Where the grid offers a row for adding new rows; 0, the unset value, offers none.</summary>
 	public enum AllowAddNew
 	{
-		Default,
-		No,
-		Yes,
-		TemplateOnBottom,
+		TemplateOnBottom = 1,
 		FixedAddRowOnBottom
 	}
 
 	/// <summary>When the rows move while the scroll thumb is dragged.</summary>
 	public enum ScrollStyle
 	{
-		Deferred,
 		Immediate
 	}
 
 	/// <summary>Whether the combo's text may be typed or only picked.</summary>
 	public enum UltraComboStyle
 	{
-		Default,
-		DropDown,
 		DropDownList
 	}
 

@@ -34,18 +34,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class RowSelectedEventArgs : EventArgs
 	{
-		private readonly GridRow mRow;
-
-		public RowSelectedEventArgs(GridRow row)
-		{
-			mRow = row;
-		}
-
-		/// <summary>The row now selected; null when the selection was cleared.</summary>
-		public GridRow Row
-		{
-			get {return mRow;}
-		}
 	}
 
 	/// <summary>What a row needs from the control that shows it.</summary>

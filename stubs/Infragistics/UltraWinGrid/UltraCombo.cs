@@ -222,7 +222,7 @@ namespace Infragistics.Win.UltraWinGrid
 			ShowSelected(index);
 			OnValueChanged();
 			if (RowSelected != null)
-				RowSelected(this, new RowSelectedEventArgs(index < 0 ? null : mRows[index]));
+				RowSelected(this, new RowSelectedEventArgs());
 		}
 
 		private void OnValueChanged()

@@ -191,7 +191,7 @@ namespace Infragistics.Win.UltraWinGrid
 				mView.Columns.Clear();
 				mView.AutoSizeColumnsMode = mLayout.AutoFitColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 				AllowAddNew add = mLayout.Override.AllowAddNew;
-				mView.AllowUserToAddRows = add == AllowAddNew.Yes || add == AllowAddNew.TemplateOnBottom || add == AllowAddNew.FixedAddRowOnBottom;
+				mView.AllowUserToAddRows = add == AllowAddNew.TemplateOnBottom || add == AllowAddNew.FixedAddRowOnBottom;
 				mView.AllowUserToDeleteRows = mLayout.Override.AllowDelete != DefaultableBoolean.False;
 				if (mLayout.Bands.Count == 0)
 					return;
