@@ -428,6 +428,42 @@ namespace AccountingHost
             {
                 found = found.Where(r => Matches((string)r.Element("RefNumber"), (string)refFilter.Element("MatchCriterion"), (string)refFilter.Element("RefNumber")));
             }
+            found = Range(found, rq.Element("NameRangeFilter"), r => (string)r.Element("FullName") ?? (string)r.Element("Name"), "FromName", "ToName");
+            found = Range(found, rq.Element("RefNumberRangeFilter"), r => (string)r.Element("RefNumber"), "FromRefNumber", "ToRefNumber");
+            found = Range(found, rq.Element("TxnDateRangeFilter"), r => (string)r.Element("TxnDate"), "FromTxnDate", "ToTxnDate");
+            found = Range(found, rq.Element("ModifiedDateRangeFilter") ?? rq, r => (string)r.Element("TimeModified"), "FromModifiedDate", "ToModifiedDate");
+            XElement party = rq.Element("EntityFilter"), worker = rq.Element("TimeTrackingEntityFilter"), account = rq.Element("AccountFilter");
+            if (party != null)
+            {
+                found = found.Where(r => Refers(r.Elements().Concat(r.Elements().Elements("EntityRef")).Where(e => Regex.IsMatch(e.Name.LocalName, "^(Customer|Vendor|PayeeEntity|Entity)Ref$")), party));
+            }
+            if (worker != null)
+            {
+                found = found.Where(r => Refers(r.Elements("EntityRef"), worker));
+            }
+            if (account != null)
+            {
+                found = found.Where(r => Refers(r.Descendants().Where(e => e.Name.LocalName.EndsWith("AccountRef")), account));
+            }
+            string active = (string)rq.Element("ActiveStatus"), paid = (string)rq.Element("PaidStatus");
+            if (active == "ActiveOnly" || active == "InactiveOnly")
+            {
+                found = found.Where(r => ((string)r.Element("IsActive") != "false") == (active == "ActiveOnly"));
+            }
+            if (paid == "PaidOnly" || paid == "NotPaidOnly")
+            {
+                found = found.Where(r => ((string)r.Element("IsPaid") == "true" || (decimal?)(r.Element("BalanceRemaining") ?? r.Element("OpenAmount")) == 0) == (paid == "PaidOnly"));
+            }
+            foreach (XElement balance in rq.Elements("TotalBalanceFilter"))
+            {
+                string op = (string)balance.Element("Operator");
+                decimal amount = (decimal)balance.Element("Amount");
+                found = found.Where(r =>
+                {
+                    int sign = ((decimal?)(r.Element("TotalBalance") ?? r.Element("Balance") ?? r.Element("OpenBalance")) ?? 0).CompareTo(amount);
+                    return op.Contains(sign < 0 ? "Less" : sign > 0 ? "Greater" : "Equal");
+                });
+            }
             int max;
             if (int.TryParse((string)rq.Element("MaxReturned"), out max))
             {
@@ -467,6 +503,26 @@ namespace AccountingHost
                 default:
                     return value.IndexOf(wanted, StringComparison.OrdinalIgnoreCase) >= 0;
             }
+        }
+
+        // keeps the records whose value lies between the filter's bounds; a bound is compared with as
+        // much of the value as it is long, so a date bound takes in the whole day
+        static IEnumerable<XElement> Range(IEnumerable<XElement> found, XElement filter, Func<XElement, string> value, string fromName, string toName)
+        {
+            string from = filter == null ? null : (string)filter.Element(fromName), to = filter == null ? null : (string)filter.Element(toName);
+            if (from == null && to == null)
+            {
+                return found;
+            }
+            return found.Where(r => value(r) != null
+                && (from == null || string.Compare(value(r), from, StringComparison.OrdinalIgnoreCase) >= 0)
+                && (to == null || string.Compare(value(r), 0, to, 0, to.Length, StringComparison.OrdinalIgnoreCase) <= 0));
+        }
+
+        // whether one of the references names the filter's FullName
+        static bool Refers(IEnumerable<XElement> refs, XElement filter)
+        {
+            return refs.Any(e => string.Equals((string)e.Element("FullName"), (string)filter.Element("FullName"), StringComparison.OrdinalIgnoreCase));
         }
 
         XElement DataExt(XElement rq, string rsName)

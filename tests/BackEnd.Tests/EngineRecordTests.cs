@@ -111,6 +111,7 @@ namespace BackEnd.Tests
             Assert.Equal(3, invoiceCopy.ItemQuantity[0]);
             Assert.Equal("Gadget", invoiceCopy.ItemName[1]);
             Assert.Equal(1250, invoiceCopy.ItemAmount[1]);
+            Assert.Equal(2, invoiceCopy.AXMExport().Split(new[] { "<InvoiceLineAdd>" }, StringSplitOptions.None).Length - 1);
 
             string tampered = export.Replace("555-0100", "555-0199");
             Assert.ThrowsAny<IBizQBException>(() => new Customer().AXMImport(tampered));

@@ -133,8 +133,8 @@ namespace BackEnd.Tests
         public void Connect_OpensTheCompanyFileParsesTheConnectionStringAndTakesConfig()
         {
             var customer = new ibq31bd(new HostSink(), new HostSink());
-            customer.ar(S("URL='" + host.Url + "' CompanyFile='C:\\Books\\Velvet.qbw' Timeout=\"20\""));
-            Assert.Equal("URL=\"" + host.Url + "\" CompanyFile=\"C:\\Books\\Velvet.qbw\" Timeout=\"20\"", T(customer.bp()));
+            customer.ar(S("ApplicationName='Curl Books' URL='" + host.Url + "' CompanyFile='C:\\Books\\Velvet.qbw' Timeout=\"20\" QBConnectionMode='multiusermode'"));
+            Assert.Equal("ApplicationName=\"Curl Books\" URL=\"" + host.Url + "\" CompanyFile=\"C:\\Books\\Velvet.qbw\" Timeout=\"20\" QBConnectionMode=\"multiusermode\"", T(customer.bp()));
             customer.bo();
             Assert.Equal("C:\\Books\\Velvet.qbw", T(customer.bd()));
             customer.br();
@@ -423,7 +423,7 @@ namespace BackEnd.Tests
             for (int n = 1; n <= 3; n++)
             {
                 var invoice = Engine(s => new ibq31dg(s, s), "3.0");
-                invoice.g(S(tag + " Alpha"));
+                invoice.g(S(tag + (n == 3 ? " Beta" : " Alpha")));
                 invoice.m(S(tag + "-" + n));
                 invoice.o(1);
                 invoice.r(0, S("Consulting"));
@@ -451,6 +451,9 @@ namespace BackEnd.Tests
             Assert.Equal(2, search.t());
             Assert.Equal(invoices[0], T(search.c(0)));
             Assert.Contains("<RefNumber>" + tag + "-2</RefNumber>", T(search.d(1)));
+            search.g(S(tag + " Beta"));
+            search.ad();
+            Assert.Equal(invoices[2], T(search.c(0)));
         }
 
         [Fact]
@@ -491,7 +494,7 @@ namespace BackEnd.Tests
             read.ao();
             string stale = T(customer.bg());
             Assert.Throws<ibq31ej>(() => customer.ao());
-            Assert.StartsWith("3200: ", T(customer.an(S(stale))));
+            Assert.StartsWith("3200: The provided edit sequence \"", T(customer.an(S(stale))));
             Assert.Equal("Request not processed.", T(customer.an(S("no-such-set"))));
         }
 

@@ -63,7 +63,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 			container.Add(this);
 		}
 
-		// A CoreException raised while building the core or setting defaults is swallowed. The
+		// An ibq31dt raised while building the core or setting defaults is swallowed. The
 		// constructor then goes on to the licence checks with whatever state was built by that
 		// point.
 		try {
@@ -303,9 +303,9 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 		}
 		set {
 			try {
-				// Null and managed strings pass through JavaString.Convert before reaching the
+				// Null and managed strings pass through ibq31t.a before reaching the
 				// core. A core rejection surfaces as IBizQBInvoiceException, never as the internal
-				// CoreException.
+				// ibq31dt.
 				obj.c(ibq31t.a(value));
 			} catch(nsoftware.core.ibq31dt __ex__) {
 				throw new IBizQBInvoiceException(__ex__);

@@ -352,11 +352,11 @@ internal abstract class ibq31c4 : ibq31s
 	private bool IsLineOrDataExtElement(ibq31t element)
 	{
 		bool result;
-		if (element.f("LineRet") != -1)
+		if (element.f("LineRet") != -1 || element.f("LineAdd") != -1)
 		{
 			result = true;
 		}
-		else if (element.f("LineGroupRet") != -1)
+		else if (element.f("LineGroupRet") != -1 || element.f("LineGroupAdd") != -1)
 		{
 			result = true;
 		}

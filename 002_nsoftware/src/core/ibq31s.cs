@@ -201,7 +201,8 @@ namespace nsoftware.core
         /// </remarks>
         private ibq31t GetField(ibq31t text, ibq31t name)
         {
-            int index = text.e().IndexOf(name.e());
+            System.Text.RegularExpressions.Match key = System.Text.RegularExpressions.Regex.Match(text.e(), "(?<!\\w)" + name.e() + "\\s*=");
+            int index = key.Success ? key.Index : -1;
             int start, end;
             ibq31t value, result;
             if (index == -1)
@@ -541,7 +542,7 @@ namespace nsoftware.core
                     {
                         if (parser.c(messageIndex + 1).c("statusMessage"))
                         {
-                            statusMessage = parser.b(messageIndex + 1);
+                            statusMessage = ibq31af.c(parser.b(messageIndex + 1));
                         }
                     }
                 }

@@ -88,8 +88,8 @@ namespace nsoftware.core {
             this.terms = new ibq31eo(this, nsoftware.core.j2cs.ibq31t.a(""), nsoftware.core.j2cs.ibq31t.a("Terms"), nsoftware.core.j2cs.ibq31t.a("TermsRef"), 1, 1, 2);
             base.j[21] = this.terms;
             this.terms.r(nsoftware.core.j2cs.ibq31t.a("3.0"));
-            // yb, xx and w are inherited fields; this class only creates them and gives them their
-            // slots and element names.
+            // yb, xx and w are declared above, not inherited (a field w in ibq31q would clash with the method
+            // w of its subclass ibq31bd); this class creates them and gives them their slots and element names.
             this.yb = new ibq31ab((object)this, (int)0, nsoftware.core.j2cs.ibq31t.a("CreditLimit"), nsoftware.core.j2cs.ibq31t.a("CreditLimit"), 1, 1, 2);
             base.j[22] = this.yb;
             this.yb.r(nsoftware.core.j2cs.ibq31t.a("3.0"));
