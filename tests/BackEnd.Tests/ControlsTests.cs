@@ -154,6 +154,7 @@ namespace BackEnd.Tests
 			Assert.True(c.DefaultPress());
 			c.EventsEnabled = true;
 			Assert.Equal(2, c.PressType);
+			Assert.Equal(2, mds.Tables["Artwork"].Rows[0]["ariFrontPress"]);
 
 			Find<ComboBox>(c, "cboPress").SelectedIndex = 0;
 			Find<TextBox>(c, "txtColors").Text = "5";

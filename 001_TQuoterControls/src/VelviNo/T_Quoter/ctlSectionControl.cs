@@ -281,7 +281,7 @@ namespace VelviNo.T_Quoter
 		{
 			get
 			{
-				// Convert.ToInt32 gives 0 when no press is selected and the value is null.
+				// u.cInt32 gives 0 when no press is selected and the value is null.
 				return u.cInt32(cboPress.Value);
 			}
 		}
@@ -1286,6 +1286,7 @@ namespace VelviNo.T_Quoter
 								cboPress.Rows[j].Selected = true;
 								cboPress.ActiveRow = cboPress.Rows[j];
 								cboPress.Value = i;
+								cboPress.DataBindings["Value"].WriteValue();						//save it in the Artwork row
 								break;
 							}
 
