@@ -202,6 +202,9 @@ namespace BackEnd.Tests
             {
                 Assert.Equal(ImageFormat.Jpeg, img.RawFormat);
                 Assert.Equal(400, Math.Max(img.Width, img.Height));
+                // The square's top edge crosses the thumbnail's middle column near its top; inside is white.
+                Assert.Contains(Enumerable.Range(0, 20), y => ((Bitmap)img).GetPixel(200, y).GetBrightness() < 0.5f);
+                Assert.True(((Bitmap)img).GetPixel(200, 200).GetBrightness() > 0.9f);
             }
             Assert.Equal(new Size(400, 400), picBox.Image.Size);
             Assert.Equal(PictureBoxSizeMode.Zoom, picBox.SizeMode);
