@@ -25,6 +25,7 @@ namespace VelviNo.T_QuoterClassLibrary
         private static readonly byte[] CRYPT_SALT = Encoding.ASCII.GetBytes("T-Quoter Settings");
         private static Random mRandom = new Random();
         private static bool mbInDisplayError = false;
+        private static bool mbInErrorTrace = false;
 
         private CommonUtilities() { }
 
@@ -71,9 +72,9 @@ namespace VelviNo.T_QuoterClassLibrary
             if (mbInDisplayError || gbGenericErrorHandling)
             {
                 // Only the trace gets this one; the error being shown stays on screen alone.
-                if (!mbInDisplayError)
+                if (!mbInErrorTrace)
                 {
-                    mbInDisplayError = true;
+                    mbInErrorTrace = true;
                     try
                     {
                         if (Log.IsErrorEnabled) { Log.Error(sClassName + "." + sProcedureName + ": " + ex.Message); }
@@ -81,7 +82,7 @@ namespace VelviNo.T_QuoterClassLibrary
                     catch { }
                     finally
                     {
-                        mbInDisplayError = false;
+                        mbInErrorTrace = false;
                     }
                 }
                 return bNetwork;

@@ -239,6 +239,7 @@ namespace BackEnd.Tests
             Assert.Equal(1, iFormsAfterSecondError);
             Assert.True(bNetwork);
             Assert.False(bSecondIsNetwork);
+            Assert.Contains("CommonUtilitiesTests.Second: second", File.ReadAllText(Log.LogFileName));
             Assert.False(CommonUtilities.gbGenericErrorHandling);
             Assert.Empty(Application.OpenForms.OfType<frmError>());
         }
