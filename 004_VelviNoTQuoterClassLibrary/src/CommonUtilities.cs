@@ -826,11 +826,11 @@ namespace VelviNo.T_QuoterClassLibrary
         }
 
         /// <summary>
-        /// The 1-based iField-th field of s split at sDelimiter; "" past the last one.
+        /// The 1-based iField-th non-empty field of s split at sDelimiter; "" past the last one.
         /// </summary>
         public static string GetField(string s, int iField, string sDelimiter)
         {
-            string[] asFields = (s ?? "").Split(new string[] { sDelimiter }, StringSplitOptions.None);
+            string[] asFields = (s ?? "").Split(new string[] { sDelimiter }, StringSplitOptions.RemoveEmptyEntries);
 
             if (iField < 1 || iField > asFields.Length)
             {

@@ -98,6 +98,7 @@ namespace BackEnd.Tests
             Assert.Equal("", CommonUtilities.GetField("a,b,c", 4, ","));
             Assert.Equal("logo", CommonUtilities.GetField("logo.v2.png", 1, "."));
             Assert.Equal("7", CommonUtilities.GetField("3:7", 2, ":"));
+            Assert.Equal("b", CommonUtilities.GetField("a,,b", 2, ","));
             Assert.Equal(3, CommonUtilities.NumberOfWords("a,b,c", ","));
             Assert.Equal(0, CommonUtilities.NumberOfWords("", ","));
             Assert.Equal(4, CommonUtilities.NumberOfWords("it  crashed on save", " "));
