@@ -25,6 +25,7 @@ namespace VelviNo.T_QuoterClassLibrary
         private static readonly byte[] CRYPT_SALT = Encoding.ASCII.GetBytes("T-Quoter Settings");
         private static Random mRandom = new Random();
         private static bool mbInDisplayError = false;
+        private static bool mbInErrorTrace = false;
 
         private CommonUtilities() { }
 
@@ -71,9 +72,9 @@ namespace VelviNo.T_QuoterClassLibrary
             if (mbInDisplayError || gbGenericErrorHandling)
             {
                 // Only the trace gets this one; the error being shown stays on screen alone.
-                if (!mbInDisplayError)
+                if (!mbInErrorTrace)
                 {
-                    mbInDisplayError = true;
+                    mbInErrorTrace = true;
                     try
                     {
                         if (Log.IsErrorEnabled) { Log.Error(sClassName + "." + sProcedureName + ": " + ex.Message); }
@@ -81,7 +82,7 @@ namespace VelviNo.T_QuoterClassLibrary
                     catch { }
                     finally
                     {
-                        mbInDisplayError = false;
+                        mbInErrorTrace = false;
                     }
                 }
                 return bNetwork;
@@ -825,11 +826,11 @@ namespace VelviNo.T_QuoterClassLibrary
         }
 
         /// <summary>
-        /// The 1-based iField-th field of s split at sDelimiter; "" past the last one.
+        /// The 1-based iField-th non-empty field of s split at sDelimiter; "" past the last one.
         /// </summary>
         public static string GetField(string s, int iField, string sDelimiter)
         {
-            string[] asFields = (s ?? "").Split(new string[] { sDelimiter }, StringSplitOptions.None);
+            string[] asFields = (s ?? "").Split(new string[] { sDelimiter }, StringSplitOptions.RemoveEmptyEntries);
 
             if (iField < 1 || iField > asFields.Length)
             {
