@@ -148,10 +148,14 @@ namespace nsoftware.core {
     /// <summary>Sets the FullName of a reference column.</summary>
     internal void c(int A_0, ibq31t A_1, ibq31t A_2) {
       Row row = Line(A_0);
-      int column = Tag(A_1);
-      row.names[column] = A_2 == null ? ibq31t.a("") : A_2;
-      if (!row.names[column].c("")) {
-        row.values[column] = ibq31t.a("");
+      SetReference(row.names, row.values, Tag(A_1), A_2);
+    }
+
+    /// <summary>Sets one half of a reference column; a value that is not "" clears the other half.</summary>
+    private void SetReference(ibq31t[] set, ibq31t[] other, int column, ibq31t value) {
+      set[column] = value == null ? ibq31t.a("") : value;
+      if (!set[column].c("")) {
+        other[column] = ibq31t.a("");
       }
       Touch();
     }
@@ -165,18 +169,12 @@ namespace nsoftware.core {
     /// <summary>Sets the ListID of a reference column.</summary>
     internal void e(int A_0, ibq31t A_1, ibq31t A_2) {
       Row row = Line(A_0);
-      int column = Tag(A_1);
-      row.values[column] = A_2 == null ? ibq31t.a("") : A_2;
-      if (!row.values[column].c("")) {
-        row.names[column] = ibq31t.a("");
-      }
-      Touch();
+      SetReference(row.values, row.names, Tag(A_1), A_2);
     }
 
-    /// <summary>ListID of a reference column.</summary>
+    /// <summary>ListID of a reference column: the column's text.</summary>
     internal ibq31t b(int A_0, ibq31t A_1) {
-      ibq31t result = Line(A_0).values[Tag(A_1)];
-      return result;
+      return e(A_0, A_1);
     }
 
     /// <summary>Sets a column's text as given, with no conversion ("" clears it).</summary>
