@@ -188,7 +188,9 @@ namespace BackEnd.Tests
             Directory.CreateDirectory(sArtwork);
 
             PictureBox picBox = new PictureBox();
-            string sInitialDirectory = "";
+            // A folder that exists: with "" Mono's dialog opens on the folder it last showed,
+            // which may be gone, and then stops on a message box.
+            string sInitialDirectory = sArtwork;
             string sThumb;
             using (Timer timer = AnswerFileDialog(sDesign))
             {
