@@ -151,6 +151,7 @@ namespace T_QuoterControls
 		{
 			try{this.BindingContext[mds, "HeaderOptions"].EndCurrentEdit();}catch{}
 			try{this.BindingContext[mds, "WorkOrderType"].EndCurrentEdit();}catch{}
+			try{this.BindingContext[mds.Tables["WorkOrderType"]].EndCurrentEdit();}catch{}
 			switch (meSectionType)
 			{
 				case SectionTypeEnum.OptionGrid:
