@@ -1,6 +1,7 @@
 namespace nsoftware.core {
 	using System;
 	using System.Security.Cryptography;
+	using System.Runtime.InteropServices;
     using nsoftware.core.j2cs;
 
 	/// <summary>
@@ -15,16 +16,16 @@ namespace nsoftware.core {
 	    }
 
 	    /// <summary>
-	    /// The pointer stored in the descriptor is taken inside a fixed block and is not kept
-	    /// pinned afterwards, so the array can move. A size of zero throws when element zero is
-	    /// taken.
+	    /// The pointer stored in the descriptor refers to the array, which is kept pinned
+	    /// until the next allocation, so the array cannot move. A size of zero gives an
+	    /// empty buffer.
 	    /// </summary>
 	    internal unsafe void Allocate(int size) {
 		    data = new byte[(uint)size];
-		    fixed(byte *dataPointer = &data[0]) {
-			    descriptor.b = (IntPtr)dataPointer;
-			    descriptor.a = size;
-		    }
+		    if (dataHandle.IsAllocated) dataHandle.Free();
+		    dataHandle = GCHandle.Alloc(data, GCHandleType.Pinned);
+		    descriptor.b = dataHandle.AddrOfPinnedObject();
+		    descriptor.a = size;
 	    }
 
 	    internal ibq31aq GetDescriptor() {
@@ -33,6 +34,7 @@ namespace nsoftware.core {
 	    }
 		private ibq31aq descriptor;
 		private byte[] data = new byte[0];
+		private GCHandle dataHandle;
 
 	}
 }
