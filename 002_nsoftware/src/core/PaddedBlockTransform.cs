@@ -18,9 +18,9 @@ namespace nsoftware.core
 
 			byte[] assemblyFieldMappedConstantExpressionValue;
 			// This holds the remainder; it is zero when count is an exact multiple of the block
-			// size, and then no padding is added.
+			// size, and then no padding is added except for PKCS7, which adds a full block.
 			int padding = count % cf; // cf holds the encrypt block size
-			if (padding != 0) {
+			if (padding != 0 || ch.Mode == PaddingMode.PKCS7) {
 				// not whole blocks - can't encrypt this way
 
 				if (ch.Mode == PaddingMode.None) {
@@ -28,8 +28,8 @@ namespace nsoftware.core
 				}
 
 				// Example: cf = 8 and count = 13 gives padding 3, so a 16-byte buffer is used. An
-				// exact multiple never reaches this line, so no full padding block is ever added.
-				padding = cf - (count % cf); // min 1, max cf - 1
+				// exact multiple reaches this line only for PKCS7, which then adds a full padding block.
+				padding = cf - (count % cf); // min 1, max cf
 				// The checked uint cast throws if count + padding overflows int to a negative
 				// value.
 				assemblyFieldMappedConstantExpressionValue = new byte[checked((uint)(count + padding))];
