@@ -27,8 +27,8 @@ namespace nsoftware.core {
 	        int pointIndex = text.f(".");
 	        if (pointIndex != -1) {
 	          string fraction = text.a(pointIndex + 1);
-	          // Pads a short fraction, so "12.5" becomes 1250; a longer fraction is not truncated.
-	          fraction = fraction.PadRight(2, '0');
+	          // Pads a short fraction, so "12.5" becomes 1250; a longer fraction is truncated to cents.
+	          fraction = fraction.PadRight(2, '0').Substring(0, 2);
 	          cents = int.Parse(text.a(0, pointIndex) + fraction);
 	        }
 	        else {
