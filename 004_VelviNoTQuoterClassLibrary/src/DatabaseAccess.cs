@@ -408,10 +408,10 @@ namespace VelviNo.T_QuoterClassLibrary
                             myRow[dtSource.Columns[z].ColumnName] = CommonUtilities.cBool(dtSource.Rows[i][z]);
                             break;
                         case "System.Byte":
-                            myRow[dtSource.Columns[z].ColumnName] = Byte.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : Byte.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.Char":
-                            myRow[dtSource.Columns[z].ColumnName] = Char.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : Char.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.DateTime":
                             myRow[dtSource.Columns[z].ColumnName] = CommonUtilities.cDate(dtSource.Rows[i][z]);
@@ -423,34 +423,34 @@ namespace VelviNo.T_QuoterClassLibrary
                             myRow[dtSource.Columns[z].ColumnName] = CommonUtilities.cDbl(dtSource.Rows[i][z]);
                             break;
                         case "System.Int16":
-                            myRow[dtSource.Columns[z].ColumnName] = Int16.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : Int16.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.Int32":
                             myRow[dtSource.Columns[z].ColumnName] = CommonUtilities.cInt32(dtSource.Rows[i][z]);
                             break;
                         case "System.Int64":
-                            myRow[dtSource.Columns[z].ColumnName] = Int64.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : Int64.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.SByte":
-                            myRow[dtSource.Columns[z].ColumnName] = SByte.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : SByte.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.Single":
-                            myRow[dtSource.Columns[z].ColumnName] = Single.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : Single.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.String":
                             myRow[dtSource.Columns[z].ColumnName] = CommonUtilities.cStr(dtSource.Rows[i][z]);
                             break;
                         case "System.TimeSpan":
-                            myRow[dtSource.Columns[z].ColumnName] = TimeSpan.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : TimeSpan.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.UInt16":
-                            myRow[dtSource.Columns[z].ColumnName] = UInt16.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : UInt16.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.UInt32":
-                            myRow[dtSource.Columns[z].ColumnName] = UInt32.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : UInt32.Parse(dtSource.Rows[i][z].ToString());
                             break;
                         case "System.UInt64":
-                            myRow[dtSource.Columns[z].ColumnName] = UInt64.Parse(dtSource.Rows[i][z].ToString());
+                            myRow[dtSource.Columns[z].ColumnName] = dtSource.Rows[i][z] == DBNull.Value ? (object)DBNull.Value : UInt64.Parse(dtSource.Rows[i][z].ToString());
                             break;
                     }
                 }
@@ -2940,7 +2940,7 @@ namespace VelviNo.T_QuoterClassLibrary
             {
                 SQL = "SELECT Count(*) as MyCount FROM " + sTable + " ";
 
-                if (sWhere.ToUpper().IndexOf("WHERE") == -1)
+                if (sWhere.Length > 0 && sWhere.ToUpper().IndexOf("WHERE") == -1)
                 {
                     SQL = SQL + "WHERE ";
                 }
@@ -3040,7 +3040,7 @@ namespace VelviNo.T_QuoterClassLibrary
             {
                 SQL = "SELECT TOP 1 [" + sField + "] FROM " + sTable + " ";
 
-                if (sWhere.ToUpper().IndexOf("WHERE") == -1)
+                if (sWhere.Length > 0 && sWhere.ToUpper().IndexOf("WHERE") == -1)
                 {
                     SQL = SQL + "WHERE ";
                 }
@@ -3178,7 +3178,7 @@ namespace VelviNo.T_QuoterClassLibrary
                 DataTable dt = new DataTable(sTable);
                 da.Fill(dt);
 
-                dTotal = Convert.ToDouble(dt.Rows[0]["MySum"].ToString());
+                dTotal = CommonUtilities.cDbl(dt.Rows[0]["MySum"]);
             }
             catch (Exception ex1)
             {
@@ -3656,11 +3656,11 @@ namespace VelviNo.T_QuoterClassLibrary
                 }
                 else if (sLookup.EndsWith("machinename"))
                 {
-                    sValues = sValues + CommonUtilities.Left(System.Environment.MachineName, 50);
+                    sValues = sValues + "'" + CommonUtilities.Left(System.Environment.MachineName, 50).Replace("'", "''") + "',";
                 }
                 else if (sLookup.EndsWith("updateuser"))
                 {
-                    sValues = sValues + CommonUtilities.Left(System.Environment.UserName.ToString(), 50);
+                    sValues = sValues + "'" + CommonUtilities.Left(System.Environment.UserName.ToString(), 50).Replace("'", "''") + "',";
                 }
             }
 
@@ -4020,7 +4020,7 @@ namespace VelviNo.T_QuoterClassLibrary
 
             try
             {
-                if (sWhere.ToUpper().IndexOf("WHERE") == -1)
+                if (sWhere.Length > 0 && sWhere.ToUpper().IndexOf("WHERE") == -1)
                 {
                     sWhere = " WHERE " + sWhere;
                 }

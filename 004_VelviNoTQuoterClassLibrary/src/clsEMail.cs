@@ -390,8 +390,8 @@ namespace VelviNo.T_QuoterClassLibrary
 
                     //Insert
                     sMaintenanceValues = DatabaseAccess.GetMaintenanceValues("emdUpdateDate,emdCreateDate") + ",";
-                    sMaintenanceValues = sMaintenanceValues + "'" + DatabaseAccess.GetMaintenanceValues("emsMachineName").Replace("'","''") + "',";
-                    sMaintenanceValues = sMaintenanceValues + "'" + DatabaseAccess.GetMaintenanceValues("emsUpdateUser").Replace("'","''") + "'";
+                    sMaintenanceValues = sMaintenanceValues + DatabaseAccess.GetMaintenanceValues("emsMachineName") + ",";
+                    sMaintenanceValues = sMaintenanceValues + DatabaseAccess.GetMaintenanceValues("emsUpdateUser");
                     // From, to and subject go in as positional OleDb parameters, so the order of
                     // the ? marks must match the order of the AddWithValue calls. The send date is
                     // formatted with the current culture's short date and time, so seconds are

@@ -236,6 +236,7 @@ namespace BackEnd.Tests
             Assert.Equal("Red", DatabaseAccess.GetSpecificField(conn, "Color", "clName"));
             Assert.Equal(60, DatabaseAccess.GetSum(conn, "Color", "clSortOrder"));
             Assert.Equal(2, DatabaseAccess.GetRowCount(conn, "Color", "clSortOrder >= 20"));
+            Assert.Equal(3, DatabaseAccess.GetRowCount(conn, "Color", ""));
         }
 
         [Fact]
@@ -466,6 +467,10 @@ namespace BackEnd.Tests
             DataTable dtCopy = DatabaseAccess.CopyDataTable(dt, dt.Clone());
             Assert.Equal(2, dtCopy.Rows.Count);
             Assert.Equal(false, dtCopy.Rows[1]["lnTaxed"]);
+            DataTable dtShort = new DataTable("Short");
+            dtShort.Columns.Add("shQty", typeof(short));
+            dtShort.Rows.Add(DBNull.Value);
+            Assert.Equal(DBNull.Value, DatabaseAccess.CopyDataTable(dtShort, dtShort.Clone()).Rows[0]["shQty"]);
 
             DataRow drNew = dt.NewRow();
             DatabaseAccess.DefaultRow(ds, "Line", drNew, "lnQty = 1", "lnName", "lnname");
