@@ -181,9 +181,9 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             try
             {
-                // Checked before Initialize runs, so before the first configuration this reflects
-                // log4net's state without the config file.
-                if (log.IsDebugEnabled)
+                // The property configures log4net on first use, so the level reflects the config
+                // file.
+                if (IsDebugEnabled)
                 {
                     if (!mbInitialized)
                     {
@@ -275,7 +275,7 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             try
             {
-                if (log.IsDebugEnabled)
+                if (IsDebugEnabled)
                 {
                     if (!mbInitialized)
                     {
@@ -331,7 +331,7 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             try
             {
-                if (log.IsWarnEnabled)
+                if (IsWarnEnabled)
                 {
                     log.Warn(BuildMessage(sMessage));
                     return true;
@@ -347,7 +347,7 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             try
             {
-                if (log.IsErrorEnabled)
+                if (IsErrorEnabled)
                 {
                     log.Error(BuildMessage(sMessage));
                     return true;
@@ -363,7 +363,7 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             try
             {
-                if (log.IsInfoEnabled)
+                if (IsInfoEnabled)
                 {
                     log.Info(BuildMessage(sMessage));
                     return true;
@@ -379,7 +379,7 @@ namespace VelviNo.T_QuoterClassLibrary
         {
             try
             {
-                if (log.IsDebugEnabled)
+                if (IsDebugEnabled)
                 {
                     log.Debug(BuildMessage(sMessage));
                     return true;

@@ -37,17 +37,18 @@ namespace BackEnd.Tests
         [Fact]
         public void TraceWritesIndentedBeginMessageAndEndLines()
         {
+            // A copy whose first call is Warn, before any IsDebugEnabled check, still logs it.
+            AppDomain copy = NewCopy("warner");
+            try { copy.DoCallBack(WarnFirst); }
+            finally { AppDomain.Unload(copy); }
+            Assert.Contains(ReadLog(), l => l.StartsWith("WARN") && l.Contains("warned first, "));
+
             // As the library's callers do: each trace call is guarded by IsDebugEnabled.
             if (Log.IsDebugEnabled) { Log.Push("LibraryTests", "TraceJob"); }
             if (Log.IsDebugEnabled) { Log.Debug("tracing the trace job"); }
             if (Log.IsDebugEnabled) { Log.Pop("LibraryTests", "TraceJob"); }
 
-            string[] asLines;
-            using (FileStream fs = new FileStream(Log.LogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
-            using (StreamReader sr = new StreamReader(fs))
-            {
-                asLines = sr.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
-            }
+            string[] asLines = ReadLog();
             string sBegin = asLines.Last(l => l.Contains("--BEGIN TraceJob (LibraryTests)"));
             string sMessage = asLines.Last(l => l.Contains("tracing the trace job, "));
             string sEnd = asLines.Last(l => l.Contains("--END TraceJob (LibraryTests)"));
@@ -59,6 +60,20 @@ namespace BackEnd.Tests
             int iBegin = Indent(sBegin.Substring(5), "--BEGIN");
             Assert.Equal(iBegin + 3, Indent(sMessage.Substring(5), "tracing"));
             Assert.Equal(iBegin, Indent(sEnd.Substring(5), "--END"));
+        }
+
+        private static string[] ReadLog()
+        {
+            using (FileStream fs = new FileStream(Log.LogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+            using (StreamReader sr = new StreamReader(fs))
+            {
+                return sr.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            }
+        }
+
+        private static void WarnFirst()
+        {
+            Log.Warn("warned first");
         }
 
         private static int Indent(string sLine, string sStart)
