@@ -28,6 +28,8 @@ namespace VelviNo.T_QuoterClassLibrary
         private string msErrorMessages = "";
         private string msDatabasePath = "";
         private bool mbStopService = false;
+        private const int RETRY_LIMIT = 10;
+        private static readonly object moQueueLock = new object();
 
         public delegate string SendEmailDelegate();
         
@@ -320,6 +322,11 @@ namespace VelviNo.T_QuoterClassLibrary
         //==============================================================================================
         private void WriteDataSet(DataSet ds)
         {
+            this.WriteDataSet(ds, RETRY_LIMIT);
+        }
+
+        private void WriteDataSet(DataSet ds, int iRetries)
+        {
             if (Log.IsDebugEnabled) { Log.Push (CLASS_NAME, "WriteDataSet"); }
             
             try
@@ -340,10 +347,15 @@ namespace VelviNo.T_QuoterClassLibrary
             catch
             {
                 // Any write failure, such as the file being held by the other thread, is retried
-                // after a random 1 to 3 second pause. There is no retry limit, so an error that
-                // never clears recurses until the stack overflows.
+                // after a random 1 to 3 second pause. When the retries run out the error is
+                // thrown to the caller.
+                if (iRetries <= 0)
+                {
+                    if (Log.IsDebugEnabled) { Log.Pop (CLASS_NAME, "WriteDataSet"); }
+                    throw;
+                }
                 CommonUtilities.SleepRandom (1000,3000);
-                this.WriteDataSet (ds);
+                this.WriteDataSet (ds, iRetries - 1);
             }
 
             if (Log.IsDebugEnabled) { Log.Pop (CLASS_NAME, "WriteDataSet"); }
@@ -478,6 +490,11 @@ namespace VelviNo.T_QuoterClassLibrary
         //==============================================================================================
         private DataSet ReadDataSet()
         {
+            return this.ReadDataSet(RETRY_LIMIT);
+        }
+
+        private DataSet ReadDataSet(int iRetries)
+        {
             DataSet ds;
 
             if (Log.IsDebugEnabled) { Log.Push (CLASS_NAME, "ReadDataSet"); }
@@ -500,9 +517,13 @@ namespace VelviNo.T_QuoterClassLibrary
             catch
             {
                 // Read failures are retried the same way as writes: a random 1 to 3 second wait,
-                // then an unbounded recursive retry. As a result this method never returns null.
+                // then a limited recursive retry. When the retries run out this returns null.
+                if (iRetries <= 0)
+                {
+                    return null;
+                }
                 CommonUtilities.SleepRandom(1000, 3000);
-                ds = this.ReadDataSet();
+                ds = this.ReadDataSet(iRetries - 1);
                 return ds;
             }
         }
@@ -945,34 +966,37 @@ namespace VelviNo.T_QuoterClassLibrary
                 }
 
                 //Add the message
-                ds = this.ReadDataSet();
-                dr = ds.Tables["Message"].NewRow();
-                // Every text field is HTML-encoded before it goes into the XML, and ProcessQueue
-                // decodes each field.
-                dr["Attachments"]= System.Web.HttpUtility.HtmlEncode (sNewAttachments);
-                dr["AttachmentDirectory"]= System.Web.HttpUtility.HtmlEncode (sToDir);
-                dr["FooterText"]= System.Web.HttpUtility.HtmlEncode (oMessage.FooterText);
-                dr["FooterImagePath"]= System.Web.HttpUtility.HtmlEncode (oMessage.FooterImagePath);
-                dr["MailMessage"]= System.Web.HttpUtility.HtmlEncode (oMessage.MailMessage);
-                dr["SenderEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.SenderEMail);
-                dr["SenderName"]= System.Web.HttpUtility.HtmlEncode (oMessage.SenderName);
-                dr["RecipientEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.RecipientEMail);
-                dr["RecipientName"]= System.Web.HttpUtility.HtmlEncode (oMessage.RecipientName);
-                dr["Subject"]= System.Web.HttpUtility.HtmlEncode (oMessage.Subject);
-                dr["CCEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.CCEMail);
-                dr["CCName"]= System.Web.HttpUtility.HtmlEncode (oMessage.CCName);
-                // This writes BCCEMail and BCCName, while the schema and ProcessQueue use BccEMail
-                // and BccName. DataRow column lookup by name falls back to a case-insensitive
-                // match.
-                dr["BCCEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.BccEMail);
-                dr["BCCName"]= System.Web.HttpUtility.HtmlEncode (oMessage.BccName);
-                dr["WebSite"]= System.Web.HttpUtility.HtmlEncode (oMessage.WebSite);
-                dr["ReturnReceipt"]= oMessage.ReturnReceipt;
-                dr["ReadReceipt"]= oMessage.ReadReceipt;
-                ds.Tables["Message"].Rows.Add (dr);
-                // WriteDataSet retries until the write succeeds, so a true result means the row is
-                // on disk.
-                this.WriteDataSet(ds);
+                lock (moQueueLock)
+                {
+                    ds = this.ReadDataSet();
+                    dr = ds.Tables["Message"].NewRow();
+                    // Every text field is HTML-encoded before it goes into the XML, and ProcessQueue
+                    // decodes each field.
+                    dr["Attachments"]= System.Web.HttpUtility.HtmlEncode (sNewAttachments);
+                    dr["AttachmentDirectory"]= System.Web.HttpUtility.HtmlEncode (sToDir);
+                    dr["FooterText"]= System.Web.HttpUtility.HtmlEncode (oMessage.FooterText);
+                    dr["FooterImagePath"]= System.Web.HttpUtility.HtmlEncode (oMessage.FooterImagePath);
+                    dr["MailMessage"]= System.Web.HttpUtility.HtmlEncode (oMessage.MailMessage);
+                    dr["SenderEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.SenderEMail);
+                    dr["SenderName"]= System.Web.HttpUtility.HtmlEncode (oMessage.SenderName);
+                    dr["RecipientEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.RecipientEMail);
+                    dr["RecipientName"]= System.Web.HttpUtility.HtmlEncode (oMessage.RecipientName);
+                    dr["Subject"]= System.Web.HttpUtility.HtmlEncode (oMessage.Subject);
+                    dr["CCEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.CCEMail);
+                    dr["CCName"]= System.Web.HttpUtility.HtmlEncode (oMessage.CCName);
+                    // This writes BCCEMail and BCCName, while the schema and ProcessQueue use BccEMail
+                    // and BccName. DataRow column lookup by name falls back to a case-insensitive
+                    // match.
+                    dr["BCCEMail"]= System.Web.HttpUtility.HtmlEncode (oMessage.BccEMail);
+                    dr["BCCName"]= System.Web.HttpUtility.HtmlEncode (oMessage.BccName);
+                    dr["WebSite"]= System.Web.HttpUtility.HtmlEncode (oMessage.WebSite);
+                    dr["ReturnReceipt"]= oMessage.ReturnReceipt;
+                    dr["ReadReceipt"]= oMessage.ReadReceipt;
+                    ds.Tables["Message"].Rows.Add (dr);
+                    // WriteDataSet throws if the write does not succeed, so a true result means the
+                    // row is on disk.
+                    this.WriteDataSet(ds);
+                }
                 bResult = true;
             }
             catch (Exception ex)
@@ -1133,8 +1157,8 @@ namespace VelviNo.T_QuoterClassLibrary
                 try
                 {
                     // A null dataset is treated as "running" so that no second worker is started
-                    // when the queue state cannot be read. With ReadDataSet's own retry, this
-                    // branch is not reached through that call.
+                    // when the queue state cannot be read, which happens when ReadDataSet's
+                    // retries run out.
                     if (ds == null)
                     {
                         return true;
@@ -1210,26 +1234,29 @@ namespace VelviNo.T_QuoterClassLibrary
             }
 
             //Save the process id
-            try
+            lock (moQueueLock)
             {
-                ds = ReadDataSet();
-                // The Service table holds at most one row, and row 0 is the running worker's
-                // process ID. ServiceRunning reads it to decide whether to start another worker.
-                if (ds.Tables["Service"].Rows.Count == 0)
+                try
                 {
-                    ds.Tables["Service"].Rows.Add(ds.Tables["Service"].NewRow());
+                    ds = ReadDataSet();
+                    // The Service table holds at most one row, and row 0 is the running worker's
+                    // process ID. ServiceRunning reads it to decide whether to start another worker.
+                    if (ds.Tables["Service"].Rows.Count == 0)
+                    {
+                        ds.Tables["Service"].Rows.Add(ds.Tables["Service"].NewRow());
+                    }
+                    ds.Tables["Service"].Rows[0]["ProcessID"] = oServiceProcess.Id;
                 }
-                ds.Tables["Service"].Rows[0]["ProcessID"] = oServiceProcess.Id;
+                catch (Exception ex)
+                {
+                    CommonUtilities.DisplayError(ex, CLASS_NAME, "ProcessQueue (Save Process ID)");
+                    if (Log.IsDebugEnabled) { Log.Pop (CLASS_NAME, "ProcessQueue"); }
+                    return "";
+                }
+                // The ID is written before any message is sent, so a second caller checking
+                // ServiceRunning during the loop sees a worker already running.
+                WriteDataSet(ds);
             }
-            catch (Exception ex)
-            {
-                CommonUtilities.DisplayError(ex, CLASS_NAME, "ProcessQueue (Save Process ID)");
-                if (Log.IsDebugEnabled) { Log.Pop (CLASS_NAME, "ProcessQueue"); }
-                return "";
-            }
-            // The ID is written before any message is sent, so a second caller checking
-            // ServiceRunning during the loop sees a worker already running.
-            WriteDataSet(ds);
 
             //Send all queued emails
             ds = ReadDataSet();
@@ -1291,9 +1318,12 @@ namespace VelviNo.T_QuoterClassLibrary
                 }
 
                 //Done with message
-                ds = ReadDataSet();
-                ds.Tables["Message"].Rows.RemoveAt(0);
-                WriteDataSet(ds);
+                lock (moQueueLock)
+                {
+                    ds = ReadDataSet();
+                    ds.Tables["Message"].Rows.RemoveAt(0);
+                    WriteDataSet(ds);
+                }
 
                 //Reread the remaining messages
                 ds = ReadDataSet();
@@ -1313,22 +1343,29 @@ namespace VelviNo.T_QuoterClassLibrary
             }
 
             //Cleanup attachments
-            CommonUtilities.DeleteDirectories(System.IO.Path.Combine (this.EMailDirectory, "*.*"));
+            if (ds.Tables["Message"].Rows.Count == 0)
+            {
+                CommonUtilities.DeleteDirectories(System.IO.Path.Combine (this.EMailDirectory, "*.*"));
+            }
 
             //End the process
             try
             {
-                try
+                lock (moQueueLock)
                 {
-                    // The Service row is cleared so ServiceRunning reports false and the next
-                    // queued message starts a new worker. If the row is already gone the removal
-                    // throws and is ignored.
-                    ds.Tables["Service"].Rows.RemoveAt(0);
+                    ds = ReadDataSet();
+                    try
+                    {
+                        // The Service row is cleared so ServiceRunning reports false and the next
+                        // queued message starts a new worker. If the row is already gone the removal
+                        // throws and is ignored.
+                        ds.Tables["Service"].Rows.RemoveAt(0);
+                    }
+                    catch
+                    {    
+                    }
+                    WriteDataSet(ds);
                 }
-                catch
-                {    
-                }
-                WriteDataSet(ds);
             }
             catch (Exception ex)
             {

@@ -258,7 +258,6 @@ namespace BackEnd.Tests
             clsMessage bad = NewMessage();
             bad.RecipientEMail = "refused@example.invalid";
             clsMessage good = NewMessage();
-            good.Attachments = "";
             Assert.True(email.QueueEMail(bad));
             Assert.True(email.QueueEMail(good));
             using (SmtpSink sink = new SmtpSink(false))
@@ -274,7 +273,8 @@ namespace BackEnd.Tests
                 Assert.Equal(new[] { good.RecipientEMail }, ds.Tables["Message"].Rows.Cast<DataRow>().Select(r => r["RecipientEMail"].ToString()));
 
                 email.ProcessQueue();
-                Assert.Equal(good.RecipientEMail, sink.WaitForMail(1, 10000).To.First());
+                // The queued message keeps its attachment for that pass.
+                AssertDelivered(sink.WaitForMail(1, 10000), good);
             }
         }
 
