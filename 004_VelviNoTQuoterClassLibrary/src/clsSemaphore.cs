@@ -463,8 +463,15 @@ namespace VelviNo.T_QuoterClassLibrary
 				}
 				catch
 				{
-					// The column is missing here, so the flag is only added to memory; the file
-					// write below will not hold it.
+					// The column is missing here, so it is added with the new date before the
+					// file write below, and the flag is added to memory.
+					try
+					{
+						mdsFlags.Tables["Flags"].Columns.Add(sSemaphoreFlag, System.Type.GetType("System.DateTime"));
+						mdsFlags.Tables["Flags"].Rows[0][sSemaphoreFlag] = dtNow;
+					}
+					catch
+					{}
 					AddFlag(sSemaphoreFlag, dtNow);
 				}
 				try
