@@ -735,6 +735,11 @@ namespace VelviNo.T_Quoter
 					catch {}
 					try
 					{
+						this.BindingContext[mdvArtwork].EndCurrentEdit();
+					}
+					catch {}
+					try
+					{
 						// Row 0 is the only artwork row this control reads or writes.
 						mdvArtwork[0].EndEdit();
 					}
@@ -761,6 +766,11 @@ namespace VelviNo.T_Quoter
 					try
 					{
 						this.BindingContext[mdsInvoice, "TeamDetails"].EndCurrentEdit();
+					}
+					catch {}
+					try
+					{
+						this.BindingContext[mdvTeamDetails].EndCurrentEdit();
 					}
 					catch {}
 					break;
