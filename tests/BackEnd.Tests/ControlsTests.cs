@@ -1,6 +1,6 @@
-// Tests of the 001 controls (issue 6): ctlTypeControl and ctlSectionControl on a shown form under
-// Xvfb, over a DataSet built by hand (gaps/001-controls.md §2), driven the way a host form and its
-// user drive them (§5).
+// Tests of the 001 controls: ctlTypeControl and ctlSectionControl on a shown form under
+// Xvfb, over a DataSet built by hand, driven the way a host form and its
+// user drive them.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -240,7 +240,7 @@ namespace BackEnd.Tests
 		#endregion
 
 		#region Host and user
-		/// <summary>The host sequence for ctlTypeControl (gaps §5).</summary>
+		/// <summary>The host sequence for ctlTypeControl.</summary>
 		private ctlTypeControl AddTypeControl(int section, int kind)
 		{
 			ctlTypeControl c = new ctlTypeControl();
@@ -256,7 +256,7 @@ namespace BackEnd.Tests
 			return c;
 		}
 
-		/// <summary>The host sequence for ctlSectionControl (gaps §5); section n has kind n.</summary>
+		/// <summary>The host sequence for ctlSectionControl; section n has kind n.</summary>
 		private ctlSectionControl AddSectionControl(int section)
 		{
 			ctlSectionControl c = new ctlSectionControl();
@@ -330,7 +330,7 @@ namespace BackEnd.Tests
 		#region Data
 		/// <summary>
 		/// A work-order type (7) whose sections 1..4 are a colour selector, an option grid, a text
-		/// grid and team details, and one work order (55) of that type (gaps §2).
+		/// grid and team details, and one work order (55) of that type.
 		/// </summary>
 		private static DataSet BuildDataSet()
 		{

@@ -16,7 +16,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// The e-mail jobs of issue 5: clsEMail sends through the registry SMTP server (ActiveUp) or the
+    /// The e-mail jobs: clsEMail sends through the registry SMTP server (ActiveUp) or the
     /// local one (System.Web.Mail, "CDO"), queues mail for a background sender, frmError reports an
     /// error by e-mail and frmSMTPServer saves the SMTP settings. All mail goes to a loopback sink on
     /// port 25; recipients are at domains that don't resolve, so the direct send always fails.
@@ -139,7 +139,7 @@ namespace BackEnd.Tests
             return form.Controls.Find(name, true).Single();
         }
 
-        // Job 1: send now through the registry SMTP server (ActiveUp), plain and with AUTH LOGIN.
+        // Send now through the registry SMTP server (ActiveUp), plain and with AUTH LOGIN.
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -166,7 +166,7 @@ namespace BackEnd.Tests
             Assert.Equal("false", GetReg("CDOPreferred"));
         }
 
-        // Job 1: with CDOPreferred "true" the System.Web.Mail route sends to localhost:25.
+        // With CDOPreferred "true" the System.Web.Mail route sends to localhost:25.
         [Fact]
         public void SendEmail_CdoPreferred_SendsThroughLocalServer()
         {
@@ -208,7 +208,7 @@ namespace BackEnd.Tests
             Assert.Equal(cdoFirst ? "false" : "true", GetReg("CDOPreferred"));
         }
 
-        // Job 2: queue to EMail/Email.xml, then the background sender sends it and empties the queue.
+        // Queue to EMail/Email.xml, then the background sender sends it and empties the queue.
         [Fact]
         public void QueueEMail_ThenBackgroundSender_SendsAndEmptiesQueue()
         {
@@ -278,7 +278,7 @@ namespace BackEnd.Tests
             }
         }
 
-        // Job 3: DisplayError opens frmError; short steps are refused, "Send Error" mails the report
+        // DisplayError opens frmError; short steps are refused, "Send Error" mails the report
         // with the zip and the trace log to support, and the error is recorded in ErrorTracking.xml.
         [Fact]
         public void DisplayError_SendError_MailsReportToSupport()
@@ -329,7 +329,7 @@ namespace BackEnd.Tests
             Assert.Equal("Save", row["Procedure"]);
         }
 
-        // Job 3: "Don't Send" closes the report without mailing it.
+        // "Don't Send" closes the report without mailing it.
         [Fact]
         public void DisplayError_DontSend_ClosesWithoutMail()
         {
@@ -345,7 +345,7 @@ namespace BackEnd.Tests
             Assert.Empty(Application.OpenForms.OfType<frmError>());
         }
 
-        // Job 4: with no server in the registry and no direct route, SendEmail asks for one in
+        // With no server in the registry and no direct route, SendEmail asks for one in
         // frmSMTPServer; the settings saved there are the ones clsEMail reads back and sends with.
         [Fact]
         public void SendEmail_WithoutServer_AsksForOneAndSavesIt()

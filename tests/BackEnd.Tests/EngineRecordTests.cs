@@ -10,7 +10,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// Issue 8 jobs of the 002 record engine: address aggregates, AXM export/import, building
+    /// Jobs of the 002 record engine: address aggregates, AXM export/import, building
     /// Add requests and reading responses. Engine jobs drive the engine objects with a test sink.
     /// </summary>
     public class EngineRecordTests
