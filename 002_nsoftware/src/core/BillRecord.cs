@@ -9,18 +9,15 @@ namespace nsoftware.core
 		/// </summary>
 		internal override j2cs.ibq31t a()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("Bill");
-			return assemblyFieldMappedConstantExpressionValue;
+			return j2cs.ibq31t.a("Bill");
 		}
 		internal override int c()
 		{
-			int assemblyFieldMappedConstantExpressionValue = 13;
-			return assemblyFieldMappedConstantExpressionValue;
+			return 13;
 		}
 		internal override int b()
 		{
-			int assemblyFieldMappedConstantExpressionValue = 14;
-			return assemblyFieldMappedConstantExpressionValue;
+			return 14;
 		}
 		/// <summary>
 		/// Builds the 15-slot field table; k must match the array length. Every slot 0–14 is
@@ -75,8 +72,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t f()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = ni.a();
-			return assemblyFieldMappedConstantExpressionValue;
+			return ni.a();
 		}
 		public void a(j2cs.ibq31t value)
 		{
@@ -84,8 +80,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t d()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nj.c();
-			return assemblyFieldMappedConstantExpressionValue;
+			return nj.c();
 		}
 		public void c(j2cs.ibq31t value)
 		{
@@ -93,8 +88,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t e()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nj.a();
-			return assemblyFieldMappedConstantExpressionValue;
+			return nj.a();
 		}
 		public void b(j2cs.ibq31t value)
 		{

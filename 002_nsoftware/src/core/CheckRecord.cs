@@ -8,18 +8,15 @@ namespace nsoftware.core
 		internal ibq31an np;	// IsToBePrinted
 		internal override j2cs.ibq31t a()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("Check");
-			return assemblyFieldMappedConstantExpressionValue;
+			return j2cs.ibq31t.a("Check");
 		}
 		internal override int c()
 		{
-			int assemblyFieldMappedConstantExpressionValue = 13;
-			return assemblyFieldMappedConstantExpressionValue;
+			return 13;
 		}
 		internal override int b()
 		{
-			int assemblyFieldMappedConstantExpressionValue = 14;
-			return assemblyFieldMappedConstantExpressionValue;
+			return 14;
 		}
 		/// <summary>
 		/// Builds the 15-slot field table for a check. The fields are created before slots are
@@ -72,8 +69,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t g()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nm.a();
-			return assemblyFieldMappedConstantExpressionValue;
+			return nm.a();
 		}
 		public void c(j2cs.ibq31t value)
 		{
@@ -81,8 +77,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t f()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nm.c();
-			return assemblyFieldMappedConstantExpressionValue;
+			return nm.c();
 		}
 		public void b(j2cs.ibq31t value)
 		{
@@ -90,8 +85,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t k()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nn.a();
-			return assemblyFieldMappedConstantExpressionValue;
+			return nn.a();
 		}
 		public void a(j2cs.ibq31t value)
 		{
@@ -99,8 +93,7 @@ namespace nsoftware.core
 		}
 		public j2cs.ibq31t e()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = nn.c();
-			return assemblyFieldMappedConstantExpressionValue;
+			return nn.c();
 		}
 		public void e(j2cs.ibq31t value)
 		{
@@ -111,8 +104,7 @@ namespace nsoftware.core
 		/// </summary>
 		public j2cs.ibq31t d()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = no.g();
-			return assemblyFieldMappedConstantExpressionValue;
+			return no.g();
 		}
 		public void d(j2cs.ibq31t value)
 		{
@@ -120,8 +112,7 @@ namespace nsoftware.core
 		}
 		public bool l()
 		{
-			bool assemblyFieldMappedConstantExpressionValue = np.a();
-			return assemblyFieldMappedConstantExpressionValue;
+			return np.a();
 		}
 		public void a(bool value)
 		{

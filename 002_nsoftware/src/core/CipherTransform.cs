@@ -70,8 +70,7 @@ namespace nsoftware.core
 			// with cf = 8, a count of 21 becomes 16, and that rounded value is returned.
 			inputCount = inputCount / cf * cf;
 			b(inputBuffer, inputOffset, inputCount, outputBuffer, outputOffset);
-			int assemblyFieldMappedConstantExpressionValue = inputCount;
-			return assemblyFieldMappedConstantExpressionValue;
+			return inputCount;
 		}
 
 		public abstract byte[] TransformFinalBlock(byte[] buff, int offset, int count);

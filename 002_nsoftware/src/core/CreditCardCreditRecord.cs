@@ -7,8 +7,7 @@ namespace nsoftware.core
 	{
 		internal override j2cs.ibq31t a()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("CreditCardCredit");
-			return assemblyFieldMappedConstantExpressionValue;
+			return j2cs.ibq31t.a("CreditCardCredit");
 		}
 		public ibq31ct(object component, object context)
 			: base(context)

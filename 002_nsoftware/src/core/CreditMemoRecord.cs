@@ -5,18 +5,15 @@ namespace nsoftware.core
 		internal ibq31ab pb;	// TotalAmount
 		internal override j2cs.ibq31t a()
 		{
-			j2cs.ibq31t assemblyFieldMappedConstantExpressionValue = j2cs.ibq31t.a("CreditMemo");
-			return assemblyFieldMappedConstantExpressionValue;
+			return j2cs.ibq31t.a("CreditMemo");
 		}
 		internal override int b()
 		{
-			int assemblyFieldMappedConstantExpressionValue = 29;
-			return assemblyFieldMappedConstantExpressionValue;
+			return 29;
 		}
 		internal override int c()
 		{
-			int assemblyFieldMappedConstantExpressionValue = -1;
-			return assemblyFieldMappedConstantExpressionValue;
+			return -1;
 		}
 		/// <summary>
 		/// Builds the 30-slot table; k must stay 30 to match. Every index 0–29 is assigned once,
@@ -80,8 +77,7 @@ namespace nsoftware.core
 		/// </summary>
 		public int GetTotalAmount()
 		{
-			int assemblyFieldMappedConstantExpressionValue = pb.a();
-			return assemblyFieldMappedConstantExpressionValue;
+			return pb.a();
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace nsoftware.core
 				throw new Exception("Offset and length combination goes beyond bounds of array.");
 			}
 
-			byte[] assemblyFieldMappedConstantExpressionValue;
+			byte[] output;
 			// This holds the remainder; it is zero when count is an exact multiple of the block
 			// size, and then no padding is added except for PKCS7, which adds a full block.
 			int padding = count % cf; // cf holds the encrypt block size
@@ -32,8 +32,8 @@ namespace nsoftware.core
 				padding = cf - (count % cf); // min 1, max cf
 				// The checked uint cast throws if count + padding overflows int to a negative
 				// value.
-				assemblyFieldMappedConstantExpressionValue = new byte[checked((uint)(count + padding))];
-				Array.Copy(buff, offset, assemblyFieldMappedConstantExpressionValue, 0, count);
+				output = new byte[checked((uint)(count + padding))];
+				Array.Copy(buff, offset, output, 0, count);
 
 				// now pad
 				// PKCS7 padding is just the count where count is the difference between the 
@@ -43,27 +43,27 @@ namespace nsoftware.core
 					// three bytes of 3.
 					case PaddingMode.PKCS7:
 						for (int i = count; i < count + padding; i++) {
-							assemblyFieldMappedConstantExpressionValue[i] = (byte)padding;
+							output[i] = (byte)padding;
 						}
 						break;
 					// Zero padding cannot be told apart from trailing zero data when the output is
 					// read back.
 					case PaddingMode.Zeros:
 						for (int i = count; i < count + padding; i++) {
-							assemblyFieldMappedConstantExpressionValue[i] = 0;
+							output[i] = 0;
 						}
 						break;
 				}
 				count += padding;
 				// The data is transformed in place within the padded copy, so the caller's buffer
 				// is left unchanged.
-				TransformBlock(assemblyFieldMappedConstantExpressionValue, 0, count, assemblyFieldMappedConstantExpressionValue, 0);
+				TransformBlock(output, 0, count, output, 0);
 			} else {
 				// whole blocks
-				assemblyFieldMappedConstantExpressionValue = new byte[checked((uint)count)];
-				TransformBlock(buff, offset, count, assemblyFieldMappedConstantExpressionValue, 0);
+				output = new byte[checked((uint)count)];
+				TransformBlock(buff, offset, count, output, 0);
 			}
-			return assemblyFieldMappedConstantExpressionValue;
+			return output;
 		}
 	}
 }

@@ -19,9 +19,9 @@ namespace nsoftware.core
 			if (count % cf != 0) {
 				throw new Exception("Length must be a multiple of InputBlockSize.");
 			}
-			byte[] assemblyFieldMappedConstantExpressionValue = new byte[checked((uint)count)];
-			TransformBlock(buff, offset, count, assemblyFieldMappedConstantExpressionValue, 0);
-			return assemblyFieldMappedConstantExpressionValue;
+			byte[] output = new byte[checked((uint)count)];
+			TransformBlock(buff, offset, count, output, 0);
+			return output;
 		}
 	}
 }
