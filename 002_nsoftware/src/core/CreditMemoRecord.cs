@@ -40,8 +40,8 @@ namespace nsoftware.core
 			// Slot 29 holds the line collection, whose element names are set to the credit memo
 			// line and line-group names.
 			((ibq31c4)this).j[29] = ((ibq31dm)this).mw;
-			((ibq31df)(object)((ibq31dm)this).mw).e(j2cs.ibq31t.a("CreditMemoLine"));
-			((ibq31df)(object)((ibq31dm)this).mw).f(j2cs.ibq31t.a("CreditMemoLineGroup"));
+			((ibq31df)(object)mw).e(j2cs.ibq31t.a("CreditMemoLine"));
+			((ibq31df)(object)mw).f(j2cs.ibq31t.a("CreditMemoLineGroup"));
 			((ibq31c4)this).j[11] = oh;
 			((ibq31c4)this).j[10] = oi;
 			((ibq31c4)this).j[19] = oj;

@@ -80,10 +80,10 @@ namespace nsoftware.core {
       ((ibq31c4) this).j[7] = oe;
       ((ibq31c4) this).j[16] = of;
       ((ibq31c4) this).j[14] = og;
-      ((ibq31dm) this).mw = new ibq31df(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 2, 2);
+      mw = new ibq31df(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 2, 2);
       ((ibq31c4) this).j[29] = ((ibq31dm) this).mw;
-      ((ibq31df) ((ibq31dm) this).mw).e(ibq31t.a("SalesReceiptLine"));
-      ((ibq31df) ((ibq31dm) this).mw).f(ibq31t.a("SalesReceiptLineGroup"));
+      ((ibq31df) mw).e(ibq31t.a("SalesReceiptLine"));
+      ((ibq31df) mw).f(ibq31t.a("SalesReceiptLineGroup"));
 
       ((ibq31c4) this).j[10] = oh;
       ((ibq31c4) this).j[9] = oi;

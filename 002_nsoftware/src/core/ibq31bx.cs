@@ -52,8 +52,8 @@ namespace nsoftware.core
 
 		protected internal override void m()
 		{
-			((ibq31c4)this).j = new ibq31b6[7];
-			((ibq31c4)this).k = 7;
+			j = new ibq31b6[7];
+			k = 7;
 			ownerId = new ibq31dn(this, ibq31t.a("0"), ibq31t.a("OwnerID"), ibq31t.a("OwnerID"), 1, 1, 2);
 			ownerId.g(2);
 			name = new ibq31dn(this, ibq31t.a(""), ibq31t.a("DataExtName"), ibq31t.a("DataExtName"), 0, 0, 2, 31);
@@ -62,13 +62,13 @@ namespace nsoftware.core
 			txnType = new ibq31dn(this, ibq31t.a(""), ibq31t.a("TxnDataExtType"), ibq31t.a("TxnDataExtType"), 1, 1, 2);
 			txnId = new ibq31dn(this, ibq31t.a(""), ibq31t.a("TxnId"), ibq31t.a("TxnID"), 1, 1, 2);
 			value = new ibq31dn(this, ibq31t.a(""), ibq31t.a("DataExtValue"), ibq31t.a("DataExtValue"), 1, 1, 2);
-			((ibq31c4)this).j[0] = ownerId;
-			((ibq31c4)this).j[1] = name;
-			((ibq31c4)this).j[2] = listType;
-			((ibq31c4)this).j[3] = listObject;
-			((ibq31c4)this).j[4] = txnType;
-			((ibq31c4)this).j[5] = txnId;
-			((ibq31c4)this).j[6] = value;
+			j[0] = ownerId;
+			j[1] = name;
+			j[2] = listType;
+			j[3] = listObject;
+			j[4] = txnType;
+			j[5] = txnId;
+			j[6] = value;
 		}
 
 		/// <summary>Custom fields have a Mod request of their own.</summary>

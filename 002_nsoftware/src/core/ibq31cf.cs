@@ -71,7 +71,7 @@ namespace nsoftware.core {
       // Unlike the other fields, the element name passed here differs from the property name in
       // spelling.
       ws = new ibq31ab(this, 0, ibq31t.a("Amount"), ibq31t.a("TotalAmount"), 2, 2, 0);
-      ((ibq31dm) this).mw = new ibq31u(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 0, 2);
+      mw = new ibq31u(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 0, 0, 2);
 
       ((ibq31c4) this).j[23] = wo;
       ((ibq31c4) this).j[24] = wp;
@@ -87,8 +87,8 @@ namespace nsoftware.core {
       ((ibq31c4) this).j[16] = of;
       ((ibq31c4) this).j[13] = og;
       ((ibq31c4) this).j[29] = ((ibq31dm) this).mw;
-      ((ibq31dm) this).mw.e(ibq31t.a("SalesOrderLine"));
-      ((ibq31dm) this).mw.f(ibq31t.a("SalesOrderLineGroup"));
+      mw.e(ibq31t.a("SalesOrderLine"));
+      mw.f(ibq31t.a("SalesOrderLineGroup"));
 
       ((ibq31c4) this).j[10] = oh;
       ((ibq31c4) this).j[9] = oi;

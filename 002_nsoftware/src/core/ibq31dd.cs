@@ -23,7 +23,7 @@ namespace nsoftware.core
 			oy = new ibq31dn(this, ibq31t.a(""), ibq31t.a("PONumber"), ibq31t.a("PONumber"), 1, 1, 2, 25);
 			oz = new ibq31eo(this, ibq31t.a(""), ibq31t.a("Terms"), ibq31t.a("TermsRef"), 1, 1, 2);
 			pa = new ibq31an(this, false, ibq31t.a("IsPending"), ibq31t.a("IsPending"), 1, 1, 2);
-			((ibq31dm)this).mw = new ibq31df(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 1, 1, 2);
+			mw = new ibq31df(this, ibq31t.a("Items"), ibq31t.a("Items Tag Undefined"), 1, 1, 2);
 		}
 
 		public ibq31t y()

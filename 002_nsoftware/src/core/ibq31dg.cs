@@ -33,11 +33,11 @@ namespace nsoftware.core
 			base.w();
 			((ibq31c4)this).j = (new ibq31b6[34]);
 			((ibq31c4)this).k = (34);
-			rz = (new ibq31ab(((object)this), 0, ibq31t.a("AppliedAmount"), ibq31t.a("AppliedAmount"), 2, 2, 0));
-			sa = (new ibq31ab(((object)this), 0, ibq31t.a("BalanceRemaining"), ibq31t.a("BalanceRemaining"), 2, 2, 0));
+			rz = (new ibq31ab(this, 0, ibq31t.a("AppliedAmount"), ibq31t.a("AppliedAmount"), 2, 2, 0));
+			sa = (new ibq31ab(this, 0, ibq31t.a("BalanceRemaining"), ibq31t.a("BalanceRemaining"), 2, 2, 0));
 			sb = (new ibq31an(this, false, ibq31t.a("IsFinanceCharge"), ibq31t.a("IsFinanceCharge"), 2, 2, 2));
-			sd = (new ibq31ab(((object)this), 0, ibq31t.a("SuggestedDiscountAmount"), ibq31t.a("SuggestedDiscountAmount"), 2, 2, 0));
-			se = (new ibq31a2(((object)this), ibq31t.a(""), ibq31t.a("SuggestedDiscountDate"), ibq31t.a("SuggestedDiscountDate"), 2, 2, 0));
+			sd = (new ibq31ab(this, 0, ibq31t.a("SuggestedDiscountAmount"), ibq31t.a("SuggestedDiscountAmount"), 2, 2, 0));
+			se = (new ibq31a2(this, ibq31t.a(""), ibq31t.a("SuggestedDiscountDate"), ibq31t.a("SuggestedDiscountDate"), 2, 2, 0));
 			((ibq31c4)this).j[0] = ((ibq31el)this).nx;
 			((ibq31c4)this).j[1] = ((ibq31el)this).ny;
 			((ibq31c4)this).j[2] = ((ibq31el)this).nz;
@@ -50,8 +50,8 @@ namespace nsoftware.core
 			((ibq31c4)this).j[19] = of;
 			((ibq31c4)this).j[16] = og;
 			((ibq31c4)this).j[33] = ((ibq31dm)this).mw;
-			((ibq31df)((ibq31df)((ibq31dm)this).mw)).e(ibq31t.a("InvoiceLine"));
-			((ibq31df)((ibq31df)((ibq31dm)this).mw)).f(ibq31t.a("InvoiceLineGroup"));
+			((ibq31df)((ibq31df)mw)).e(ibq31t.a("InvoiceLine"));
+			((ibq31df)((ibq31df)mw)).f(ibq31t.a("InvoiceLineGroup"));
 			((ibq31c4)this).j[11] = oh;
 			((ibq31c4)this).j[10] = oi;
 			((ibq31c4)this).j[20] = oj;
