@@ -28,8 +28,7 @@ namespace nsoftware.IBizQB
       nsoftware.core.ibq31ax aboutDialog = new nsoftware.core.ibq31ax(message);
       aboutDialog.ShowDialog(); // We're modal, so we don't need to explicitly handle the OK button      
       // The returned value is always an empty string, whatever value was passed in.
-      object result = "";
-      return result;
+      return "";
     }
 
     /// <include file='Creditmemo.xml' path='docs/method[@name="AboutCreditmemoTypeEditor.GetEditStyle"]/*' />

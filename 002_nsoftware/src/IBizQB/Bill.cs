@@ -55,8 +55,7 @@ namespace nsoftware.IBizQB {
 		/// example outside a web host, can be caught by the caller's try block.
 		/// </summary>
 		private object GetHttpContextBase() {
-			object context = System.Web.HttpContext.Current;
-			return context;
+			return System.Web.HttpContext.Current;
 		}
 
 		private object GetHttpContext() {
@@ -235,8 +234,7 @@ namespace nsoftware.IBizQB {
 			// This always returns an empty string, and the setter ignores its value. The property
 			// exists only so the designer can show the About editor.
 			get {
-				string val = "";
-				return val;
+				return "";
 			}
 
 			set { }
@@ -357,8 +355,7 @@ namespace nsoftware.IBizQB {
 			// This is read-only and has no setter. The value is returned as an int exactly as the
 			// core supplies it.
 			get {
-				int val = obj.q();
-				return val;
+				return obj.q();
 			}
 		}
 
@@ -374,8 +371,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string DueDate {
 			get {
-				string val = ibq31t.a(obj.f());
-				return val;
+				return ibq31t.a(obj.f());
 			}
 
 			// Core exceptions from any setter are rethrown as IBizQBBillException, so callers need
@@ -629,8 +625,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public int ExpenseCount {
 			get {
-				int val = obj.r();
-				return val;
+				return obj.r();
 			}
 
 			// Setting ExpenseCount decides how many expense lines the Expense* indexers address.
@@ -792,8 +787,7 @@ namespace nsoftware.IBizQB {
 			// This has no setter. The value changes only through operations on the core object,
 			// such as Get or Add.
 			get {
-				string val = ibq31t.a(obj.s());
-				return val;
+				return ibq31t.a(obj.s());
 			}
 		}
 
@@ -809,8 +803,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string Memo {
 			get {
-				string val = ibq31t.a(obj.o());
-				return val;
+				return ibq31t.a(obj.o());
 			}
 
 			set {
@@ -835,8 +828,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string QBResponseAggregate {
 			get {
-				string val = ibq31t.a(obj.a8());
-				return val;
+				return ibq31t.a(obj.a8());
 			}
 
 			// Setting this replaces the stored response aggregate.
@@ -877,8 +869,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string QBConnectionString {
 			get {
-				string val = ibq31t.a(obj.bp());
-				return val;
+				return ibq31t.a(obj.bp());
 			}
 
 			// The value is a semicolon-separated list of name=value pairs, for example
@@ -907,8 +898,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBOpenCompanyFile {
 			get {
-				string val = ibq31t.a(obj.bd());
-				return val;
+				return ibq31t.a(obj.bd());
 			}
 		}
 
@@ -928,8 +918,7 @@ namespace nsoftware.IBizQB {
 			get {
 				// The stored int is cast directly to the enum. A value outside
 				// BillQBConnectionModes is not rejected by this cast.
-				BillQBConnectionModes val = (BillQBConnectionModes)obj.bh();
-				return val;
+				return (BillQBConnectionModes)obj.bh();
 			}
 
 			set {
@@ -958,8 +947,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBRequestId {
 			get {
-				string val = ibq31t.a(obj.bg());
-				return val;
+				return ibq31t.a(obj.bg());
 			}
 
 			// Setting the request id lets a caller match a later response, or a CheckRequestStatus
@@ -987,8 +975,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBXMLVersion {
 			get {
-				string val = ibq31t.a(obj.bm());
-				return val;
+				return ibq31t.a(obj.bm());
 			}
 
 			set {
@@ -1013,8 +1000,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string RefNumber {
 			get {
-				string val = ibq31t.a(obj.p());
-				return val;
+				return ibq31t.a(obj.p());
 			}
 
 			set {
@@ -1306,8 +1292,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public int ItemCount {
 			get {
-				int val = obj.ax();
-				return val;
+				return obj.ax();
 			}
 
 			// Setting ItemCount decides how many item lines the Item* indexers address. Set it
@@ -1599,8 +1584,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string TermsName {
 			get {
-				string val = ibq31t.a(obj.e());
-				return val;
+				return ibq31t.a(obj.e());
 			}
 
 			set {
@@ -1625,8 +1609,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string TermsId {
 			get {
-				string val = ibq31t.a(obj.d());
-				return val;
+				return ibq31t.a(obj.d());
 			}
 
 			set {
@@ -1651,8 +1634,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string TransactionDate {
 			get {
-				string val = ibq31t.a(obj.t());
-				return val;
+				return ibq31t.a(obj.t());
 			}
 
 			set {
@@ -1678,8 +1660,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string VendorName {
 			get {
-				string val = ibq31t.a(obj.k());
-				return val;
+				return ibq31t.a(obj.k());
 			}
 
 			set {
@@ -1704,8 +1685,7 @@ namespace nsoftware.IBizQB {
 		[DefaultValue("")]
 		public string VendorId {
 			get {
-				string val = ibq31t.a(obj.g());
-				return val;
+				return ibq31t.a(obj.g());
 			}
 
 			set {

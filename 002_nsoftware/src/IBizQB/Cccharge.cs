@@ -526,8 +526,7 @@ namespace nsoftware.IBizQB {
 
 		
 		private object GetHttpContextBase() {
-			object ctx = System.Web.HttpContext.Current;
-			return ctx;
+			return System.Web.HttpContext.Current;
 		}
 		
 		/// <summary>

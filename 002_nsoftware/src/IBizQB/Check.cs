@@ -26,8 +26,7 @@ namespace nsoftware.IBizQB {
 		public delegate void OnWarningHandler(object sender, CheckWarningEventArgs e);
 
 		private object GetHttpContextBase() {
-			object context = HttpContext.Current;
-			return context;
+			return HttpContext.Current;
 		}
 
 		/// <summary>
@@ -278,8 +277,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Editor(typeof(AboutCheckTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string About {
 			get { 
-				string result = "";
-				return result;
+				return "";
 			}
 			set { }
 		}
@@ -293,8 +291,7 @@ namespace nsoftware.IBizQB {
 		[Description("Reference to account from which funds are being drawn.")]
 		public string AccountId { 
 			get {
-				string result = ibq31t.a(obj.e());
-				return result;
+				return ibq31t.a(obj.e());
 			}
 			set {
 				try {
@@ -312,8 +309,7 @@ namespace nsoftware.IBizQB {
 		[Description("Reference to account from which funds are being drawn.")]
 		public string AccountName { 
 			get {
-				string result = ibq31t.a(obj.k());
-				return result;
+				return ibq31t.a(obj.k());
 			}
 			set {
 				try {
@@ -331,8 +327,7 @@ namespace nsoftware.IBizQB {
 		[Description("Address printed on the check.")]
 		public string Address { 
 			get {
-				string result = ibq31t.a(obj.d());
-				return result;
+				return ibq31t.a(obj.d());
 			}
 			set {
 				try {
@@ -353,8 +348,7 @@ namespace nsoftware.IBizQB {
 			// Read-only. There is no setter, so the amount can only come from the inner object,
 			// for example after Get or AXMImport.
 			get {
-				int result = obj.q();
-				return result;
+				return obj.q();
 			}
 		} // Amount
 
@@ -515,8 +509,7 @@ namespace nsoftware.IBizQB {
 			// Count of expense lines. Valid indexes for the Expense* indexers depend on this
 			// value.
 			get {
-				int result = obj.r();
-				return result;
+				return obj.r();
 			}
 			set {
 				try {
@@ -617,8 +610,7 @@ namespace nsoftware.IBizQB {
 		public string Id { 
 			// Read-only. The value is set by the server, not by the caller.
 			get {
-				string result = ibq31t.a(obj.s());
-				return result;
+				return ibq31t.a(obj.s());
 			}
 		} // Id
 
@@ -631,8 +623,7 @@ namespace nsoftware.IBizQB {
 		[Description("Whether this transaction is to be printed.")]
 		public bool IsToBePrinted { 
 			get {
-				bool result = obj.l();
-				return result;
+				return obj.l();
 			}
 			set {
 				try {
@@ -650,8 +641,7 @@ namespace nsoftware.IBizQB {
 		[Description("Memo to appear on internal reports only.")]
 		public string Memo { 
 			get {
-				string result = ibq31t.a(obj.o());
-				return result;
+				return ibq31t.a(obj.o());
 			}
 			set {
 				try {
@@ -669,8 +659,7 @@ namespace nsoftware.IBizQB {
 		[Description("Reference to payee of check.")]
 		public string PayeeId { 
 			get {
-				string result = ibq31t.a(obj.f());
-				return result;
+				return ibq31t.a(obj.f());
 			}
 			set {
 				try {
@@ -688,8 +677,7 @@ namespace nsoftware.IBizQB {
 		[Description("Reference to payee of check.")]
 		public string PayeeName { 
 			get {
-				string result = ibq31t.a(obj.g());
-				return result;
+				return ibq31t.a(obj.g());
 			}
 			set {
 				try {
@@ -707,8 +695,7 @@ namespace nsoftware.IBizQB {
 		[Description("The last XML response aggregate received from QuickBooks.")]
 		public string QBResponseAggregate { 
 			get {
-				string result = ibq31t.a(obj.a8());
-				return result;
+				return ibq31t.a(obj.a8());
 			}
 			set {
 				try {
@@ -726,8 +713,7 @@ namespace nsoftware.IBizQB {
 		[Description("An aggregate consisting of various QuickBooks connection properties.")]
 		public string QBConnectionString { 
 			get {
-				string result = ibq31t.a(obj.bp());
-				return result;
+				return ibq31t.a(obj.bp());
 			}
 			set {
 				try {
@@ -746,8 +732,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBOpenCompanyFile { 
 			get {
-				string result = ibq31t.a(obj.bd());
-				return result;
+				return ibq31t.a(obj.bd());
 			}
 		} // QBOpenCompanyFile
 
@@ -762,8 +747,7 @@ namespace nsoftware.IBizQB {
 			get {
 				// The stored int is cast straight to the enum, so a value that matches no named
 				// member still comes back without error.
-				CheckQBConnectionModes result = (CheckQBConnectionModes)obj.bh();
-				return result;
+				return (CheckQBConnectionModes)obj.bh();
 			}
 			set {
 				try {
@@ -784,8 +768,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBRequestId { 
 			get {
-				string result = ibq31t.a(obj.bg());
-				return result;
+				return ibq31t.a(obj.bg());
 			}
 			set {
 				try {
@@ -804,8 +787,7 @@ namespace nsoftware.IBizQB {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBXMLVersion { 
 			get {
-				string result = ibq31t.a(obj.bm());
-				return result;
+				return ibq31t.a(obj.bm());
 			}
 			set {
 				try {
@@ -823,8 +805,7 @@ namespace nsoftware.IBizQB {
 		[Description("Reference number for the transaction.")]
 		public string RefNumber { 
 			get {
-				string result = ibq31t.a(obj.p());
-				return result;
+				return ibq31t.a(obj.p());
 			}
 			set {
 				try {
@@ -1006,8 +987,7 @@ namespace nsoftware.IBizQB {
 		public int ItemCount { 
 			// Count of line items. Valid indexes for the Item* indexers depend on this value.
 			get {
-				int result = obj.ax();
-				return result;
+				return obj.ax();
 			}
 			set {
 				try {
@@ -1187,8 +1167,7 @@ namespace nsoftware.IBizQB {
 		[Description("Date of transaction.")]
 		public string TransactionDate { 
 			get {
-				string result = ibq31t.a(obj.t());
-				return result;
+				return ibq31t.a(obj.t());
 			}
 			set {
 				try {
@@ -1209,8 +1188,7 @@ namespace nsoftware.IBizQB {
 			try {
 				// As in every public method here, only ibq31dt is converted to
 				// IBizQBCheckException; other exceptions pass through unchanged.
-				string result = ibq31t.a(obj.av(ibq31t.a(configurationString)));
-				return result;
+				return ibq31t.a(obj.av(ibq31t.a(configurationString)));
 			} catch (ibq31dt e) { throw new IBizQBCheckException(e);}
 		} // Config
 		
@@ -1221,8 +1199,7 @@ namespace nsoftware.IBizQB {
 		/// <returns>Value of fieldName.</returns>
 		public string GetSpecialField(string fieldName) {
 			try {
-				string result = ibq31t.a(obj.ao(ibq31t.a(fieldName)));
-				return result;
+				return ibq31t.a(obj.ao(ibq31t.a(fieldName)));
 			} catch (ibq31dt e) { throw new IBizQBCheckException(e);}
 		} // GetSpecialField
 		
@@ -1308,8 +1285,7 @@ namespace nsoftware.IBizQB {
 		/// <returns>A well-formed Quickbooks Check aggregate, or result set, in XML format.</returns>
 		public string AXMExport() {
 			try {
-				string result = ibq31t.a(obj.at());
-				return result;
+				return ibq31t.a(obj.at());
 			} catch (ibq31dt e) { throw new IBizQBCheckException(e);}
 		} // AXMExport
 		
@@ -1330,8 +1306,7 @@ namespace nsoftware.IBizQB {
 		public string CheckRequestStatus(string requestId) {
 			// Only reports on the message with the given id. It does not resend it.
 			try {
-				string result = ibq31t.a(obj.an(ibq31t.a(requestId)));
-				return result;
+				return ibq31t.a(obj.an(ibq31t.a(requestId)));
 			} catch (ibq31dt e) { throw new IBizQBCheckException(e);}
 		} // CheckRequestStatus
 		
@@ -1342,8 +1317,7 @@ namespace nsoftware.IBizQB {
 		/// <returns>A string containing the field's value.</returns>
 		public string GetCustomField(string fieldName) {
 			try {
-				string result = ibq31t.a(obj.af(ibq31t.a(fieldName)));
-				return result;
+				return ibq31t.a(obj.af(ibq31t.a(fieldName)));
 			} catch (ibq31dt e) { throw new IBizQBCheckException(e);}
 		} // GetCustomField
 		

@@ -222,8 +222,7 @@ public class Company : Component, ibq31cm {
   [Description("Company address.")]
   public string Address {
     get {
-      string ret = ibq31t.a(this.obj.o());
-      return ret;
+      return ibq31t.a(this.obj.o());
     }
   }
 
@@ -234,8 +233,7 @@ public class Company : Component, ibq31cm {
   [Description("Company name.")]
   public string CompanyName {
     get {
-      string ret = ibq31t.a(this.obj.q());
-      return ret;
+      return ibq31t.a(this.obj.q());
     }
   }
 
@@ -246,8 +244,7 @@ public class Company : Component, ibq31cm {
   [Description("The type of company.")]
   public string CompanyType {
     get {
-      string ret = ibq31t.a(this.obj.r());
-      return ret;
+      return ibq31t.a(this.obj.r());
     }
   }
 
@@ -258,8 +255,7 @@ public class Company : Component, ibq31cm {
   [Description("The EIN of the company.")]
   public string EIN {
     get {
-      string ret = ibq31t.a(this.obj.d());
-      return ret;
+      return ibq31t.a(this.obj.d());
     }
   }
 
@@ -270,8 +266,7 @@ public class Company : Component, ibq31cm {
   [Description("Company email address.")]
   public string Email {
     get {
-      string ret = ibq31t.a(this.obj.l());
-      return ret;
+      return ibq31t.a(this.obj.l());
     }
   }
 
@@ -282,8 +277,7 @@ public class Company : Component, ibq31cm {
   [Description("Company fax number.")]
   public string Fax {
     get {
-      string ret = ibq31t.a(this.obj.g());
-      return ret;
+      return ibq31t.a(this.obj.g());
     }
   }
 
@@ -294,8 +288,7 @@ public class Company : Component, ibq31cm {
   [Description("The first month in the company's fiscal year.")]
   public string FirstMonthFiscal {
     get {
-      string ret = ibq31t.a(this.obj.f());
-      return ret;
+      return ibq31t.a(this.obj.f());
     }
   }
 
@@ -306,8 +299,7 @@ public class Company : Component, ibq31cm {
   [Description("The first month in the company's tax year.")]
   public string FirstMonthTax {
     get {
-      string ret = ibq31t.a(this.obj.b());
-      return ret;
+      return ibq31t.a(this.obj.b());
     }
   }
 
@@ -318,8 +310,7 @@ public class Company : Component, ibq31cm {
   [Description("Legal company address.")]
   public string LegalAddress {
     get {
-      string ret = ibq31t.a(this.obj.c());
-      return ret;
+      return ibq31t.a(this.obj.c());
     }
   }
 
@@ -330,8 +321,7 @@ public class Company : Component, ibq31cm {
   [Description("Legal company name.")]
   public string LegalName {
     get {
-      string ret = ibq31t.a(this.obj.u());
-      return ret;
+      return ibq31t.a(this.obj.u());
     }
   }
 
@@ -342,8 +332,7 @@ public class Company : Component, ibq31cm {
   [Description("Company phone number.")]
   public string Phone {
     get {
-      string ret = ibq31t.a(this.obj.k());
-      return ret;
+      return ibq31t.a(this.obj.k());
     }
   }
 
@@ -353,8 +342,7 @@ public class Company : Component, ibq31cm {
   [Description("The last XML response aggregate received from QuickBooks.")]
   public string QBResponseAggregate {
     get {
-      string ret = ibq31t.a(this.obj.a8());
-      return ret;
+      return ibq31t.a(this.obj.a8());
     }
 
     // Core errors are rethrown as IBizQBCompanyException, as in every setter here.
@@ -374,8 +362,7 @@ public class Company : Component, ibq31cm {
   [Description("An aggregate consisting of various QuickBooks connection properties.")]
   public string QBConnectionString {
     get {
-      string ret = ibq31t.a(this.obj.bp());
-      return ret;
+      return ibq31t.a(this.obj.bp());
     }
 
     set {
@@ -395,8 +382,7 @@ public class Company : Component, ibq31cm {
   [Description("The file currently open in QuickBooks.")]
   public string QBOpenCompanyFile {
     get {
-      string ret = ibq31t.a(this.obj.bd());
-      return ret;
+      return ibq31t.a(this.obj.bd());
     }
   }
 
@@ -408,8 +394,7 @@ public class Company : Component, ibq31cm {
     get {
       // The core integer is cast without a range check, so unknown values pass through as
       // undefined enum values.
-      CompanyQBConnectionModes ret = (CompanyQBConnectionModes)this.obj.bh();
-      return ret;
+      return (CompanyQBConnectionModes)this.obj.bh();
     }
 
     set {
@@ -429,8 +414,7 @@ public class Company : Component, ibq31cm {
   [Description("The Id of the next message to be sent to QuickBooks.")]
   public string QBRequestId {
     get {
-      string ret = ibq31t.a(this.obj.bg());
-      return ret;
+      return ibq31t.a(this.obj.bg());
     }
 
     set {
@@ -450,8 +434,7 @@ public class Company : Component, ibq31cm {
   [Description("The version of QBXML used in the outgoing message.")]
   public string QBXMLVersion {
     get {
-      string ret = ibq31t.a(this.obj.bm());
-      return ret;
+      return ibq31t.a(this.obj.bm());
     }
 
     set {
@@ -471,8 +454,7 @@ public class Company : Component, ibq31cm {
   [Description("Company shipping address.")]
   public string ShipToAddress {
     get {
-      string ret = ibq31t.a(this.obj.e());
-      return ret;
+      return ibq31t.a(this.obj.e());
     }
   }
 
@@ -483,8 +465,7 @@ public class Company : Component, ibq31cm {
   [Description("The SSN of the company.")]
   public string SSN {
     get {
-      string ret = ibq31t.a(this.obj.v());
-      return ret;
+      return ibq31t.a(this.obj.v());
     }
   }
 
@@ -495,8 +476,7 @@ public class Company : Component, ibq31cm {
   [Description("The tax form used by the company.")]
   public string TaxForm {
     get {
-      string ret = ibq31t.a(this.obj.p());
-      return ret;
+      return ibq31t.a(this.obj.p());
     }
   }
 
@@ -507,8 +487,7 @@ public class Company : Component, ibq31cm {
   [Description("Company website URL.")]
   public string Website {
     get {
-      string ret = ibq31t.a(this.obj.s());
-      return ret;
+      return ibq31t.a(this.obj.s());
     }
   }
 

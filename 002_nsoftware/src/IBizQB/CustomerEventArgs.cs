@@ -40,8 +40,7 @@ using System;
 	/// </summary>
 	public int ErrorCode {
     get {
-      int retval = _ErrorCode;
-      return retval;  
+      return _ErrorCode;
     }
   
   }internal int _ErrorCode = 0;
@@ -54,8 +53,7 @@ using System;
 	/// </remarks>
 	public string Description {
     get {
-      string retval = _Description;
-      return retval; 
+      return _Description;
     }
   
   }internal string _Description = null;

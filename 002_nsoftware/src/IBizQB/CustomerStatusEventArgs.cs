@@ -15,8 +15,7 @@ using System;
 	/// </remarks>
 	public string Message {
     get {
-      string retval = _Message;
-      return retval; 
+      return _Message;
     }
   
   }internal string _Message = null;

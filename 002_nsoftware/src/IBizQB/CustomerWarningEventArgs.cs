@@ -13,8 +13,7 @@ using System;
 	/// </summary>
 	public int Code {
     get {
-      int retval = _Code;
-      return retval;  
+      return _Code;
     }
   
   }internal int _Code = 0;
@@ -24,8 +23,7 @@ using System;
 	/// </summary>
 	public string Description {
     get {
-      string retval = _Description;
-      return retval; 
+      return _Description;
     }
   
   }internal string _Description = null;

@@ -16,8 +16,7 @@ namespace nsoftware.IBizQB {
 		/// </summary>
 		private object GetHttpContextBase()
 		{
-			object context = HttpContext.Current;
-			return context;
+			return HttpContext.Current;
 		}
 
 		/// <summary>
@@ -198,8 +197,7 @@ namespace nsoftware.IBizQB {
 		[EditorAttribute(typeof(AboutEstimateTypeEditor),typeof(UITypeEditor))]
 		public string About {
 			get {
-				string val = "";
-				return val;
+				return "";
 			}
 			set { }
 		}
@@ -791,8 +789,7 @@ namespace nsoftware.IBizQB {
 		public int Amount {
 			get
 			{
-				int val = obj.x();
-				return val;
+				return obj.x();
 			}
 		}
 
@@ -803,8 +800,7 @@ namespace nsoftware.IBizQB {
 		public string BillingAddress {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.r());
-				return val;
+				return core.j2cs.ibq31t.a(obj.r());
 			}
 			set
 			{
@@ -824,8 +820,7 @@ namespace nsoftware.IBizQB {
 		public string CustomerName {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.ah());
-				return val;
+				return core.j2cs.ibq31t.a(obj.ah());
 			}
 			set
 			{
@@ -845,8 +840,7 @@ namespace nsoftware.IBizQB {
 		public string CustomerId {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.aa());
-				return val;
+				return core.j2cs.ibq31t.a(obj.aa());
 			}
 			set
 			{
@@ -866,8 +860,7 @@ namespace nsoftware.IBizQB {
 		public string CustomerMessageName {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.f());
-				return val;
+				return core.j2cs.ibq31t.a(obj.f());
 			}
 			set
 			{
@@ -887,8 +880,7 @@ namespace nsoftware.IBizQB {
 		public string CustomerMessageId {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.z());
-				return val;
+				return core.j2cs.ibq31t.a(obj.z());
 			}
 			set
 			{
@@ -908,8 +900,7 @@ namespace nsoftware.IBizQB {
 		public string DueDate {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.d());
-				return val;
+				return core.j2cs.ibq31t.a(obj.d());
 			}
 			set
 			{
@@ -930,8 +921,7 @@ namespace nsoftware.IBizQB {
 		public string Id {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.g());
-				return val;
+				return core.j2cs.ibq31t.a(obj.g());
 			}
 		}
 
@@ -947,8 +937,7 @@ namespace nsoftware.IBizQB {
 		public int ItemCount {
 			get
 			{
-				int val = obj.ax();
-				return val;
+				return obj.ax();
 			}
 			// Errors from the core, such as a rejected count, are rethrown as
 			// IBizQBEstimateException.
@@ -970,8 +959,7 @@ namespace nsoftware.IBizQB {
 		public string Memo {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.ab());
-				return val;
+				return core.j2cs.ibq31t.a(obj.ab());
 			}
 			set
 			{
@@ -991,8 +979,7 @@ namespace nsoftware.IBizQB {
 		public string PONumber {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.p());
-				return val;
+				return core.j2cs.ibq31t.a(obj.p());
 			}
 			set
 			{
@@ -1012,8 +999,7 @@ namespace nsoftware.IBizQB {
 		public string QBResponseAggregate {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.a8());
-				return val;
+				return core.j2cs.ibq31t.a(obj.a8());
 			}
 			set
 			{
@@ -1033,8 +1019,7 @@ namespace nsoftware.IBizQB {
 		public string QBConnectionString {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.bp());
-				return val;
+				return core.j2cs.ibq31t.a(obj.bp());
 			}
 			set
 			{
@@ -1055,8 +1040,7 @@ namespace nsoftware.IBizQB {
 		public string QBOpenCompanyFile {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.bd());
-				return val;
+				return core.j2cs.ibq31t.a(obj.bd());
 			}
 		}
 
@@ -1069,8 +1053,7 @@ namespace nsoftware.IBizQB {
 			{
 				// The int from the core is cast to the enum without a range check, so an undefined
 				// value passes through as is.
-				EstimateQBConnectionModes val = (EstimateQBConnectionModes)obj.bh();
-				return val;
+				return (EstimateQBConnectionModes)obj.bh();
 			}
 			set
 			{
@@ -1091,8 +1074,7 @@ namespace nsoftware.IBizQB {
 		public string QBRequestId {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.bg());
-				return val;
+				return core.j2cs.ibq31t.a(obj.bg());
 			}
 			set
 			{
@@ -1117,8 +1099,7 @@ namespace nsoftware.IBizQB {
 		public string QBXMLVersion {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.bm());
-				return val;
+				return core.j2cs.ibq31t.a(obj.bm());
 			}
 			set
 			{
@@ -1138,8 +1119,7 @@ namespace nsoftware.IBizQB {
 		public string RefNumber {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.u());
-				return val;
+				return core.j2cs.ibq31t.a(obj.u());
 			}
 			set
 			{
@@ -1159,8 +1139,7 @@ namespace nsoftware.IBizQB {
 		public string SalesRepName {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.q());
-				return val;
+				return core.j2cs.ibq31t.a(obj.q());
 			}
 			set
 			{
@@ -1180,8 +1159,7 @@ namespace nsoftware.IBizQB {
 		public string SalesRepId {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.s());
-				return val;
+				return core.j2cs.ibq31t.a(obj.s());
 			}
 			set
 			{
@@ -1202,8 +1180,7 @@ namespace nsoftware.IBizQB {
 		public int SalesTaxTotal {
 			get
 			{
-				int val = obj.l();
-				return val;
+				return obj.l();
 			}
 		}
 
@@ -1215,8 +1192,7 @@ namespace nsoftware.IBizQB {
 		public int Subtotal {
 			get
 			{
-				int val = obj.t();
-				return val;
+				return obj.t();
 			}
 		}
 
@@ -1227,8 +1203,7 @@ namespace nsoftware.IBizQB {
 		public string TaxItemName {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.ac());
-				return val;
+				return core.j2cs.ibq31t.a(obj.ac());
 			}
 			set
 			{
@@ -1248,8 +1223,7 @@ namespace nsoftware.IBizQB {
 		public string TaxItemId {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.e());
-				return val;
+				return core.j2cs.ibq31t.a(obj.e());
 			}
 			set
 			{
@@ -1269,8 +1243,7 @@ namespace nsoftware.IBizQB {
 		public string TermsName {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.v());
-				return val;
+				return core.j2cs.ibq31t.a(obj.v());
 			}
 			set
 			{
@@ -1290,8 +1263,7 @@ namespace nsoftware.IBizQB {
 		public string TermsId {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.o());
-				return val;
+				return core.j2cs.ibq31t.a(obj.o());
 			}
 			set
 			{
@@ -1311,8 +1283,7 @@ namespace nsoftware.IBizQB {
 		public string TransactionDate {
 			get
 			{
-				string val = core.j2cs.ibq31t.a(obj.k());
-				return val;
+				return core.j2cs.ibq31t.a(obj.k());
 			}
 			set
 			{

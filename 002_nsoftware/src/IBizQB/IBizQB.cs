@@ -293,8 +293,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string AccountNumber {
       get {
-        string retVal = ibq31t.a(this.obj.k());
-        return retVal;
+        return ibq31t.a(this.obj.k());
       }
       set {
         // Like every setter and method below, this turns ibq31dt into IBizQBEmployeeException.
@@ -317,8 +316,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string Address {
       get {
-        string retVal = ibq31t.a(this.obj.g());
-        return retVal;
+        return ibq31t.a(this.obj.g());
       }
       set {
         try {
@@ -339,8 +337,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string AltPhone {
       get {
-        string retVal = ibq31t.a(this.obj.e());
-        return retVal;
+        return ibq31t.a(this.obj.e());
       }
       set {
         try {
@@ -361,8 +358,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string Email {
       get {
-        string retVal = ibq31t.a(this.obj.f());
-        return retVal;
+        return ibq31t.a(this.obj.f());
       }
       set {
         try {
@@ -383,8 +379,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string EmployeeName {
       get {
-        string retVal = ibq31t.a(this.obj.b());
-        return retVal;
+        return ibq31t.a(this.obj.b());
       }
       set {
         try {
@@ -407,8 +402,7 @@ namespace nsoftware.IBizQB {
       get {
         // The cast is unchecked, so a number outside EmployeeEmployeeTypes comes through as an
         // undefined enum value.
-        EmployeeEmployeeTypes retVal = (EmployeeEmployeeTypes)this.obj.c();
-        return retVal;
+        return (EmployeeEmployeeTypes)this.obj.c();
       }
       set {
         try {
@@ -430,8 +424,7 @@ namespace nsoftware.IBizQB {
     public EmployeeGenders Gender {
       get {
         // The cast is unchecked, so a value outside EmployeeGenders comes through as is.
-        EmployeeGenders retVal = (EmployeeGenders)this.obj.l();
-        return retVal;
+        return (EmployeeGenders)this.obj.l();
       }
       set {
         try {
@@ -452,8 +445,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string HiredDate {
       get {
-        string retVal = ibq31t.a(this.obj.p());
-        return retVal;
+        return ibq31t.a(this.obj.p());
       }
       set {
         try {
@@ -477,8 +469,7 @@ namespace nsoftware.IBizQB {
       // Read-only and hidden from designer serialisation, since it is only ever read back from
       // obj.
       get {
-        string retVal = ibq31t.a(this.obj.d());
-        return retVal;
+        return ibq31t.a(this.obj.d());
       }
     }
 
@@ -491,8 +482,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public bool IsActive {
       get {
-        bool retVal = this.obj.o();
-        return retVal;
+        return this.obj.o();
       }
       set {
         try {
@@ -513,8 +503,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string Phone {
       get {
-        string retVal = ibq31t.a(this.obj.r());
-        return retVal;
+        return ibq31t.a(this.obj.r());
       }
       set {
         try {
@@ -535,8 +524,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string QBResponseAggregate {
       get {
-        string retVal = ibq31t.a(this.obj.a8());
-        return retVal;
+        return ibq31t.a(this.obj.a8());
       }
       set {
         try {
@@ -557,8 +545,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string QBConnectionString {
       get {
-        string retVal = ibq31t.a(this.obj.bp());
-        return retVal;
+        return ibq31t.a(this.obj.bp());
       }
       set {
         try {
@@ -580,8 +567,7 @@ namespace nsoftware.IBizQB {
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public string QBOpenCompanyFile {
       get {
-        string retVal = ibq31t.a(this.obj.bd());
-        return retVal;
+        return ibq31t.a(this.obj.bd());
       }
     }
 
@@ -596,8 +582,7 @@ namespace nsoftware.IBizQB {
       get {
         // The cast is unchecked, so a mode outside EmployeeQBConnectionModes is returned as a raw
         // number.
-        EmployeeQBConnectionModes retVal = (EmployeeQBConnectionModes)this.obj.bh();
-        return retVal;
+        return (EmployeeQBConnectionModes)this.obj.bh();
       }
       set {
         try {
@@ -619,8 +604,7 @@ namespace nsoftware.IBizQB {
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public string QBRequestId {
       get {
-        string retVal = ibq31t.a(this.obj.bg());
-        return retVal;
+        return ibq31t.a(this.obj.bg());
       }
       set {
         try {
@@ -642,8 +626,7 @@ namespace nsoftware.IBizQB {
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public string QBXMLVersion {
       get {
-        string retVal = ibq31t.a(this.obj.bm());
-        return retVal;
+        return ibq31t.a(this.obj.bm());
       }
       set {
         try {
@@ -664,8 +647,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string ReleasedDate {
       get {
-        string retVal = ibq31t.a(this.obj.q());
-        return retVal;
+        return ibq31t.a(this.obj.q());
       }
       set {
         try {
@@ -686,8 +668,7 @@ namespace nsoftware.IBizQB {
     [BrowsableAttribute(true)]
     public string SSN {
       get {
-        string retVal = ibq31t.a(this.obj.s());
-        return retVal;
+        return ibq31t.a(this.obj.s());
       }
       set {
         try {
@@ -952,8 +933,7 @@ namespace nsoftware.IBizQB {
     // Internal logic to obtain HttpContext.Current.
     private Object GetHttpContextBase() {
       // Null outside an ASP.NET request.
-      Object httpContext = HttpContext.Current;
-      return httpContext;
+      return HttpContext.Current;
     }
 
     private Object GetHttpContext() {

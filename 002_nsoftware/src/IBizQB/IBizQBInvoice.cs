@@ -23,8 +23,7 @@ namespace nsoftware.IBizQB {
 		/// </summary>
 		public int ErrorCode {
 			get	{
-				int retval = this._ErrorCode;
-				return retval;
+				return this._ErrorCode;
 			}
 		}
 
@@ -35,8 +34,7 @@ namespace nsoftware.IBizQB {
 		/// </summary>
 		public string Description {
 			get {
-				string retval = this._Description;
-				return retval;
+				return this._Description;
 			}
 		}
 
@@ -53,8 +51,7 @@ namespace nsoftware.IBizQB {
 		/// </summary>
 		public string Message {
 			get {
-				string retval = this._Message;
-				return retval;
+				return this._Message;
 			}
 		}
 
@@ -71,8 +68,7 @@ namespace nsoftware.IBizQB {
 		/// </summary>
 		public int Code {
 			get {
-				int retval = this._Code;
-				return retval;
+				return this._Code;
 			}
 		}
 
@@ -83,8 +79,7 @@ namespace nsoftware.IBizQB {
 		/// </summary>
 		public string Description {
 			get {
-				string retval = this._Description;
-				return retval;
+				return this._Description;
 			}
 		}
 

@@ -22,8 +22,7 @@ namespace nsoftware.IBizQB {
             // About always returns an empty string and ignores any assignment; it exists for the
             // designer's about editor.
             get {
-                string s = "";
-                return s;
+                return "";
             }
             set {
                 
@@ -295,8 +294,7 @@ namespace nsoftware.IBizQB {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int CreditLineCount {
             get {        
-    			int ret = obj.k();
-    			return ret;
+    			return obj.k();
             }
             set {
     			try {
@@ -630,8 +628,7 @@ namespace nsoftware.IBizQB {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int DebitLineCount {
             get {        
-    			int ret = obj.f();
-    			return ret;
+    			return obj.f();
             }
             set {
     			try {
@@ -768,8 +765,7 @@ namespace nsoftware.IBizQB {
             // Read-only here; it is filled in by the inner object, e.g. after Get or Add, and is
             // empty by default.
             get {        
-    			string ret = ibq31t.a(obj.d());
-    			return ret;
+    			return ibq31t.a(obj.d());
             }
         }
     
@@ -779,8 +775,7 @@ namespace nsoftware.IBizQB {
         [Description("Date of transaction.")]
         public string TransactionDate {
             get {        
-    			string ret = ibq31t.a(obj.e());
-    			return ret;
+    			return ibq31t.a(obj.e());
             }
             set {
     			try {
@@ -797,8 +792,7 @@ namespace nsoftware.IBizQB {
         [Browsable(true)]
         public string RefNumber {
             get {        
-    			string ret = ibq31t.a(obj.g());
-    			return ret;
+    			return ibq31t.a(obj.g());
             }
             set {
     			try {
@@ -816,8 +810,7 @@ namespace nsoftware.IBizQB {
         public string QBResponseAggregate {
             get {        
     			// Holds the last response received; setting it passes raw XML to the inner object.
-    			string ret = ibq31t.a(obj.a8());
-    			return ret;
+    			return ibq31t.a(obj.a8());
             }
             set {
     			try {
@@ -834,8 +827,7 @@ namespace nsoftware.IBizQB {
         [Description("An aggregate consisting of various QuickBooks connection properties.")]
         public string QBConnectionString {
             get {        
-    			string ret = ibq31t.a(obj.bp());
-    			return ret;
+    			return ibq31t.a(obj.bp());
             }
             set {
     			try {
@@ -853,8 +845,7 @@ namespace nsoftware.IBizQB {
         [DefaultValue("")]
         public string QBOpenCompanyFile {
             get {        
-    			string ret = ibq31t.a(obj.bd());
-    			return ret;
+    			return ibq31t.a(obj.bd());
             }
         }
     
@@ -866,8 +857,7 @@ namespace nsoftware.IBizQB {
             get {        
     			// The stored int is cast straight to the enum, so a value outside the enum's
     			// members is returned as is.
-    			nsoftware.IBizQB.JournalentryQBConnectionModes ret = (nsoftware.IBizQB.JournalentryQBConnectionModes)obj.bh();
-    			return ret;
+    			return (nsoftware.IBizQB.JournalentryQBConnectionModes)obj.bh();
             }
             set {
     			try {
@@ -885,8 +875,7 @@ namespace nsoftware.IBizQB {
         [DefaultValue("")]
         public string QBRequestId {
             get {        
-    			string ret = ibq31t.a(obj.bg());
-    			return ret;
+    			return ibq31t.a(obj.bg());
             }
             set {
     			try {
@@ -907,8 +896,7 @@ namespace nsoftware.IBizQB {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string QBXMLVersion {
             get {        
-    			string ret = ibq31t.a(obj.bm());
-    			return ret;
+    			return ibq31t.a(obj.bm());
             }
             set {
     			try {
@@ -1064,8 +1052,7 @@ namespace nsoftware.IBizQB {
         }
         
         private object GetHttpContextBase() {
-        	object context = System.Web.HttpContext.Current;
-		    return context;
+        	return System.Web.HttpContext.Current;
         }
     	
     	/// <summary>

@@ -29,8 +29,7 @@ namespace nsoftware.IBizQB
 		/// </summary>
 		private object GetHttpContextBase()
 		{
-			object tmp = HttpContext.Current;
-			return tmp;
+			return HttpContext.Current;
 		}
 		
 		private object GetHttpContext()
@@ -97,8 +96,7 @@ namespace nsoftware.IBizQB
 			// Always returns an empty string and ignores assignments; the property exists for the
 			// designer's About editor.
 			get {
-				String tmp = "";
-				return tmp;
+				return "";
 			}
 			set {
 			}
@@ -113,8 +111,7 @@ namespace nsoftware.IBizQB
 		[Description("An account name to search for in a transaction.")]
 		public String AccountName {
 			get {
-				String tmp = ibq31t.a(obj.x());
-				return tmp;
+				return ibq31t.a(obj.x());
 			}
 			set {
 				try {
@@ -134,8 +131,7 @@ namespace nsoftware.IBizQB
 		[Description("Limits the search to active or inactive records only.")]
 		public ObjsearchActiveStatus ActiveStatus {
 			get {
-				ObjsearchActiveStatus tmp = (ObjsearchActiveStatus) obj.aj();
-				return tmp;
+				return (ObjsearchActiveStatus) obj.aj();
 			}
 			set {
 				try {
@@ -155,8 +151,7 @@ namespace nsoftware.IBizQB
 		[Description("An entity name to search for in a transaction.")]
 		public String EntityName {
 			get {
-				String tmp = ibq31t.a(obj.ai());
-				return tmp;
+				return ibq31t.a(obj.ai());
 			}
 			set {
 				try {
@@ -176,8 +171,7 @@ namespace nsoftware.IBizQB
 		[Description("The type of item to search for.")]
 		public ObjsearchItemTypes ItemType {
 			get {
-				ObjsearchItemTypes tmp = (ObjsearchItemTypes) obj.al();
-				return tmp;
+				return (ObjsearchItemTypes) obj.al();
 			}
 			set {
 				try {
@@ -197,8 +191,7 @@ namespace nsoftware.IBizQB
 		[Description("The maximum number of results to be returned from a search.")]
 		public int MaxResults {
 			get {
-				int tmp = obj.aa();
-				return tmp;
+				return obj.aa();
 			}
 			set {
 				try {
@@ -218,8 +211,7 @@ namespace nsoftware.IBizQB
 		[Description("Latest modified date to search for.")]
 		public String ModifiedDateEnd {
 			get {
-				String tmp = ibq31t.a(obj.ah());
-				return tmp;
+				return ibq31t.a(obj.ah());
 			}
 			set {
 				try {
@@ -239,8 +231,7 @@ namespace nsoftware.IBizQB
 		[Description("Earliest modified date to search for.")]
 		public String ModifiedDateStart {
 			get {
-				String tmp = ibq31t.a(obj.ao());
-				return tmp;
+				return ibq31t.a(obj.ao());
 			}
 			set {
 				try {
@@ -260,8 +251,7 @@ namespace nsoftware.IBizQB
 		[Description("String which names are to contain.")]
 		public String NameContains {
 			get {
-				String tmp = ibq31t.a(obj.ap());
-				return tmp;
+				return ibq31t.a(obj.ap());
 			}
 			set {
 				try {
@@ -281,8 +271,7 @@ namespace nsoftware.IBizQB
 		[Description("String which names are to end with.")]
 		public String NameEndsWith {
 			get {
-				String tmp = ibq31t.a(obj.l());
-				return tmp;
+				return ibq31t.a(obj.l());
 			}
 			set {
 				try {
@@ -302,8 +291,7 @@ namespace nsoftware.IBizQB
 		[Description("Ending point of a name range.")]
 		public String NameRangeEnd {
 			get {
-				String tmp = ibq31t.a(obj.an());
-				return tmp;
+				return ibq31t.a(obj.an());
 			}
 			set {
 				try {
@@ -323,8 +311,7 @@ namespace nsoftware.IBizQB
 		[Description("Starting point of a name range.")]
 		public String NameRangeStart {
 			get {
-				String tmp = ibq31t.a(obj.ar());
-				return tmp;
+				return ibq31t.a(obj.ar());
 			}
 			set {
 				try {
@@ -344,8 +331,7 @@ namespace nsoftware.IBizQB
 		[Description("String which names are to start with.")]
 		public String NameStartsWith {
 			get {
-				String tmp = ibq31t.a(obj.ak());
-				return tmp;
+				return ibq31t.a(obj.ak());
 			}
 			set {
 				try {
@@ -365,8 +351,7 @@ namespace nsoftware.IBizQB
 		[Description("Limits the search to paid or unpaid transactions only.")]
 		public ObjsearchPaidStatus PaidStatus {
 			get {
-				ObjsearchPaidStatus tmp = (ObjsearchPaidStatus) obj.p();
-				return tmp;
+				return (ObjsearchPaidStatus) obj.p();
 			}
 			set {
 				try {
@@ -386,8 +371,7 @@ namespace nsoftware.IBizQB
 		[Description("An aggregate consisting of various QuickBooks connection properties.")]
 		public String QBConnectionString {
 			get {
-				String tmp = ibq31t.a(obj.bp());
-				return tmp;
+				return ibq31t.a(obj.bp());
 			}
 			set {
 				try {
@@ -407,8 +391,7 @@ namespace nsoftware.IBizQB
 		[Description("The mode of connection to QuickBooks.")]
 		public ObjsearchQBConnectionModes QBConnectionMode {
 			get {
-				ObjsearchQBConnectionModes tmp = (ObjsearchQBConnectionModes) obj.bh();
-				return tmp;
+				return (ObjsearchQBConnectionModes) obj.bh();
 			}
 			set {
 				try {
@@ -431,8 +414,7 @@ namespace nsoftware.IBizQB
 			// Read-only: it reflects state held by the inner object, so it has no setter and is
 			// hidden from designer serialization.
 			get {
-				String tmp = ibq31t.a(obj.bd());
-				return tmp;
+				return ibq31t.a(obj.bd());
 			}
 		}
 
@@ -446,8 +428,7 @@ namespace nsoftware.IBizQB
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public String QBRequestId {
 			get {
-				String tmp = ibq31t.a(obj.bg());
-				return tmp;
+				return ibq31t.a(obj.bg());
 			}
 			set {
 				try {
@@ -468,8 +449,7 @@ namespace nsoftware.IBizQB
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public String QBXMLVersion {
 			get {
-				String tmp = ibq31t.a(obj.bm());
-				return tmp;
+				return ibq31t.a(obj.bm());
 			}
 			set {
 				try {
@@ -489,8 +469,7 @@ namespace nsoftware.IBizQB
 		[Description("The type of search to perform.")]
 		public ObjsearchQueryTypes QueryType {
 			get {
-				ObjsearchQueryTypes tmp = (ObjsearchQueryTypes) obj.u();
-				return tmp;
+				return (ObjsearchQueryTypes) obj.u();
 			}
 			set {
 				try {
@@ -510,8 +489,7 @@ namespace nsoftware.IBizQB
 		[Description("String which RefNumbers are to contain.")]
 		public String RefNumberContains {
 			get {
-				String tmp = ibq31t.a(obj.q());
-				return tmp;
+				return ibq31t.a(obj.q());
 			}
 			set {
 				try {
@@ -531,8 +509,7 @@ namespace nsoftware.IBizQB
 		[Description("String which RefNumbers are to end with.")]
 		public String RefNumberEndsWith {
 			get {
-				String tmp = ibq31t.a(obj.ac());
-				return tmp;
+				return ibq31t.a(obj.ac());
 			}
 			set {
 				try {
@@ -552,8 +529,7 @@ namespace nsoftware.IBizQB
 		[Description("Ending point of a RefNumber range.")]
 		public String RefNumberRangeEnd {
 			get {
-				String tmp = ibq31t.a(obj.s());
-				return tmp;
+				return ibq31t.a(obj.s());
 			}
 			set {
 				try {
@@ -573,8 +549,7 @@ namespace nsoftware.IBizQB
 		[Description("Starting point of a RefNumber range.")]
 		public String RefNumberRangeStart {
 			get {
-				String tmp = ibq31t.a(obj.ag());
-				return tmp;
+				return ibq31t.a(obj.ag());
 			}
 			set {
 				try {
@@ -594,8 +569,7 @@ namespace nsoftware.IBizQB
 		[Description("String which RefNumbers are to start with.")]
 		public String RefNumberStartsWith {
 			get {
-				String tmp = ibq31t.a(obj.v());
-				return tmp;
+				return ibq31t.a(obj.v());
 			}
 			set {
 				try {
@@ -612,8 +586,7 @@ namespace nsoftware.IBizQB
 		/// </summary>
 		public ResultAggregateIndexer ResultAggregate {
 			get {
-				ResultAggregateIndexer tmp = _ResultAggregate;
-				return tmp;
+				return _ResultAggregate;
 			}
 			set {
 				_ResultAggregate = value;
@@ -654,8 +627,7 @@ namespace nsoftware.IBizQB
 		public int ResultCount {
 			// Read-only count filled by Search; it is 0 before any search runs.
 			get {
-				int tmp = obj.t();
-				return tmp;
+				return obj.t();
 			}
 		}
 
@@ -664,8 +636,7 @@ namespace nsoftware.IBizQB
 		 */
 		public ResultIdIndexer ResultId {
 			get {
-				ResultIdIndexer tmp = _ResultId;
-				return tmp;
+				return _ResultId;
 			}
 			set {
 				_ResultId = value;
@@ -701,8 +672,7 @@ namespace nsoftware.IBizQB
 		[Description("The special query type; for example ItemService.")]
 		public String SpecialQueryType {
 			get {
-				String tmp = ibq31t.a(obj.z());
-				return tmp;
+				return ibq31t.a(obj.z());
 			}
 			set {
 				try {
@@ -723,8 +693,7 @@ namespace nsoftware.IBizQB
 			// Balance limits are whole ints; 0 is also the default, so a zero limit cannot be
 			// distinguished from an unset one at this layer.
 			get {
-				int tmp = obj.o();
-				return tmp;
+				return obj.o();
 			}
 			set {
 				try {
@@ -744,8 +713,7 @@ namespace nsoftware.IBizQB
 		[Description("A minimum balance which returned records should have.")]
 		public int TotalBalanceMinimum {
 			get {
-				int tmp = obj.ab();
-				return tmp;
+				return obj.ab();
 			}
 			set {
 				try {
@@ -765,8 +733,7 @@ namespace nsoftware.IBizQB
 		[Description("Latest transaction date to search for.")]
 		public String TransactionDateEnd {
 			get {
-				String tmp = ibq31t.a(obj.m());
-				return tmp;
+				return ibq31t.a(obj.m());
 			}
 			set {
 				try {
@@ -786,8 +753,7 @@ namespace nsoftware.IBizQB
 		[Description("Earliest transaction date to search for.")]
 		public String TransactionDateStart {
 			get {
-				String tmp = ibq31t.a(obj.r());
-				return tmp;
+				return ibq31t.a(obj.r());
 			}
 			set {
 				try {

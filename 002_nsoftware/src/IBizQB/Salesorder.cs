@@ -1040,8 +1040,7 @@ namespace nsoftware.IBizQB {
 		public int Amount {
 			// Read-only. The value comes from ibq31cf and is not set by this class.
 			get {
-				int retVal = ((ibq31cf)this.obj).e();
-				return retVal;
+				return ((ibq31cf)this.obj).e();
 			}
  		}
 		
@@ -1057,8 +1056,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string BillingAddress {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).ab());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).ab());
 			}
 			set {
 				try {
@@ -1091,8 +1089,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string CustomerName {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).ar());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).ar());
 			}
 			set {
 				try {
@@ -1118,8 +1115,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string CustomerId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).v());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).v());
 			}
 			set {
 				try {
@@ -1142,8 +1138,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string CustomerMessageName {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).ak());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).ak());
 			}
 			set {
 				try {
@@ -1166,8 +1161,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string CustomerMessageId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).al());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).al());
 			}
 			set {
 				try {
@@ -1190,8 +1184,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string DueDate {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).aa());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).aa());
 			}
 			set {
 				try {
@@ -1217,8 +1210,7 @@ namespace nsoftware.IBizQB {
 			// Read-only, with no setter. Get(id) is how a transaction is loaded and this value
 			// populated.
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).t());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).t());
 			}
  		}
 		
@@ -1235,8 +1227,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public bool IsFullyInvoiced {
 			get {
-				bool retVal = ((ibq31cf)this.obj).f();
-				return retVal;
+				return ((ibq31cf)this.obj).f();
 			}
  		}
 		
@@ -1252,8 +1243,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public bool IsManuallyClosed {
 			get {
-				bool retVal = ((ibq31cf)this.obj).l();
-				return retVal;
+				return ((ibq31cf)this.obj).l();
 			}
 			set {
 				try {
@@ -1276,8 +1266,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public bool IsToBePrinted {
 			get {
-				bool retVal = ((ibq31cf)this.obj).u();
-				return retVal;
+				return ((ibq31cf)this.obj).u();
 			}
 			set {
 				try {
@@ -1304,8 +1293,7 @@ namespace nsoftware.IBizQB {
 			// Per the remarks, this count must be set to the number of line items before Add or
 			// Update. The indexers address lines through this same ibq31cf object.
 			get {
-				int retVal = ((ibq31cf)this.obj).ax();
-				return retVal;
+				return ((ibq31cf)this.obj).ax();
 			}
 			set {
 				try {
@@ -1450,8 +1438,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string Memo {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).aj());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).aj());
 			}
 			set {
 				try {
@@ -1474,8 +1461,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string PONumber {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).d());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).d());
 			}
 			set {
 				try {
@@ -1498,8 +1484,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string QBResponseAggregate {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).a8());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).a8());
 			}
 			// The setter lets a previously saved response be loaded back into the component.
 			set {
@@ -1536,8 +1521,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string QBConnectionString {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).bp());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).bp());
 			}
 			// Takes pipe-separated field="value" pairs, as described in the remarks. Leaving it
 			// empty means the default connection.
@@ -1563,8 +1547,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBOpenCompanyFile {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).bd());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).bd());
 			}
  		}
 		
@@ -1582,8 +1565,7 @@ namespace nsoftware.IBizQB {
 			get {
 				// The raw int from ibq31cf is cast to the enum without validation, so an
 				// unexpected value passes through unchanged.
-				SalesorderQBConnectionModes retVal = (SalesorderQBConnectionModes) ((ibq31cf)this.obj).bh();
-				return retVal;
+				return (SalesorderQBConnectionModes) ((ibq31cf)this.obj).bh();
 			}
 			set {
 				try {
@@ -1607,8 +1589,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBRequestId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).bg());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).bg());
 			}
 			set {
 				try {
@@ -1632,8 +1613,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public string QBXMLVersion {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).bm());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).bm());
 			}
 			set {
 				try {
@@ -1656,8 +1636,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string RefNumber {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).r());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).r());
 			}
 			set {
 				try {
@@ -1680,8 +1659,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string SalesRepName {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).am());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).am());
 			}
 			set {
 				try {
@@ -1704,8 +1682,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string SalesRepId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).ap());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).ap());
 			}
 			set {
 				try {
@@ -1729,8 +1706,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public int SalesTaxTotal {
 			get {
-				int retVal = ((ibq31cf)this.obj).ac();
-				return retVal;
+				return ((ibq31cf)this.obj).ac();
 			}
  		}
 		
@@ -1746,8 +1722,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string ShipDate {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).z());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).z());
 			}
 			set {
 				try {
@@ -1770,8 +1745,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string ShipMethodName {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).x());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).x());
 			}
 			set {
 				try {
@@ -1794,8 +1768,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string ShipMethodId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).@as());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).@as());
 			}
 			set {
 				try {
@@ -1818,8 +1791,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string ShippingAddress {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).aw());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).aw());
 			}
 			set {
 				try {
@@ -1843,8 +1815,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public int Subtotal {
 			get {
-				int retVal = ((ibq31cf)this.obj).s();
-				return retVal;
+				return ((ibq31cf)this.obj).s();
 			}
  		}
 		
@@ -1860,8 +1831,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string TaxItemName {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).aq());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).aq());
 			}
 			set {
 				try {
@@ -1884,8 +1854,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string TaxItemId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).av());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).av());
 			}
 			set {
 				try {
@@ -1908,8 +1877,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string TermsName {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).k());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).k());
 			}
 			set {
 				try {
@@ -1932,8 +1900,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string TermsId {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).g());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).g());
 			}
 			set {
 				try {
@@ -1956,8 +1923,7 @@ namespace nsoftware.IBizQB {
 		[System.ComponentModel.Browsable(true)]
 		public string TransactionDate {
 			get {
-				string retVal = j2cs.ibq31t.a(((ibq31cf)this.obj).ah());
-				return retVal;
+				return j2cs.ibq31t.a(((ibq31cf)this.obj).ah());
 			}
 			set {
 				try {

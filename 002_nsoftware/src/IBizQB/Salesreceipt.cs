@@ -1218,8 +1218,7 @@ public partial class Salesreceipt : System.ComponentModel.Component, nsoftware.c
 
 	#region Tracing Support
 	private object GetHttpContextBase() {
-        object context = System.Web.HttpContext.Current;
-		return context;
+        return System.Web.HttpContext.Current;
 	}
 	
 	/// <summary>
@@ -1405,8 +1404,7 @@ public partial class Salesreceipt : System.ComponentModel.Component, nsoftware.c
 	[Editor(typeof(AboutSalesreceiptTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 	public string About {
 		get {
-			string info = "";
-			return info;
+			return "";
 		}
 		set {  }
 	}

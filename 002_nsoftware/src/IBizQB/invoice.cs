@@ -259,8 +259,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Editor(typeof(AboutInvoiceTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 	public string About {
 		get {
-			string val = "";
-  			return val;
+			return "";
   		}
 		set {
 		}
@@ -280,8 +279,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 		get {
 			// Amounts and totals are exposed as int, exactly as the core returns them, with no
 			// conversion at this layer.
-			int val = obj.f();
-			return val;
+			return obj.f();
 		}
 	}
 	#endregion
@@ -298,8 +296,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string ARAccountName {
 		get {
-			string val = ibq31t.a(obj.y());
-			return val;
+			return ibq31t.a(obj.y());
 		}
 		set {
 			try {
@@ -325,8 +322,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string ARAccountId {
 		get {
-			string val = ibq31t.a(obj.i());
-			return val;
+			return ibq31t.a(obj.i());
 		}
 		set {
 			try {
@@ -409,8 +405,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 		get {
 			// Line items are addressed by index through the Item indexers. The core decides the
 			// valid range relative to this count and reports any violation as an exception.
-			int val = obj.ax();
-			return val;
+			return obj.ax();
 		}
 		set {
 			try {
@@ -533,8 +528,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public int BalanceRemaining {
 		get {
-			int val = obj.d();
-			return val;
+			return obj.d();
 		}
 	}
 	#endregion
@@ -550,8 +544,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string BillingAddress {
 		get {
-			string val = ibq31t.a(obj.ab());
-			return val;
+			return ibq31t.a(obj.ab());
 		}
 		set {
 			try {
@@ -574,8 +567,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string CustomerName {
 		get {
-			string val = ibq31t.a(obj.ar());
-			return val;
+			return ibq31t.a(obj.ar());
 		}
 		set {
 			try {
@@ -598,8 +590,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string CustomerId {
 		get {
-			string val = ibq31t.a(obj.v());
-			return val;
+			return ibq31t.a(obj.v());
 		}
 		set {
 			try {
@@ -622,8 +613,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string CustomerMessageName {
 		get {
-			string val = ibq31t.a(obj.ak());
-			return val;
+			return ibq31t.a(obj.ak());
 		}
 		set {
 			try {
@@ -646,8 +636,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string CustomerMessageId {
 		get {
-			string val = ibq31t.a(obj.al());
-			return val;
+			return ibq31t.a(obj.al());
 		}
 		set {
 			try {
@@ -670,8 +659,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string DueDate {
 		get {
-			string val = ibq31t.a(obj.aa());
-			return val;
+			return ibq31t.a(obj.aa());
 		}
 		set {
 			try {
@@ -695,8 +683,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string Id {
 		get {
-			string val = ibq31t.a(obj.t());
-			return val;
+			return ibq31t.a(obj.t());
 		}
 	}
 	#endregion
@@ -713,8 +700,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public bool IsFinanceCharge {
 		get {
-			bool val = obj.e();
-			return val;
+			return obj.e();
 		}
 	}
 	#endregion
@@ -730,8 +716,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public bool IsPending {
 		get {
-			bool val = obj.l();
-			return val;
+			return obj.l();
 		}
 		set {
 			try {
@@ -754,8 +739,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public bool IsToBePrinted {
 		get {
-			bool val = obj.u();
-			return val;
+			return obj.u();
 		}
 		set {
 			try {
@@ -778,8 +762,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string Memo {
 		get {
-			string val = ibq31t.a(obj.aj());
-			return val;
+			return ibq31t.a(obj.aj());
 		}
 		set {
 			try {
@@ -802,8 +785,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string PONumber {
 		get {
-			string val = ibq31t.a(obj.n());
-			return val;
+			return ibq31t.a(obj.n());
 		}
 		set {
 			try {
@@ -826,8 +808,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string QBResponseAggregate {
 		get {
-			string val = ibq31t.a(obj.a8());
-			return val;
+			return ibq31t.a(obj.a8());
 		}
 		set {
 			try {
@@ -850,8 +831,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string QBConnectionString {
 		get {
-			string val = ibq31t.a(obj.bp());
-			return val;
+			return ibq31t.a(obj.bp());
 		}
 		set {
 			try {
@@ -875,8 +855,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string QBOpenCompanyFile {
 		get {
-			string val = ibq31t.a(obj.bd());
-			return val;
+			return ibq31t.a(obj.bd());
 		}
 	}
 	#endregion
@@ -894,8 +873,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 		get {
 			// The core's int is cast straight to the enum, so a value with no named member still
 			// comes back as an unnamed enum value.
-			InvoiceQBConnectionModes val = (InvoiceQBConnectionModes) obj.bh();
-			return val;
+			return (InvoiceQBConnectionModes) obj.bh();
 		}
 		set {
 			try {
@@ -921,8 +899,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string QBRequestId {
 		get {
-			string val = ibq31t.a(obj.bg());
-			return val;
+			return ibq31t.a(obj.bg());
 		}
 		set {
 			try {
@@ -947,8 +924,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string QBXMLVersion {
 		get {
-			string val = ibq31t.a(obj.bm());
-			return val;
+			return ibq31t.a(obj.bm());
 		}
 		set {
 			try {
@@ -971,8 +947,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string RefNumber {
 		get {
-			string val = ibq31t.a(obj.r());
-			return val;
+			return ibq31t.a(obj.r());
 		}
 		set {
 			try {
@@ -995,8 +970,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string SalesRepName {
 		get {
-			string val = ibq31t.a(obj.am());
-			return val;
+			return ibq31t.a(obj.am());
 		}
 		set {
 			try {
@@ -1019,8 +993,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string SalesRepId {
 		get {
-			string val = ibq31t.a(obj.ap());
-			return val;
+			return ibq31t.a(obj.ap());
 		}
 		set {
 			try {
@@ -1044,8 +1017,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public int SalesTaxTotal {
 		get {
-			int val = obj.ac();
-			return val;
+			return obj.ac();
 		}
 	}
 	#endregion
@@ -1061,8 +1033,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string ShipDate {
 		get {
-			string val = ibq31t.a(obj.z());
-			return val;
+			return ibq31t.a(obj.z());
 		}
 		set {
 			try {
@@ -1085,8 +1056,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string ShipMethodName {
 		get {
-			string val = ibq31t.a(obj.x());
-			return val;
+			return ibq31t.a(obj.x());
 		}
 		set {
 			try {
@@ -1109,8 +1079,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string ShipMethodId {
 		get {
-			string val = ibq31t.a(obj.@as());
-			return val;
+			return ibq31t.a(obj.@as());
 		}
 		set {
 			try {
@@ -1133,8 +1102,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string ShippingAddress {
 		get {
-			string val = ibq31t.a(obj.aw());
-			return val;
+			return ibq31t.a(obj.aw());
 		}
 		set {
 			try {
@@ -1158,8 +1126,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public int Subtotal {
 		get {
-			int val = obj.s();
-			return val;
+			return obj.s();
 		}
 	}
 	#endregion
@@ -1175,8 +1142,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string TaxItemName {
 		get {
-			string val = ibq31t.a(obj.aq());
-			return val;
+			return ibq31t.a(obj.aq());
 		}
 		set {
 			try {
@@ -1199,8 +1165,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string TaxItemId {
 		get {
-			string val = ibq31t.a(obj.av());
-			return val;
+			return ibq31t.a(obj.av());
 		}
 		set {
 			try {
@@ -1223,8 +1188,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string TermsName {
 		get {
-			string val = ibq31t.a(obj.p());
-			return val;
+			return ibq31t.a(obj.p());
 		}
 		set {
 			try {
@@ -1247,8 +1211,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string TermsId {
 		get {
-			string val = ibq31t.a(obj.q());
-			return val;
+			return ibq31t.a(obj.q());
 		}
 		set {
 			try {
@@ -1271,8 +1234,7 @@ public partial class Invoice : System.ComponentModel.Component, nsoftware.core.i
 	[Category("Invoice")]
 	public string TransactionDate {
 		get {
-			string val = ibq31t.a(obj.ah());
-			return val;
+			return ibq31t.a(obj.ah());
 		}
 		set {
 			try {

@@ -140,8 +140,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[EditorAttribute(typeof(AboutPurchaseorderTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 	public string About {
 		get {
-			string retval = "";
-			return retval;
+			return "";
 		}
 		set {
 		}
@@ -158,8 +157,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string DueDate {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.aa());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.aa());
 		}
 		set {
 			// Every setter follows the same rule: core exceptions are rethrown as
@@ -181,8 +179,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string ExpectedDate {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.u());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.u());
 		}
 		set {
 			try { obj.h(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -206,8 +203,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 		get {
 			// Read-only here. The value comes from the core object after Get or Add, not from the
 			// caller.
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.z());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.z());
 		}
 	}
 
@@ -221,8 +217,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue(true)]
 	public bool IsToBePrinted {
 		get {
-			bool retval = obj.ac();
-			return retval;
+			return obj.ac();
 		}
 		set {
 			try { obj.a(value); }
@@ -242,8 +237,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string Memo {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.ab());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.ab());
 		}
 		set {
 			try { obj.n(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -260,8 +254,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	/// </summary>
 	public ItemNameIndexer ItemName {
 		get {
-			ItemNameIndexer retval = _ItemName;
-			return retval;
+			return _ItemName;
 		}
 		set {
 			_ItemName = value;
@@ -276,8 +269,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemIdIndexer ItemId {
 		get {
-			ItemIdIndexer retval = _ItemId;
-			return retval;
+			return _ItemId;
 		}
 		set {
 			_ItemId = value;
@@ -292,8 +284,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemAmountIndexer ItemAmount {
 		get {
-			ItemAmountIndexer retval = _ItemAmount;
-			return retval;
+			return _ItemAmount;
 		}
 		set {
 			_ItemAmount = value;
@@ -308,8 +299,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemClassNameIndexer ItemClassName {
 		get {
-			ItemClassNameIndexer retval = _ItemClassName;
-			return retval;
+			return _ItemClassName;
 		}
 		set {
 			_ItemClassName = value;
@@ -324,8 +314,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemClassIdIndexer ItemClassId {
 		get {
-			ItemClassIdIndexer retval = _ItemClassId;
-			return retval;
+			return _ItemClassId;
 		}
 		set {
 			_ItemClassId = value;
@@ -340,8 +329,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemCustomerNameIndexer ItemCustomerName {
 		get {
-			ItemCustomerNameIndexer retval = _ItemCustomerName;
-			return retval;
+			return _ItemCustomerName;
 		}
 		set {
 			_ItemCustomerName = value;
@@ -356,8 +344,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemCustomerIdIndexer ItemCustomerId {
 		get {
-			ItemCustomerIdIndexer retval = _ItemCustomerId;
-			return retval;
+			return _ItemCustomerId;
 		}
 		set {
 			_ItemCustomerId = value;
@@ -384,8 +371,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 		get {
 			// The line-item indexers address lines by index, so an index should lie below this
 			// count. Setting the count is how lines are added or removed before filling them in.
-			int retval = obj.ax();
-			return retval;
+			return obj.ax();
 		}
 		set {
 			try { obj.o(value); }
@@ -397,8 +383,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemDescriptionIndexer ItemDescription {
 		get {
-			ItemDescriptionIndexer retval = _ItemDescription;
-			return retval;
+			return _ItemDescription;
 		}
 		set {
 			_ItemDescription = value;
@@ -413,8 +398,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemGroupNameIndexer ItemGroupName {
 		get {
-			ItemGroupNameIndexer retval = _ItemGroupName;
-			return retval;
+			return _ItemGroupName;
 		}
 		set {
 			_ItemGroupName = value;
@@ -429,8 +413,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemGroupIdIndexer ItemGroupId {
 		get {
-			ItemGroupIdIndexer retval = _ItemGroupId;
-			return retval;
+			return _ItemGroupId;
 		}
 		set {
 			_ItemGroupId = value;
@@ -445,8 +428,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemQuantityIndexer ItemQuantity {
 		get {
-			ItemQuantityIndexer retval = _ItemQuantity;
-			return retval;
+			return _ItemQuantity;
 		}
 		set {
 			_ItemQuantity = value;
@@ -461,8 +443,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemRateIndexer ItemRate {
 		get {
-			ItemRateIndexer retval = _ItemRate;
-			return retval;
+			return _ItemRate;
 		}
 		set {
 			_ItemRate = value;
@@ -477,8 +458,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemRatePercentIndexer ItemRatePercent {
 		get {
-			ItemRatePercentIndexer retval = _ItemRatePercent;
-			return retval;
+			return _ItemRatePercent;
 		}
 		set {
 			_ItemRatePercent = value;
@@ -493,8 +473,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 
 	public ItemServiceDateIndexer ItemServiceDate {
 		get {
-			ItemServiceDateIndexer retval = _ItemServiceDate;
-			return retval;
+			return _ItemServiceDate;
 		}
 		set {
 			_ItemServiceDate = value;
@@ -517,8 +496,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string QBResponseAggregate {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.a8());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.a8());
 		}
 		set {
 			try { obj.ai(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -538,8 +516,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string QBConnectionString {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.bp());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.bp());
 		}
 		set {
 			try { obj.ar(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -561,8 +538,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[Browsable(false)]
 	public string QBOpenCompanyFile {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.bd());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.bd());
 		}
 	}
 
@@ -578,8 +554,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 		get {
 			// The core object stores the mode as an int. A value with no matching enum member
 			// still casts without error.
-			PurchaseorderQBConnectionModes retval = (PurchaseorderQBConnectionModes) obj.bh();
-			return retval;
+			return (PurchaseorderQBConnectionModes) obj.bh();
 		}
 		set {
 			// The enum is sent as its underlying int, so reordering the enum members changes the
@@ -603,8 +578,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[Browsable(false)]
 	public string QBRequestId {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.bg());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.bg());
 		}
 		set {
 			try { obj.al(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -626,8 +600,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[Browsable(false)]
 	public string QBXMLVersion {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.bm());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.bm());
 		}
 		set {
 			try { obj.aa(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -647,8 +620,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string RefNumber {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.r());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.r());
 		}
 		set {
 			try { obj.b(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -668,8 +640,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string ShipMethodName {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.p());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.p());
 		}
 		set {
 			try { obj.m(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -689,8 +660,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string ShipMethodId {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.f());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.f());
 		}
 		set {
 			try { obj.f(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -710,8 +680,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string ShippingAddress {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.e());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.e());
 		}
 		set {
 			try { obj.j(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -731,8 +700,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string ShipToId {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.t());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.t());
 		}
 		set {
 			try { obj.c(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -752,8 +720,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string ShipToName {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.d());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.d());
 		}
 		set {
 			try { obj.o(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -773,8 +740,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string TermsName {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.s());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.s());
 		}
 		set {
 			try { obj.k(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -794,8 +760,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string TermsId {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.l());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.l());
 		}
 		set {
 			try { obj.e(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -819,8 +784,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 		get {
 			// An int, and read-only. It is produced by the core object rather than computed from
 			// the line amounts here.
-			int retval = obj.q();
-			return retval;
+			return obj.q();
 		}
 	}
 
@@ -834,8 +798,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string TransactionDate {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.k());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.k());
 		}
 		set {
 			try { obj.p(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -856,8 +819,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string VendorName {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.g());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.g());
 		}
 		set {
 			try { obj.a(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -878,8 +840,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string VendorId {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.o());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.o());
 		}
 		set {
 			try { obj.d(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -899,8 +860,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string VendorAddress {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.x());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.x());
 		}
 		set {
 			try { obj.l(nsoftware.core.j2cs.ibq31t.a(value)); }
@@ -920,8 +880,7 @@ public partial class Purchaseorder : System.ComponentModel.Component, nsoftware.
 	[DefaultValue("")]
 	public string VendorMessage {
 		get {
-			string retval = nsoftware.core.j2cs.ibq31t.a(obj.v());
-			return retval;
+			return nsoftware.core.j2cs.ibq31t.a(obj.v());
 		}
 		set {
 			try { obj.g(nsoftware.core.j2cs.ibq31t.a(value)); }

@@ -28,8 +28,7 @@ namespace nsoftware.IBizQB
 		/// Kept apart from GetHttpContext so a failure to touch System.Web can be caught there.
 		/// </summary>
 		private Object GetHttpContextBase(){
-			Object httpContext = System.Web.HttpContext.Current;
-			return httpContext;
+			return System.Web.HttpContext.Current;
 		}
 		
 		private Object GetHttpContext(){

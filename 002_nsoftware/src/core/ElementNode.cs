@@ -59,14 +59,12 @@ namespace nsoftware.core
 
         public int ChildCount()
         {
-            int count = this.children.c();
-            return count;
+            return this.children.c();
         }
 
         private nsoftware.core.j2cs.ibq31b GetChildrenNamed(nsoftware.core.j2cs.ibq31t name)
         {
-            nsoftware.core.j2cs.ibq31b list = (nsoftware.core.j2cs.ibq31b)this.ChildrenByName[name];
-            return list;
+            return (nsoftware.core.j2cs.ibq31b)this.ChildrenByName[name];
         }
 
         public void AddChild(ElementNode child)
@@ -107,8 +105,7 @@ namespace nsoftware.core
                 index = this.childLocalNames.b(name);
             }
 
-            int result = index;
-            return result;
+            return index;
         }
 
         public ElementNode GetChild(int index)

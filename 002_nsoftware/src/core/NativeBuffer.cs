@@ -29,8 +29,7 @@ namespace nsoftware.core {
 	    }
 
 	    internal ibq31aq GetDescriptor() {
-		    ibq31aq result = descriptor;
-		    return result;
+		    return descriptor;
 	    }
 		private ibq31aq descriptor;
 		private byte[] data = new byte[0];

@@ -85,23 +85,20 @@ namespace nsoftware.core {
 
 	    [System.Runtime.InteropServices.DllImport("schannel.dll", EntryPoint="UnsealMessage")] internal static extern unsafe int SchannelUnsealMessage(ref ulong context, void *message, uint sequence, int* qualityOfProtection);
         internal virtual unsafe int DecryptMessage(ref ulong context, void* message, uint sequence, int* qualityOfProtection) {
-            int result = isLegacyWindows ? SchannelUnsealMessage(ref context, message, sequence, qualityOfProtection) : SecurityDecryptMessage(ref context, message, sequence, qualityOfProtection);
-            return result;
+            return isLegacyWindows ? SchannelUnsealMessage(ref context, message, sequence, qualityOfProtection) : SecurityDecryptMessage(ref context, message, sequence, qualityOfProtection);
         }
 	    [System.Runtime.InteropServices.DllImport("security.dll", EntryPoint="DecryptMessage")] internal static extern unsafe int SecurityDecryptMessage(ref ulong context, void *message, uint sequence, int* qualityOfProtection);
 
 	    [System.Runtime.InteropServices.DllImport("schannel.dll", EntryPoint="SealMessage")] internal static extern unsafe int SchannelSealMessage(ref ulong context, uint qualityOfProtection, void *message, uint sequence);
         internal virtual unsafe int EncryptMessage(ref ulong context, uint qualityOfProtection, void* message, uint sequence) {
-            int result = isLegacyWindows ? SchannelSealMessage(ref context, qualityOfProtection, message, sequence) : SecurityEncryptMessage(ref context, qualityOfProtection, message, sequence);
-            return result;
+            return isLegacyWindows ? SchannelSealMessage(ref context, qualityOfProtection, message, sequence) : SecurityEncryptMessage(ref context, qualityOfProtection, message, sequence);
         }
 	    [System.Runtime.InteropServices.DllImport("security.dll", EntryPoint="EncryptMessage")] internal static extern unsafe int SecurityEncryptMessage(ref ulong context, uint qualityOfProtection, void *message, uint sequence);
 
 	    [System.Runtime.InteropServices.DllImport("schannel.dll", EntryPoint="ApplyControlToken")] internal static extern int SchannelApplyControlToken(ref ulong context, ref ibq31ca input);
 	    [System.Runtime.InteropServices.DllImport("security.dll", EntryPoint="ApplyControlToken")] internal static extern int SecurityApplyControlToken(ref ulong context, ref ibq31ca input);
         internal int ApplyControlToken(ref ulong context, ref ibq31ca input) {
-            int result = isLegacyWindows ? SchannelApplyControlToken(ref context, ref input) : SecurityApplyControlToken(ref context, ref input);
-            return result;
+            return isLegacyWindows ? SchannelApplyControlToken(ref context, ref input) : SecurityApplyControlToken(ref context, ref input);
         }
 
         /*
@@ -495,8 +492,7 @@ namespace nsoftware.core {
 			    blob.a = data.Length;
 			    blob.b = (IntPtr)dataPointer;
 
-			    IntPtr store = a(blob, password, readOnly);
-			    return store;
+			    return a(blob, password, readOnly);
 		    }
 	    }
 

@@ -6,41 +6,34 @@ namespace nsoftware.core {
 		private ibq31b fieldValues;
 
 		internal override ibq31t a() {
-			ibq31t result = entityName;
-			return result;
+			return entityName;
 		}
 
 		internal override ibq31t ag() {
 			// With entityName "Customer" and objectType "List", this gives
 			// "<CustomerQueryRq><ListID>".
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), entityName), ibq31t.a("QueryRq><")), objectType), ibq31t.a("ID>"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), entityName), ibq31t.a("QueryRq><")), objectType), ibq31t.a("ID>"));
 		}
 
 		internal override ibq31t ai() {
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"), objectType), ibq31t.a("ID></")), entityName), ibq31t.a("QueryRq>"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"), objectType), ibq31t.a("ID></")), entityName), ibq31t.a("QueryRq>"));
 		}
 
 		internal ibq31t b() {
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("<"), entityName), ibq31t.a("QueryRq><FullName>"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a("<"), entityName), ibq31t.a("QueryRq><FullName>"));
 		}
 
 		internal ibq31t e() {
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("</FullName></"), entityName), ibq31t.a("QueryRq>"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a("</FullName></"), entityName), ibq31t.a("QueryRq>"));
 		}
 
 		internal override ibq31t ae() {
 			// The same values give "<ListDelRq><ListDelType>Customer</ListDelType>".
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), objectType), ibq31t.a("DelRq><")), objectType), ibq31t.a("DelType>")), entityName), ibq31t.a("</")), objectType), ibq31t.a("DelType>"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), objectType), ibq31t.a("DelRq><")), objectType), ibq31t.a("DelType>")), entityName), ibq31t.a("</")), objectType), ibq31t.a("DelType>"));
 		}
 
 		internal override ibq31t af() {
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("</"), objectType), ibq31t.a("DelRq>"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a("</"), objectType), ibq31t.a("DelRq>"));
 		}
 
 		private ibq31t entityName = ibq31t.a("");
@@ -55,8 +48,7 @@ namespace nsoftware.core {
 		}
 
 		public ibq31t d() {
-			ibq31t result = entityName;
-			return result;
+			return entityName;
 		}
 
 		public void d(ibq31t value) {
@@ -64,8 +56,7 @@ namespace nsoftware.core {
 		}
 
 		public ibq31t c() {
-			ibq31t result = objectType;
-			return result;
+			return objectType;
 		}
 
 		public void b(ibq31t value) {
@@ -158,8 +149,7 @@ namespace nsoftware.core {
 			}
 
 			result = ibq31t.a(result, ibq31t.a(footer, bl()));
-			ibq31t request = result;
-			return request;
+			return result;
 		}
 
 		public void e(ibq31t fullName) {
@@ -176,8 +166,7 @@ namespace nsoftware.core {
 		}
 
 		public ibq31t a(ibq31t name) {
-			ibq31t result = c(name, 0);
-			return result;
+			return c(name, 0);
 		}
 	}
 }

@@ -71,14 +71,12 @@ namespace nsoftware.core {
 
     /// <summary>Opening tag of a line on Mod; the Add tag unless a list has its own.</summary>
     protected internal virtual ibq31t i() {
-      ibq31t result = a();
-      return result;
+      return a();
     }
 
     /// <summary>Closing tag of a line on Mod.</summary>
     protected internal virtual ibq31t h() {
-      ibq31t result = c();
-      return result;
+      return c();
     }
 
     /// <summary>Name of the elements lines are read from.</summary>
@@ -104,16 +102,14 @@ namespace nsoftware.core {
     /// The column defined last.
     /// </summary>
     internal Column v() {
-      Column result = columns[columns.Count - 1];
-      return result;
+      return columns[columns.Count - 1];
     }
 
     /// <summary>
     /// Number of lines.
     /// </summary>
     internal int u() {
-      int result = rows.Count;
-      return result;
+      return rows.Count;
     }
 
     /// <summary>
@@ -141,8 +137,7 @@ namespace nsoftware.core {
 
     /// <summary>Text of a column.</summary>
     internal ibq31t e(int A_0, ibq31t A_1) {
-      ibq31t result = Line(A_0).values[Tag(A_1)];
-      return result;
+      return Line(A_0).values[Tag(A_1)];
     }
 
     /// <summary>Sets the FullName of a reference column.</summary>
@@ -162,8 +157,7 @@ namespace nsoftware.core {
 
     /// <summary>FullName of a reference column.</summary>
     internal ibq31t f(int A_0, ibq31t A_1) {
-      ibq31t result = Line(A_0).names[Tag(A_1)];
-      return result;
+      return Line(A_0).names[Tag(A_1)];
     }
 
     /// <summary>Sets the ListID of a reference column.</summary>
@@ -200,20 +194,17 @@ namespace nsoftware.core {
 
     /// <summary>A number column; amounts and prices in cents, 0 when empty.</summary>
     internal int d(int A_0, ibq31t A_1) {
-      int result = GetInt(A_0, A_1);
-      return result;
+      return GetInt(A_0, A_1);
     }
 
     /// <summary>A number column; amounts and prices in cents, 0 when empty.</summary>
     internal int g(int A_0, ibq31t A_1) {
-      int result = GetInt(A_0, A_1);
-      return result;
+      return GetInt(A_0, A_1);
     }
 
     /// <summary>A number column; amounts and prices in cents, 0 when empty.</summary>
     internal int h(int A_0, ibq31t A_1) {
-      int result = GetInt(A_0, A_1);
-      return result;
+      return GetInt(A_0, A_1);
     }
 
     // ---- accessors by column name (special fields "List[i].Field") ----
@@ -261,8 +252,7 @@ namespace nsoftware.core {
       if (column == -1) {
         throw NoColumn(A_0, A_1);
       }
-      ibq31t result = Cell(row, column);
-      return result;
+      return Cell(row, column);
     }
 
     /// <summary>
@@ -277,8 +267,7 @@ namespace nsoftware.core {
       if (column == -1) {
         throw NoColumn(A_0, A_1);
       }
-      ibq31t result = Cell(row, column);
-      return result;
+      return Cell(row, column);
     }
 
     // ---- the field contract ----
@@ -319,24 +308,21 @@ namespace nsoftware.core {
     /// The lines as they are written on Add.
     /// </summary>
     internal override ibq31t e() {
-      ibq31t result = Write(0);
-      return result;
+      return Write(0);
     }
 
     /// <summary>
     /// True when there is at least one line.
     /// </summary>
     internal override bool b() {
-      bool result = rows.Count > 0;
-      return result;
+      return rows.Count > 0;
     }
 
     /// <exclude />
     internal override ibq31t f() {
       // The base sets i to the current operation while f() runs (-1 outside).
       int operation = base.i;
-      ibq31t result = Write(operation < 0 ? 0 : operation);
-      return result;
+      return Write(operation < 0 ? 0 : operation);
     }
 
     /// <summary>
@@ -347,8 +333,7 @@ namespace nsoftware.core {
       if (A_0 == 1 && !changed && ae() != null && !ae().a4()) {
         return false;
       }
-      bool result = base.d(A_0);
-      return result;
+      return base.d(A_0);
     }
 
     // ---- helpers ----
@@ -357,18 +342,15 @@ namespace nsoftware.core {
     /// 0 for a line element, -1 for anything else; lists with more line kinds return other values.
     /// </summary>
     protected internal virtual int RowKind(ibq31t name) {
-      int result = name.c(ibq31t.a(g())) ? 0 : -1;
-      return result;
+      return name.c(ibq31t.a(g())) ? 0 : -1;
     }
 
     protected internal virtual ibq31t OpenTag(Row row, bool mod) {
-      ibq31t result = mod ? i() : a();
-      return result;
+      return mod ? i() : a();
     }
 
     protected internal virtual ibq31t CloseTag(Row row, bool mod) {
-      ibq31t result = mod ? h() : c();
-      return result;
+      return mod ? h() : c();
     }
 
     /// <summary>

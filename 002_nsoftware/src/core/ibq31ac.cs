@@ -7,27 +7,23 @@ namespace nsoftware.core {
     /// <exclude />
     protected internal override ibq31t a() {
       // Add form of the opening tag.
-      ibq31t result = ibq31t.a("<ExpenseLineAdd>");
-      return result;
+      return ibq31t.a("<ExpenseLineAdd>");
     }
 
     /// <exclude />
     protected internal override ibq31t c() {
-      ibq31t result = ibq31t.a("</ExpenseLineAdd>");
-      return result;
+      return ibq31t.a("</ExpenseLineAdd>");
     }
 
     /// <exclude />
     protected internal override ibq31t i() {
       // Modify form of the opening tag.
-      ibq31t result = ibq31t.a("<ExpenseLineMod>");
-      return result;
+      return ibq31t.a("<ExpenseLineMod>");
     }
 
     /// <exclude />
     protected internal override ibq31t h() {
-      ibq31t result = ibq31t.a("</ExpenseLineMod>");
-      return result;
+      return ibq31t.a("</ExpenseLineMod>");
     }
 
     /// <exclude />
@@ -47,22 +43,19 @@ namespace nsoftware.core {
     /// <exclude />
     public ibq31t b(bool A_0) {
       // True gives the add element name, false the returned-record name.
-      ibq31t result = ibq31t.a(A_0 ? "ExpenseLineAdd" : "ExpenseLineRet");
-      return result;
+      return ibq31t.a(A_0 ? "ExpenseLineAdd" : "ExpenseLineRet");
     }
 
     /// <exclude />
     internal override ibq31t g() {
       // Element name chosen by the y() flag.
-      ibq31t result = b(y());
-      return result;
+      return b(y());
     }
 
     /// <exclude />
     public static ibq31t a(bool A_0) {
       // Static form of b() for use without an instance.
-      ibq31t result = ibq31t.a(A_0 ? "ExpenseLineAdd" : "ExpenseLineRet");
-      return result;
+      return ibq31t.a(A_0 ? "ExpenseLineAdd" : "ExpenseLineRet");
     }
   }
 

@@ -17,20 +17,17 @@ namespace nsoftware.core
 
 		override internal ibq31t a()
 		{
-			ibq31t result = ibq31t.a("JournalEntry");
-			return result;
+			return ibq31t.a("JournalEntry");
 		}
 
 		override internal int c()
 		{
-			int result = -1;
-			return result;
+			return -1;
 		}
 
 		override internal int b()
 		{
-			int result = -1;
-			return result;
+			return -1;
 		}
 
 		override protected internal void m()
@@ -69,14 +66,12 @@ namespace nsoftware.core
 
 		public ibq31t d()
 		{
-			ibq31t result = ti.a();
-			return result;
+			return ti.a();
 		}
 
 		public ibq31t g()
 		{
-			ibq31t result = to.a();
-			return result;
+			return to.a();
 		}
 
 		public void a(ibq31t value)
@@ -86,8 +81,7 @@ namespace nsoftware.core
 
 		public ibq31t e()
 		{
-			ibq31t result = tn.a();
-			return result;
+			return tn.a();
 		}
 
 		public void b(ibq31t value)
@@ -99,8 +93,7 @@ namespace nsoftware.core
 
 		public int f()
 		{
-			int result = tp.u();
-			return result;
+			return tp.u();
 		}
 		
 		public void p(int count)
@@ -115,8 +108,7 @@ namespace nsoftware.core
 		
 		public ibq31t u(int index)
 		{
-			ibq31t result = tp.f( index, ibq31t.a("AccountRef"));
-			return result;
+			return tp.f( index, ibq31t.a("AccountRef"));
 		}
 		
 		public void b(int index, int value)
@@ -126,8 +118,7 @@ namespace nsoftware.core
 		
 		public int i(int index)
 		{
-			int result = tp.d( index, ibq31t.a("Amount"));
-			return result;
+			return tp.d( index, ibq31t.a("Amount"));
 		}
 		
 		public void g(int index, ibq31t value)
@@ -137,8 +128,7 @@ namespace nsoftware.core
 		
 		public ibq31t b(int index)
 		{
-			ibq31t result = tp.e( index, ibq31t.a("Memo"));
-			return result;
+			return tp.e( index, ibq31t.a("Memo"));
 		}
 		
 		public void k(int index, ibq31t value)
@@ -148,8 +138,7 @@ namespace nsoftware.core
 		
 		public ibq31t l(int index)
 		{
-			ibq31t result = tp.f( index, ibq31t.a("EntityRef"));
-			return result;
+			return tp.f( index, ibq31t.a("EntityRef"));
 		}
 		
 		public void c(int index, ibq31t value)
@@ -159,8 +148,7 @@ namespace nsoftware.core
 		
 		public ibq31t t(int index)
 		{
-			ibq31t result = tp.f( index, ibq31t.a("ClassRef"));
-			return result;
+			return tp.f( index, ibq31t.a("ClassRef"));
 		}
 		
 		public void m(int index, ibq31t value)
@@ -170,8 +158,7 @@ namespace nsoftware.core
 		
 		public ibq31t r(int index)
 		{
-			ibq31t result = tp.b( index, ibq31t.a("AccountRef"));
-			return result;
+			return tp.b( index, ibq31t.a("AccountRef"));
 		}
 		
 		public void a(int index, ibq31t value)
@@ -181,8 +168,7 @@ namespace nsoftware.core
 		
 		public ibq31t a(int index)
 		{
-			ibq31t result = tp.b( index, ibq31t.a("EntityRef"));
-			return result;
+			return tp.b( index, ibq31t.a("EntityRef"));
 		}
 		
 		public void d(int index, ibq31t value)
@@ -192,16 +178,14 @@ namespace nsoftware.core
 		
 		public ibq31t k(int index)
 		{
-			ibq31t result = tp.b( index, ibq31t.a("ClassRef"));
-			return result;
+			return tp.b( index, ibq31t.a("ClassRef"));
 		}
 
 		// Credit Functions
 
 		public int k()
 		{
-			int result = tq.u();
-			return result;
+			return tq.u();
 		}
 		
 		public void d(int count)
@@ -216,8 +200,7 @@ namespace nsoftware.core
 		
 		public ibq31t h(int index)
 		{
-			ibq31t result = tq.f( index, ibq31t.a("AccountRef"));
-			return result;
+			return tq.f( index, ibq31t.a("AccountRef"));
 		}
 		
 		public void c(int index, int value)
@@ -227,8 +210,7 @@ namespace nsoftware.core
 		
 		public int o(int index)
 		{
-			int result = tq.d( index, ibq31t.a("Amount"));
-			return result;
+			return tq.d( index, ibq31t.a("Amount"));
 		}
 		
 		public void n(int index, ibq31t value)
@@ -238,8 +220,7 @@ namespace nsoftware.core
 		
 		public ibq31t c(int index)
 		{
-			ibq31t result = tq.e( index, ibq31t.a("Memo"));
-			return result;
+			return tq.e( index, ibq31t.a("Memo"));
 		}
 		
 		public void e(int index, ibq31t value)
@@ -249,8 +230,7 @@ namespace nsoftware.core
 		
 		public ibq31t q(int index)
 		{
-			ibq31t result = tq.f( index, ibq31t.a("EntityRef"));
-			return result;
+			return tq.f( index, ibq31t.a("EntityRef"));
 		}
 		
 		public void f(int index, ibq31t value)
@@ -260,8 +240,7 @@ namespace nsoftware.core
 		
 		public ibq31t j(int index)
 		{
-			ibq31t result = tq.f( index, ibq31t.a("ClassRef"));
-			return result;
+			return tq.f( index, ibq31t.a("ClassRef"));
 		}
 		
 		public void h(int index, ibq31t value)
@@ -271,8 +250,7 @@ namespace nsoftware.core
 		
 		public ibq31t n(int index)
 		{
-			ibq31t result = tq.b( index, ibq31t.a("AccountRef"));
-			return result;
+			return tq.b( index, ibq31t.a("AccountRef"));
 		}
 		
 		public void j(int index, ibq31t value)
@@ -282,8 +260,7 @@ namespace nsoftware.core
 		
 		public ibq31t m(int index)
 		{
-			ibq31t result = tq.b( index, ibq31t.a("EntityRef"));
-			return result;
+			return tq.b( index, ibq31t.a("EntityRef"));
 		}
 		
 		public void i(int index, ibq31t value)
@@ -293,8 +270,7 @@ namespace nsoftware.core
 		
 		public ibq31t s(int index)
 		{
-			ibq31t result = tq.b( index, ibq31t.a("ClassRef"));
-			return result;
+			return tq.b( index, ibq31t.a("ClassRef"));
 		}
 
 		override protected internal void aj(ibq31t data)

@@ -23,8 +23,7 @@ namespace nsoftware.core {
     }
 
     internal bool a() {
-      bool result = fieldValue;
-      return result;
+      return fieldValue;
     }
 
     /// <summary>
@@ -54,21 +53,18 @@ namespace nsoftware.core {
 
     /// <exclude />
     internal override ibq31t e() {
-      ibq31t result = ibq31t.a(ibq31t.a(fieldValue));
-      return result;
+      return ibq31t.a(ibq31t.a(fieldValue));
     }
 
     /// <exclude />
     internal override bool b() {
       // True only when the value differs from its default.
-      bool result = fieldValue != defaultValue;
-      return result;
+      return fieldValue != defaultValue;
     }
 
     /// <exclude />
     internal override ibq31t f() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), e()), ibq31t.a("</")), ab()), ibq31t.a(">"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), e()), ibq31t.a("</")), ab()), ibq31t.a(">"));
     }
   }
 

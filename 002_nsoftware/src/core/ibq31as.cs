@@ -12,14 +12,12 @@ namespace nsoftware.core {
     /// <exclude />
     protected internal override ibq31t a() {
       // Opening tag built from the infix.
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("<Journal"), zk), ibq31t.a("Line>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("<Journal"), zk), ibq31t.a("Line>"));
     }
 
     /// <exclude />
     protected internal override ibq31t c() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("</Journal"), zk), ibq31t.a("Line>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("</Journal"), zk), ibq31t.a("Line>"));
     }
 
     /// <exclude />
@@ -42,8 +40,7 @@ namespace nsoftware.core {
     /// <exclude />
     internal override ibq31t g() {
       // Element name built from the same infix as the tags.
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("Journal"), zk), ibq31t.a("Line"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("Journal"), zk), ibq31t.a("Line"));
     }
   }
 

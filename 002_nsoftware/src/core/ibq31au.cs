@@ -11,22 +11,19 @@ namespace nsoftware.core {
     /// </summary>
     internal override ibq31t a() {
       // Tag name used as the aggregate's XML element stem.
-      ibq31t result = ibq31t.a("VendorCredit");
-      return result;
+      return ibq31t.a("VendorCredit");
     }
 
     /// <exclude />
     internal override int c() {
       // Returns 11, while the sales aggregates return -1.
-      int result = 11;
-      return result;
+      return 11;
     }
 
     /// <exclude />
     internal override int b() {
       // Highest field index; the table holds 13 slots.
-      int result = 12;
-      return result;
+      return 12;
     }
 
     /// <exclude />

@@ -59,20 +59,17 @@ namespace nsoftware.core {
 
     /// <exclude />
     internal override ibq31t e() {
-      ibq31t result = ibq31t.a("" + yu);
-      return result;
+      return ibq31t.a("" + yu);
     }
 
     internal int a() {
-      int result = yu;
-      return result;
+      return yu;
     }
 
     /// <exclude />
     internal override bool b() {
       // True only when the value differs from its default.
-      bool result = yu != yv;
-      return result;
+      return yu != yv;
     }
 
     /// <exclude />

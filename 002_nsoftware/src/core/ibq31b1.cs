@@ -19,8 +19,7 @@ namespace nsoftware.core {
 
 		internal override nsoftware.core.j2cs.ibq31t a()
 		{
-			nsoftware.core.j2cs.ibq31t result = nsoftware.core.j2cs.ibq31t.a("Account");
-			return result;
+			return nsoftware.core.j2cs.ibq31t.a("Account");
 		}
 
 		protected internal override void m()
@@ -111,14 +110,12 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t e()
 		{
-			nsoftware.core.j2cs.ibq31t result = lq.a();
-			return result;
+			return lq.a();
 		}
 
 		public bool l()
 		{
-			bool result = lw.a();
-			return result;
+			return lw.a();
 		}
 
 		public void a(bool value)
@@ -128,8 +125,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t p()
 		{
-			nsoftware.core.j2cs.ibq31t result = lx.a();
-			return result;
+			return lx.a();
 		}
 
 		/// <summary>
@@ -143,8 +139,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t r()
 		{
-			nsoftware.core.j2cs.ibq31t result = lx.c();
-			return result;
+			return lx.c();
 		}
 
 		public void f(nsoftware.core.j2cs.ibq31t value)
@@ -154,8 +149,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t q()
 		{
-			nsoftware.core.j2cs.ibq31t result = lu.a();
-			return result;
+			return lu.a();
 		}
 
 		public void b(nsoftware.core.j2cs.ibq31t value)
@@ -165,8 +159,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t g()
 		{
-			nsoftware.core.j2cs.ibq31t result = lz.a();
-			return result;
+			return lz.a();
 		}
 
 		public void a(nsoftware.core.j2cs.ibq31t value)
@@ -176,8 +169,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t b()
 		{
-			nsoftware.core.j2cs.ibq31t result = ma.a();
-			return result;
+			return ma.a();
 		}
 
 		public void g(nsoftware.core.j2cs.ibq31t value)
@@ -187,14 +179,12 @@ namespace nsoftware.core {
 
 		public int f()
 		{
-			int result = mc.a();
-			return result;
+			return mc.a();
 		}
 
 		public int c()
 		{
-			int result = s.a();
-			return result;
+			return s.a();
 		}
 
 		public void a(int value)
@@ -204,8 +194,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t d()
 		{
-			nsoftware.core.j2cs.ibq31t result = t.a();
-			return result;
+			return t.a();
 		}
 
 		public void e(nsoftware.core.j2cs.ibq31t value)
@@ -215,8 +204,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.j2cs.ibq31t o()
 		{
-			nsoftware.core.j2cs.ibq31t result = n.a();
-			return result;
+			return n.a();
 		}
 
 		public void d(nsoftware.core.j2cs.ibq31t value)
@@ -226,8 +214,7 @@ namespace nsoftware.core {
 
 		public int k()
 		{
-			int result = j.a();
-			return result;
+			return j.a();
 		}
 
 		public void b(int value)

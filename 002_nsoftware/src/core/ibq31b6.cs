@@ -23,8 +23,7 @@ namespace nsoftware.core {
 
 		public nsoftware.core.ibq31c4 ae()
 		{
-			nsoftware.core.ibq31c4 result = owner;
-			return result;
+			return owner;
 		}
 
 		public bool ad()
@@ -107,14 +106,12 @@ namespace nsoftware.core {
 
 		internal int ah()
 		{
-			int result = mk;
-			return result;
+			return mk;
 		}
 
 		internal bool w()
 		{
-			bool result = j;
-			return result;
+			return j;
 		}
 
 		internal void d(bool value)
@@ -134,14 +131,12 @@ namespace nsoftware.core {
 
 		public bool aa()
 		{
-			bool result = marked;
-			return result;
+			return marked;
 		}
 
 		internal int ag()
 		{
-			int result = ml;
-			return result;
+			return ml;
 		}
 
 		internal void g(int value)
@@ -235,8 +230,7 @@ namespace nsoftware.core {
 			i = index;
 			nsoftware.core.j2cs.ibq31t value = f();
 			i = -1;
-			nsoftware.core.j2cs.ibq31t result = value;
-			return result;
+			return value;
 		}
 
 		internal nsoftware.core.j2cs.ibq31t h(int operation)
@@ -263,8 +257,7 @@ namespace nsoftware.core {
 			if (operation == requiredOperation && !d(operation)) {
 				throw new nsoftware.core.ibq31ej(201, nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("Required field "), af()), nsoftware.core.j2cs.ibq31t.a(" not specified.")));
 			}
-			nsoftware.core.j2cs.ibq31t result = h(operation);
-			return result;
+			return h(operation);
 		}
 
 		internal nsoftware.core.j2cs.ibq31t ab()
@@ -287,8 +280,7 @@ namespace nsoftware.core {
 
 		internal virtual nsoftware.core.j2cs.ibq31t af()
 		{
-			nsoftware.core.j2cs.ibq31t result = mh;
-			return result;
+			return mh;
 		}
 	}
 }

@@ -35,8 +35,7 @@ namespace nsoftware.core
 
 		internal override ibq31t a()
 		{
-			ibq31t result = ibq31t.a("Customer");
-			return result;
+			return ibq31t.a("Customer");
 		}
 
 		protected internal override void m()
@@ -107,14 +106,12 @@ namespace nsoftware.core
 
 		public ibq31t f()
 		{
-			ibq31t result = listId.a();
-			return result;
+			return listId.a();
 		}
 
 		public ibq31t ar()
 		{
-			ibq31t result = customerName.a();
-			return result;
+			return customerName.a();
 		}
 
 		public void y(ibq31t value)
@@ -124,8 +121,7 @@ namespace nsoftware.core
 
 		public bool ak()
 		{
-			bool result = isActive.a();
-			return result;
+			return isActive.a();
 		}
 
 		public void a(bool value)
@@ -135,8 +131,7 @@ namespace nsoftware.core
 
 		public ibq31t aq()
 		{
-			ibq31t result = parent.a();
-			return result;
+			return parent.a();
 		}
 
 		public void m(ibq31t value)
@@ -157,8 +152,7 @@ namespace nsoftware.core
 
 		public ibq31t z()
 		{
-			ibq31t result = companyName.a();
-			return result;
+			return companyName.a();
 		}
 
 		public void h(ibq31t value)
@@ -168,8 +162,7 @@ namespace nsoftware.core
 
 		public ibq31t q()
 		{
-			ibq31t result = billingAddress.g();
-			return result;
+			return billingAddress.g();
 		}
 
 		public void p(ibq31t value)
@@ -179,8 +172,7 @@ namespace nsoftware.core
 
 		public ibq31t d()
 		{
-			ibq31t result = shippingAddress.g();
-			return result;
+			return shippingAddress.g();
 		}
 
 		public void o(ibq31t value)
@@ -190,8 +182,7 @@ namespace nsoftware.core
 
 		public ibq31t e()
 		{
-			ibq31t result = phone.a();
-			return result;
+			return phone.a();
 		}
 
 		public void d(ibq31t value)
@@ -201,8 +192,7 @@ namespace nsoftware.core
 
 		public ibq31t k()
 		{
-			ibq31t result = altPhone.a();
-			return result;
+			return altPhone.a();
 		}
 
 		public void ac(ibq31t value)
@@ -212,8 +202,7 @@ namespace nsoftware.core
 
 		public ibq31t ac()
 		{
-			ibq31t result = fax.a();
-			return result;
+			return fax.a();
 		}
 
 		public void u(ibq31t value)
@@ -223,8 +212,7 @@ namespace nsoftware.core
 
 		public ibq31t ah()
 		{
-			ibq31t result = email.a();
-			return result;
+			return email.a();
 		}
 
 		public void q(ibq31t value)
@@ -234,8 +222,7 @@ namespace nsoftware.core
 
 		public ibq31t g()
 		{
-			ibq31t result = contactName.a();
-			return result;
+			return contactName.a();
 		}
 
 		public void i(ibq31t value)
@@ -245,8 +232,7 @@ namespace nsoftware.core
 
 		public ibq31t b()
 		{
-			ibq31t result = altContactName.a();
-			return result;
+			return altContactName.a();
 		}
 
 		public void e(ibq31t value)
@@ -256,8 +242,7 @@ namespace nsoftware.core
 
 		public ibq31t u()
 		{
-			ibq31t result = customerType.a();
-			return result;
+			return customerType.a();
 		}
 
 		public void a(ibq31t value)
@@ -267,8 +252,7 @@ namespace nsoftware.core
 
 		public ibq31t x()
 		{
-			ibq31t result = customerType.c();
-			return result;
+			return customerType.c();
 		}
 
 		public void j(ibq31t value)
@@ -278,8 +262,7 @@ namespace nsoftware.core
 
 		public ibq31t v()
 		{
-			ibq31t result = terms.a();
-			return result;
+			return terms.a();
 		}
 
 		public void r(ibq31t value)
@@ -289,8 +272,7 @@ namespace nsoftware.core
 
 		public ibq31t o()
 		{
-			ibq31t result = terms.c();
-			return result;
+			return terms.c();
 		}
 
 		public void g(ibq31t value)
@@ -300,8 +282,7 @@ namespace nsoftware.core
 
 		public ibq31t l()
 		{
-			ibq31t result = salesRep.a();
-			return result;
+			return salesRep.a();
 		}
 
 		public void c(ibq31t value)
@@ -311,8 +292,7 @@ namespace nsoftware.core
 
 		public ibq31t r()
 		{
-			ibq31t result = salesRep.c();
-			return result;
+			return salesRep.c();
 		}
 
 		public void x(ibq31t value)
@@ -322,14 +302,12 @@ namespace nsoftware.core
 
 		public int t()
 		{
-			int result = balance.a();
-			return result;
+			return balance.a();
 		}
 
 		public ibq31t aj()
 		{
-			ibq31t result = taxCode.a();
-			return result;
+			return taxCode.a();
 		}
 
 		public void f(ibq31t value)
@@ -339,8 +317,7 @@ namespace nsoftware.core
 
 		public ibq31t ab()
 		{
-			ibq31t result = taxCode.c();
-			return result;
+			return taxCode.c();
 		}
 
 		public void ab(ibq31t value)
@@ -350,8 +327,7 @@ namespace nsoftware.core
 
 		public ibq31t p()
 		{
-			ibq31t result = taxItem.a();
-			return result;
+			return taxItem.a();
 		}
 
 		public void n(ibq31t value)
@@ -361,8 +337,7 @@ namespace nsoftware.core
 
 		public ibq31t c()
 		{
-			ibq31t result = taxItem.c();
-			return result;
+			return taxItem.c();
 		}
 
 		public void w(ibq31t value)
@@ -372,8 +347,7 @@ namespace nsoftware.core
 
 		public ibq31t ap()
 		{
-			ibq31t result = resaleNumber.a();
-			return result;
+			return resaleNumber.a();
 		}
 
 		public void l(ibq31t value)
@@ -383,8 +357,7 @@ namespace nsoftware.core
 
 		public ibq31t aa()
 		{
-			ibq31t result = accountNumber.a();
-			return result;
+			return accountNumber.a();
 		}
 
 		public void b(ibq31t value)
@@ -394,8 +367,7 @@ namespace nsoftware.core
 
 		public int s()
 		{
-			int result = creditLimit.a();
-			return result;
+			return creditLimit.a();
 		}
 
 		public void a(int value)

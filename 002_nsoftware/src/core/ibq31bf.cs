@@ -33,22 +33,19 @@ namespace nsoftware.core {
     /// </summary>
     internal override ibq31t a() {
       // Tag name used as the aggregate's XML element stem.
-      ibq31t result = ibq31t.a("SalesReceipt");
-      return result;
+      return ibq31t.a("SalesReceipt");
     }
 
     /// <exclude />
     internal override int b() {
       // Highest field index; the table below holds 30 slots.
-      int result = 29;
-      return result;
+      return 29;
     }
 
     /// <exclude />
     internal override int c() {
       // Returns -1 here as for the sales order.
-      int result = -1;
-      return result;
+      return -1;
     }
 
     /// <exclude />
@@ -121,8 +118,7 @@ namespace nsoftware.core {
     /// </summary>
     public int k() {
       // Total in cents, for example 1999 for 19.99.
-      int result = wt.a();
-      return result;
+      return wt.a();
     }
 
     /// <summary>
@@ -132,8 +128,7 @@ namespace nsoftware.core {
     ///   This is the name of the account, exactly as it appears in QuickBooks.</remarks>
     public ibq31t f() {
       // Account name, exactly as in the company file.
-      ibq31t result = wu.a();
-      return result;
+      return wu.a();
     }
 
     /// <exclude />
@@ -147,8 +142,7 @@ namespace nsoftware.core {
     /// </summary>
     public ibq31t l() {
       // ListID of the deposit account.
-      ibq31t result = wu.c();
-      return result;
+      return wu.c();
     }
 
     /// <exclude />
@@ -159,8 +153,7 @@ namespace nsoftware.core {
     /// <exclude />
     public ibq31t d() {
       // Check number text.
-      ibq31t result = wv.a();
-      return result;
+      return wv.a();
     }
 
     /// <exclude />
@@ -173,8 +166,7 @@ namespace nsoftware.core {
     /// </summary>
     public ibq31t o() {
       // Payment method by name.
-      ibq31t result = ww.a();
-      return result;
+      return ww.a();
     }
 
     /// <exclude />
@@ -187,8 +179,7 @@ namespace nsoftware.core {
     /// </summary>
     public ibq31t g() {
       // Payment method ListID.
-      ibq31t result = ww.c();
-      return result;
+      return ww.c();
     }
 
     /// <exclude />
@@ -205,8 +196,7 @@ namespace nsoftware.core {
     /// </remarks>
     public bool e() {
       // False once the transaction has cleared the register.
-      bool result = wx.a();
-      return result;
+      return wx.a();
     }
 
     /// <exclude />

@@ -5,28 +5,23 @@ namespace nsoftware.core
 		internal abstract int c();
 		internal abstract int b();
 		internal ibq31t a0() {
-			ibq31t request = ibq31t.a(ibq31t.a(ibq31t.a("<TxnVoidRq><TxnVoidType>"), a()), ibq31t.a("</TxnVoidType>"));
-			return request;
+			return ibq31t.a(ibq31t.a(ibq31t.a("<TxnVoidRq><TxnVoidType>"), a()), ibq31t.a("</TxnVoidType>"));
 		}
 
 		internal ibq31t az() {
-			ibq31t request = ibq31t.a("</TxnVoidRq>");
-			return request;
+			return ibq31t.a("</TxnVoidRq>");
 		}
 
 		internal override ibq31t ae() {
-			ibq31t request = ibq31t.a(ibq31t.a(ibq31t.a("<TxnDelRq><TxnDelType>"), a()), ibq31t.a("</TxnDelType>"));
-			return request;
+			return ibq31t.a(ibq31t.a(ibq31t.a("<TxnDelRq><TxnDelType>"), a()), ibq31t.a("</TxnDelType>"));
 		}
 
 		internal override ibq31t af() {
-			ibq31t request = ibq31t.a("</TxnDelRq>");
-			return request;
+			return ibq31t.a("</TxnDelRq>");
 		}
 
 		internal override ibq31t ag() {
-			ibq31t request = ibq31t.a(ibq31t.a(ibq31t.a("<"), a()), ibq31t.a("QueryRq><TxnID>"));
-			return request;
+			return ibq31t.a(ibq31t.a(ibq31t.a("<"), a()), ibq31t.a("QueryRq><TxnID>"));
 		}
 
 		internal bool mx = false;
@@ -41,8 +36,7 @@ namespace nsoftware.core
 			}
 
 			request = ibq31t.a(request, ibq31t.a(ibq31t.a(ibq31t.a("</"), a()), ibq31t.a("QueryRq>")));
-			ibq31t result = request;
-			return result;
+			return request;
 		}
 
 		public ibq31bl(object owner)
@@ -79,8 +73,7 @@ namespace nsoftware.core
 		}
 
 		protected internal ibq31t y(ibq31t response) {
-			ibq31t element = a(response, ibq31ac.a(a2()));
-			return element;
+			return a(response, ibq31ac.a(a2()));
 		}
 
 		protected internal override void aj(ibq31t response) {
@@ -138,8 +131,7 @@ namespace nsoftware.core
 
 		internal ibq31j mw;
 		public int ax() {
-			int count = this.mw.u();
-			return count;
+			return this.mw.u();
 		}
 
 		public void o(int count) {
@@ -153,8 +145,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t w(int index) {
-			ibq31t value = this.mw.f(index, ibq31t.a("ItemRef"));
-			return value;
+			return this.mw.f(index, ibq31t.a("ItemRef"));
 		}
 
 		public void s(int index, ibq31t value) {
@@ -163,8 +154,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t m(int index) {
-			ibq31t value = this.mw.f(index, ibq31t.a("ItemGroupRef"));
-			return value;
+			return this.mw.f(index, ibq31t.a("ItemGroupRef"));
 		}
 
 		public void h(int index, ibq31t value) {
@@ -173,8 +163,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t ag(int index) {
-			ibq31t value = this.mw.e(index, ibq31t.a("Desc"));
-			return value;
+			return this.mw.e(index, ibq31t.a("Desc"));
 		}
 
 		public void c(int index, int value) {
@@ -183,8 +172,7 @@ namespace nsoftware.core
 		}
 
 		public int af(int index) {
-			int value = this.mw.g(index, ibq31t.a("Quantity"));
-			return value;
+			return this.mw.g(index, ibq31t.a("Quantity"));
 		}
 
 		public void h(int index, int value) {
@@ -193,8 +181,7 @@ namespace nsoftware.core
 		}
 
 		public int aa(int index) {
-			int value = this.mw.h(index, ibq31t.a("Cost"));
-			return value;
+			return this.mw.h(index, ibq31t.a("Cost"));
 		}
 
 		public void f(int index, int value) {
@@ -203,8 +190,7 @@ namespace nsoftware.core
 		}
 
 		public int ae(int index) {
-			int value = this.mw.d(index, ibq31t.a("Amount"));
-			return value;
+			return this.mw.d(index, ibq31t.a("Amount"));
 		}
 
 		public void k(int index, ibq31t value) {
@@ -213,8 +199,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t ad(int index) {
-			ibq31t value = this.mw.f(index, ibq31t.a("CustomerRef"));
-			return value;
+			return this.mw.f(index, ibq31t.a("CustomerRef"));
 		}
 
 		public void i(int index, ibq31t value) {
@@ -223,8 +208,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t x(int index) {
-			ibq31t value = this.mw.f(index, ibq31t.a("ClassRef"));
-			return value;
+			return this.mw.f(index, ibq31t.a("ClassRef"));
 		}
 
 		public void n(int index, ibq31t value) {
@@ -233,8 +217,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t ac(int index) {
-			ibq31t value = this.mw.f(index, ibq31t.a("SalesTaxCodeRef"));
-			return value;
+			return this.mw.f(index, ibq31t.a("SalesTaxCodeRef"));
 		}
 
 		public void j(int index, ibq31t value) {
@@ -243,8 +226,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t u(int index) {
-			ibq31t value = this.mw.b(index, ibq31t.a("ItemRef"));
-			return value;
+			return this.mw.b(index, ibq31t.a("ItemRef"));
 		}
 
 		public void m(int index, ibq31t value) {
@@ -253,8 +235,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t s(int index) {
-			ibq31t value = this.mw.b(index, ibq31t.a("ItemGroupRef"));
-			return value;
+			return this.mw.b(index, ibq31t.a("ItemGroupRef"));
 		}
 
 		public void p(int index, ibq31t value) {
@@ -263,8 +244,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t z(int index) {
-			ibq31t value = this.mw.b(index, ibq31t.a("CustomerRef"));
-			return value;
+			return this.mw.b(index, ibq31t.a("CustomerRef"));
 		}
 
 		public void l(int index, ibq31t value) {
@@ -273,8 +253,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t q(int index) {
-			ibq31t value = this.mw.b(index, ibq31t.a("ClassRef"));
-			return value;
+			return this.mw.b(index, ibq31t.a("ClassRef"));
 		}
 
 		public void q(int index, ibq31t value) {
@@ -283,8 +262,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t ab(int index) {
-			ibq31t value = this.mw.b(index, ibq31t.a("SalesTaxCodeRef"));
-			return value;
+			return this.mw.b(index, ibq31t.a("SalesTaxCodeRef"));
 		}
 
 		public void d(int index, int value) {
@@ -294,8 +272,7 @@ namespace nsoftware.core
 		}
 
 		public int p(int index) {
-			int value = this.mw.h(index, ibq31t.a("Rate"));
-			return value;
+			return this.mw.h(index, ibq31t.a("Rate"));
 		}
 
 		public void g(int index, int value) {
@@ -305,8 +282,7 @@ namespace nsoftware.core
 		}
 
 		public int n(int index) {
-			int value = this.mw.g(index, ibq31t.a("RatePercent"));
-			return value;
+			return this.mw.g(index, ibq31t.a("RatePercent"));
 		}
 
 		public void o(int index, ibq31t value) {
@@ -315,8 +291,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t y(int index) {
-			ibq31t value = this.mw.e(index, ibq31t.a("ServiceDate"));
-			return value;
+			return this.mw.e(index, ibq31t.a("ServiceDate"));
 		}
 
 		public void e(int index, int value) {
@@ -326,8 +301,7 @@ namespace nsoftware.core
 		}
 
 		public int r(int index) {
-			int value = this.mw.h(index, ibq31t.a("MarkupRate"));
-			return value;
+			return this.mw.h(index, ibq31t.a("MarkupRate"));
 		}
 
 		public void i(int index, int value) {
@@ -337,8 +311,7 @@ namespace nsoftware.core
 		}
 
 		public int t(int index) {
-			int value = this.mw.g(index, ibq31t.a("MarkupRatePercent"));
-			return value;
+			return this.mw.g(index, ibq31t.a("MarkupRatePercent"));
 		}
 
 		internal override void a(ibq31t listName, ibq31t field, ibq31t value, int index) {

@@ -63,8 +63,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t r() {
-			ibq31t result = this.addr1;
-			return result;
+			return this.addr1;
 		}
 
 		public void i(ibq31t value) {
@@ -74,8 +73,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t p() {
-			ibq31t result = this.addr2;
-			return result;
+			return this.addr2;
 		}
 
 		public void j(ibq31t value) {
@@ -85,8 +83,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t q() {
-			ibq31t result = this.addr3;
-			return result;
+			return this.addr3;
 		}
 
 		public void h(ibq31t value) {
@@ -96,8 +93,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t t() {
-			ibq31t result = this.addr4;
-			return result;
+			return this.addr4;
 		}
 
 		public void l(ibq31t value) {
@@ -107,8 +103,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t s() {
-			ibq31t result = this.city;
-			return result;
+			return this.city;
 		}
 
 		public void g(ibq31t value) {
@@ -118,8 +113,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t n() {
-			ibq31t result = this.state;
-			return result;
+			return this.state;
 		}
 
 		public void n(ibq31t value) {
@@ -129,8 +123,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t l() {
-			ibq31t result = this.postalCode;
-			return result;
+			return this.postalCode;
 		}
 
 		public void m(ibq31t value) {
@@ -140,8 +133,7 @@ namespace nsoftware.core
 		}
 
 		public ibq31t m() {
-			ibq31t result = this.country;
-			return result;
+			return this.country;
 		}
 
 		public void f(ibq31t xml) {
@@ -165,8 +157,7 @@ namespace nsoftware.core
 		}
 
 		internal override ibq31t e() {
-			ibq31t result = k();
-			return result;
+			return k();
 		}
 
 		internal void k(ibq31t xml) {
@@ -175,8 +166,7 @@ namespace nsoftware.core
 		}
 
 		internal ibq31t g() {
-			ibq31t result = k();
-			return result;
+			return k();
 		}
 
 		internal void d(ibq31t xml) {
@@ -398,18 +388,15 @@ namespace nsoftware.core
 				xml = ibq31t.a(xml, ibq31t.a(ibq31t.a(ibq31t.a("<Country>"), ibq31af.b(this.country)), ibq31t.a("</Country>")));
 			}
 
-			ibq31t result = xml;
-			return result;
+			return xml;
 		}
 
 		internal override ibq31t f() {
-			ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), i()), ibq31t.a("</")), ab()), ibq31t.a(">"));
-			return result;
+			return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), i()), ibq31t.a("</")), ab()), ibq31t.a(">"));
 		}
 
 		public ibq31t e(ibq31t value) {
-			ibq31t result = ibq31t.a("");
-			return result;
+			return ibq31t.a("");
 		}
 
 		public void j() {

@@ -21,29 +21,24 @@ internal abstract class ibq31c4 : ibq31s
 
 	internal ibq31t a1()
 	{
-		ibq31t openTags = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"),a()),ibq31t.a("AddRq><")),a()),ibq31t.a("Add>"));
-		return openTags;
+		return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"),a()),ibq31t.a("AddRq><")),a()),ibq31t.a("Add>"));
 	}
 	internal ibq31t a5()
 	{
-		ibq31t closeTags = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"),a()),ibq31t.a("Add></")),a()),ibq31t.a("AddRq>"));
-		return closeTags;
+		return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"),a()),ibq31t.a("Add></")),a()),ibq31t.a("AddRq>"));
 	}
 	internal ibq31t a7()
 	{
-		ibq31t openTags = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"),a()),ibq31t.a("ModRq><")),a()),ibq31t.a("Mod>"));
-		return openTags;
+		return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"),a()),ibq31t.a("ModRq><")),a()),ibq31t.a("Mod>"));
 	}
 	internal ibq31t ba()
 	{
-		ibq31t closeTags = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"),a()),ibq31t.a("Mod></")),a()),ibq31t.a("ModRq>"));
-		return closeTags;
+		return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("</"),a()),ibq31t.a("Mod></")),a()),ibq31t.a("ModRq>"));
 	}
 
 	public bool bb()
 	{
-		bool isCanadian = base.h.g("CA");
-		return isCanadian;
+		return base.h.g("CA");
 	}
 	public bool a2()
 	{
@@ -203,8 +198,7 @@ internal abstract class ibq31c4 : ibq31s
 
 	protected internal virtual ibq31t a(int operation, ibq31t openTags, ibq31t closeTags)
 	{
-		ibq31t request = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(be(),openTags),g(operation)),closeTags),bl());
-		return request;
+		return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(be(),openTags),g(operation)),closeTags),bl());
 	}
 
 	private bool HasIdField()
@@ -273,8 +267,7 @@ internal abstract class ibq31c4 : ibq31s
 
 	protected internal virtual bool z(ibq31t element)
 	{
-		bool matches = element.c(ibq31t.a(a()));
-		return matches;
+		return element.c(ibq31t.a(a()));
 	}
 
 	public virtual void ag(ibq31t data)

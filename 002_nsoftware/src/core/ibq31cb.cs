@@ -28,20 +28,17 @@ namespace nsoftware.core
 
 		internal override ibq31t a()
 		{
-			ibq31t rVal = (ibq31t.a("PurchaseOrder"));
-			return rVal;
+			return (ibq31t.a("PurchaseOrder"));
 		}
 
 		internal override int b()
 		{
-			int rVal = (21);
-			return rVal;
+			return (21);
 		}
 
 		internal override int c()
 		{
-			int rVal = (-1);
-			return rVal;
+			return (-1);
 		}
 
 		protected internal override void m()
@@ -105,14 +102,12 @@ namespace nsoftware.core
 
 		public ibq31t z()
 		{
-			ibq31t rVal = ux.a();
-			return rVal;
+			return ux.a();
 		}
 
 		public ibq31t g()
 		{
-			ibq31t rVal = vc.a();
-			return rVal;
+			return vc.a();
 		}
 
 		public void a(ibq31t value)
@@ -122,8 +117,7 @@ namespace nsoftware.core
 
 		public ibq31t o()
 		{
-			ibq31t rVal = vc.c();
-			return rVal;
+			return vc.c();
 		}
 
 		public void d(ibq31t value)
@@ -133,8 +127,7 @@ namespace nsoftware.core
 
 		public ibq31t d()
 		{
-			ibq31t rVal = vd.a();
-			return rVal;
+			return vd.a();
 		}
 
 		public void o(ibq31t value)
@@ -144,8 +137,7 @@ namespace nsoftware.core
 
 		public ibq31t t()
 		{
-			ibq31t rVal = vd.c();
-			return rVal;
+			return vd.c();
 		}
 
 		public void c(ibq31t value)
@@ -155,8 +147,7 @@ namespace nsoftware.core
 
 		public ibq31t r()
 		{
-			ibq31t rVal = ve.a();
-			return rVal;
+			return ve.a();
 		}
 
 		public void b(ibq31t value)
@@ -166,8 +157,7 @@ namespace nsoftware.core
 
 		public ibq31t k()
 		{
-			ibq31t rVal = vf.a();
-			return rVal;
+			return vf.a();
 		}
 
 		public void p(ibq31t value)
@@ -177,8 +167,7 @@ namespace nsoftware.core
 
 		public ibq31t u()
 		{
-			ibq31t rVal = vg.a();
-			return rVal;
+			return vg.a();
 		}
 
 		public void h(ibq31t value)
@@ -188,8 +177,7 @@ namespace nsoftware.core
 
 		public ibq31t aa()
 		{
-			ibq31t rVal = vh.a();
-			return rVal;
+			return vh.a();
 		}
 
 		public void i(ibq31t value)
@@ -199,8 +187,7 @@ namespace nsoftware.core
 
 		public ibq31t e()
 		{
-			ibq31t rVal = vi.g();
-			return rVal;
+			return vi.g();
 		}
 
 		public void j(ibq31t value)
@@ -210,8 +197,7 @@ namespace nsoftware.core
 
 		public ibq31t x()
 		{
-			ibq31t rVal = vj.g();
-			return rVal;
+			return vj.g();
 		}
 
 		public void l(ibq31t value)
@@ -221,8 +207,7 @@ namespace nsoftware.core
 
 		public ibq31t p()
 		{
-			ibq31t rVal = vk.a();
-			return rVal;
+			return vk.a();
 		}
 
 		public void m(ibq31t value)
@@ -232,8 +217,7 @@ namespace nsoftware.core
 
 		public ibq31t f()
 		{
-			ibq31t rVal = vk.c();
-			return rVal;
+			return vk.c();
 		}
 
 		public void f(ibq31t value)
@@ -243,14 +227,12 @@ namespace nsoftware.core
 
 		public int q()
 		{
-			int rVal = vl.a();
-			return rVal;
+			return vl.a();
 		}
 
 		public ibq31t ab()
 		{
-			ibq31t rVal = vm.a();
-			return rVal;
+			return vm.a();
 		}
 
 		public void n(ibq31t value)
@@ -260,8 +242,7 @@ namespace nsoftware.core
 
 		public ibq31t v()
 		{
-			ibq31t rVal = vn.a();
-			return rVal;
+			return vn.a();
 		}
 
 		public void g(ibq31t value)
@@ -271,8 +252,7 @@ namespace nsoftware.core
 
 		public bool ac()
 		{
-			bool rVal = vo.a();
-			return rVal;
+			return vo.a();
 		}
 
 		public void a(bool value)
@@ -282,8 +262,7 @@ namespace nsoftware.core
 
 		public ibq31t s()
 		{
-			ibq31t rVal = vp.a();
-			return rVal;
+			return vp.a();
 		}
 
 		public void k(ibq31t value)
@@ -293,8 +272,7 @@ namespace nsoftware.core
 
 		public ibq31t l()
 		{
-			ibq31t rVal = vp.c();
-			return rVal;
+			return vp.c();
 		}
 
 		public void e(ibq31t value)

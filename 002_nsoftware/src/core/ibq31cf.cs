@@ -33,22 +33,19 @@ namespace nsoftware.core {
     /// </summary>
     internal override ibq31t a() {
       // Tag name used as the aggregate's XML element stem.
-      ibq31t result = ibq31t.a("SalesOrder");
-      return result;
+      return ibq31t.a("SalesOrder");
     }
 
     /// <exclude />
     internal override int c() {
       // Returns -1 for this aggregate, while the vendor credit returns 11.
-      int result = -1;
-      return result;
+      return -1;
     }
 
     /// <exclude />
     internal override int b() {
       // Highest field index; w() sizes the field table to this plus one.
-      int result = 29;
-      return result;
+      return 29;
     }
 
     /// <exclude />
@@ -148,8 +145,7 @@ namespace nsoftware.core {
     /// </summary>
     public ibq31t d() {
       // Returns the purchase order number as text.
-      ibq31t result = wq.a();
-      return result;
+      return wq.a();
     }
 
     /// <exclude />
@@ -162,8 +158,7 @@ namespace nsoftware.core {
     /// </summary>
     public ibq31t g() {
       // Returns the terms value through c(), while k() returns it through a().
-      ibq31t result = wr.c();
-      return result;
+      return wr.c();
     }
 
     /// <exclude />
@@ -174,8 +169,7 @@ namespace nsoftware.core {
     /// <exclude />
     public ibq31t k() {
       // The other terms value; c() sets this one and a() sets the one g() returns.
-      ibq31t result = wr.a();
-      return result;
+      return wr.a();
     }
 
     /// <exclude />
@@ -188,8 +182,7 @@ namespace nsoftware.core {
     /// </summary>
     public int e() {
       // Amount is held as whole cents, so 12.34 reads back as 1234.
-      int result = ws.a();
-      return result;
+      return ws.a();
     }
 
     /// <summary>
@@ -197,16 +190,14 @@ namespace nsoftware.core {
     /// </summary>
     public bool f() {
       // Read from the order data; no setter is provided.
-      bool result = wp.a();
-      return result;
+      return wp.a();
     }
 
     /// <summary>
     ///   Indicates whether the sales order has been manually closed.
     /// </summary>
     public bool l() {
-      bool result = wo.a();
-      return result;
+      return wo.a();
     }
 
     /// <exclude />

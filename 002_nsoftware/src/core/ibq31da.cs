@@ -55,14 +55,12 @@ namespace nsoftware.core {
       // Splits minutes back, so 150 writes as PT2H30M.
       int hours = yu / 60;
       int minutes = yu - (60 * hours);
-      ibq31t result = ibq31t.a("PT" + hours + "H" + minutes + "M");
-      return result;
+      return ibq31t.a("PT" + hours + "H" + minutes + "M");
     }
 
     /// <exclude />
     internal override ibq31t f() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), e()), ibq31t.a("</")), ab()), ibq31t.a(">"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), e()), ibq31t.a("</")), ab()), ibq31t.a(">"));
     }
   }
 

@@ -28,8 +28,7 @@ namespace nsoftware.core
 
 		public ibq31t y()
 		{
-			ibq31t result = ox.a();
-			return result;
+			return ox.a();
 		}
 
 		public void c(ibq31t value)
@@ -39,8 +38,7 @@ namespace nsoftware.core
 
 		public ibq31t i()
 		{
-			ibq31t result = ox.c();
-			return result;
+			return ox.c();
 		}
 
 		public void d(ibq31t value)
@@ -50,8 +48,7 @@ namespace nsoftware.core
 
 		public ibq31t n()
 		{
-			ibq31t result = oy.a();
-			return result;
+			return oy.a();
 		}
 
 		public void e(ibq31t value)
@@ -61,8 +58,7 @@ namespace nsoftware.core
 
 		public ibq31t p()
 		{
-			ibq31t result = oz.a();
-			return result;
+			return oz.a();
 		}
 
 		public void t(ibq31t value)
@@ -72,8 +68,7 @@ namespace nsoftware.core
 
 		public ibq31t q()
 		{
-			ibq31t result = oz.c();
-			return result;
+			return oz.c();
 		}
 
 		public void v(ibq31t value)
@@ -83,8 +78,7 @@ namespace nsoftware.core
 
 		public bool l()
 		{
-			bool result = pa.a();
-			return result;
+			return pa.a();
 		}
 
 		public void a(bool value)

@@ -12,20 +12,17 @@ namespace nsoftware.core
 
 		internal override ibq31t a()
 		{
-			ibq31t rVal = (ibq31t.a("Invoice"));
-			return rVal;
+			return (ibq31t.a("Invoice"));
 		}
 
 		internal override int b()
 		{
-			int rVal = (33);
-			return rVal;
+			return (33);
 		}
 
 		internal override int c()
 		{
-			int rVal = (-1);
-			return rVal;
+			return (-1);
 		}
 
 		protected internal override void w()
@@ -95,20 +92,17 @@ namespace nsoftware.core
 
 		public int f()
 		{
-			int rVal = rz.a();
-			return rVal;
+			return rz.a();
 		}
 
 		public int d()
 		{
-			int rVal = sa.a();
-			return rVal;
+			return sa.a();
 		}
 
 		public bool e()
 		{
-			bool rVal = sb.a();
-			return rVal;
+			return sb.a();
 		}
 
 	}

@@ -33,8 +33,7 @@ namespace nsoftware.core {
 			}
 			// The shift is 12 bits while sum2 can reach 65520, so the two sums overlap. Different
 			// pairs can give the same result.
-			int checksum = (sum1 << 12) + sum2;
-			return checksum;
+			return (sum1 << 12) + sum2;
 		} // a()
 
 		internal static void a(ibq31t data, ibq31t expected) {

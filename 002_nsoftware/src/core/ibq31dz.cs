@@ -30,20 +30,17 @@ namespace nsoftware.core
 
 		internal override ibq31t a()
 		{
-			ibq31t rVal = (ibq31t.a("Estimate"));
-			return rVal;
+			return (ibq31t.a("Estimate"));
 		}
 
 		internal override int b()
 		{
-			int rVal = (23);
-			return rVal;
+			return (23);
 		}
 
 		internal override int c()
 		{
-			int rVal = (-1);
-			return rVal;
+			return (-1);
 		}
 
 		protected internal override void m()
@@ -125,14 +122,12 @@ namespace nsoftware.core
 
 		public ibq31t g()
 		{
-			ibq31t rVal = rd.a();
-			return rVal;
+			return rd.a();
 		}
 
 		public ibq31t ah()
 		{
-			ibq31t rVal = ri.a();
-			return rVal;
+			return ri.a();
 		}
 
 		public void o(ibq31t value)
@@ -142,8 +137,7 @@ namespace nsoftware.core
 
 		public ibq31t aa()
 		{
-			ibq31t rVal = ri.c();
-			return rVal;
+			return ri.c();
 		}
 
 		public void d(ibq31t value)
@@ -153,8 +147,7 @@ namespace nsoftware.core
 
 		public ibq31t u()
 		{
-			ibq31t rVal = rj.a();
-			return rVal;
+			return rj.a();
 		}
 
 		public void a(ibq31t value)
@@ -164,8 +157,7 @@ namespace nsoftware.core
 
 		public ibq31t k()
 		{
-			ibq31t rVal = rk.a();
-			return rVal;
+			return rk.a();
 		}
 
 		public void p(ibq31t value)
@@ -175,8 +167,7 @@ namespace nsoftware.core
 
 		public ibq31t d()
 		{
-			ibq31t rVal = rl.a();
-			return rVal;
+			return rl.a();
 		}
 
 		public void f(ibq31t value)
@@ -186,8 +177,7 @@ namespace nsoftware.core
 
 		public ibq31t r()
 		{
-			ibq31t rVal = rm.g();
-			return rVal;
+			return rm.g();
 		}
 
 		public void i(ibq31t value)
@@ -197,14 +187,12 @@ namespace nsoftware.core
 
 		public int t()
 		{
-			int rVal = rn.a();
-			return rVal;
+			return rn.a();
 		}
 
 		public ibq31t ac()
 		{
-			ibq31t rVal = ro.a();
-			return rVal;
+			return ro.a();
 		}
 
 		public void h(ibq31t value)
@@ -214,8 +202,7 @@ namespace nsoftware.core
 
 		public ibq31t e()
 		{
-			ibq31t rVal = ro.c();
-			return rVal;
+			return ro.c();
 		}
 
 		public void k(ibq31t value)
@@ -225,14 +212,12 @@ namespace nsoftware.core
 
 		public int l()
 		{
-			int rVal = rp.a();
-			return rVal;
+			return rp.a();
 		}
 
 		public ibq31t ab()
 		{
-			ibq31t rVal = rq.a();
-			return rVal;
+			return rq.a();
 		}
 
 		public void m(ibq31t value)
@@ -242,8 +227,7 @@ namespace nsoftware.core
 
 		public ibq31t f()
 		{
-			ibq31t rVal = rr.a();
-			return rVal;
+			return rr.a();
 		}
 
 		public void g(ibq31t value)
@@ -253,8 +237,7 @@ namespace nsoftware.core
 
 		public ibq31t z()
 		{
-			ibq31t rVal = rr.c();
-			return rVal;
+			return rr.c();
 		}
 
 		public void n(ibq31t value)
@@ -264,8 +247,7 @@ namespace nsoftware.core
 
 		public ibq31t q()
 		{
-			ibq31t rVal = rs.a();
-			return rVal;
+			return rs.a();
 		}
 
 		public void b(ibq31t value)
@@ -275,8 +257,7 @@ namespace nsoftware.core
 
 		public ibq31t s()
 		{
-			ibq31t rVal = rs.c();
-			return rVal;
+			return rs.c();
 		}
 
 		public void l(ibq31t value)
@@ -286,8 +267,7 @@ namespace nsoftware.core
 
 		public ibq31t p()
 		{
-			ibq31t rVal = rx.a();
-			return rVal;
+			return rx.a();
 		}
 
 		public void e(ibq31t value)
@@ -297,8 +277,7 @@ namespace nsoftware.core
 
 		public ibq31t o()
 		{
-			ibq31t rVal = ry.c();
-			return rVal;
+			return ry.c();
 		}
 
 		public void c(ibq31t value)
@@ -308,8 +287,7 @@ namespace nsoftware.core
 
 		public ibq31t v()
 		{
-			ibq31t rVal = ry.a();
-			return rVal;
+			return ry.a();
 		}
 
 		public void j(ibq31t value)
@@ -319,8 +297,7 @@ namespace nsoftware.core
 
 		public int x()
 		{
-			int rVal = rc.a();
-			return rVal;
+			return rc.a();
 		}
 
 	}

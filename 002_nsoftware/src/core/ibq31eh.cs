@@ -37,8 +37,7 @@ namespace nsoftware.core {
           words.a(parts[index].a().b());
         }
       }
-      ibq31t result = words.count == 0 ? ibq31t.a("") : words.a(0, words.count - 1);
-      return result;
+      return words.count == 0 ? ibq31t.a("") : words.a(0, words.count - 1);
     }
 
     /// <summary>

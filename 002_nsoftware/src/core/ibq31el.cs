@@ -74,14 +74,12 @@ namespace nsoftware.core
 
 		public ibq31t t()
 		{
-			ibq31t result = nx.a();
-			return result;
+			return nx.a();
 		}
 
 		public ibq31t ar()
 		{
-			ibq31t result = oc.a();
-			return result;
+			return oc.a();
 		}
 
 		public void g(ibq31t value)
@@ -91,8 +89,7 @@ namespace nsoftware.core
 
 		public ibq31t v()
 		{
-			ibq31t result = oc.c();
-			return result;
+			return oc.c();
 		}
 
 		public void k(ibq31t value)
@@ -102,8 +99,7 @@ namespace nsoftware.core
 
 		public ibq31t ab()
 		{
-			ibq31t result = oi.g();
-			return result;
+			return oi.g();
 		}
 
 		public void w(ibq31t value)
@@ -113,8 +109,7 @@ namespace nsoftware.core
 
 		public ibq31t aw()
 		{
-			ibq31t result = oh.g();
-			return result;
+			return oh.g();
 		}
 
 		public void j(ibq31t value)
@@ -124,8 +119,7 @@ namespace nsoftware.core
 
 		public ibq31t ak()
 		{
-			ibq31t result = op.a();
-			return result;
+			return op.a();
 		}
 
 		public void i(ibq31t value)
@@ -135,8 +129,7 @@ namespace nsoftware.core
 
 		public ibq31t al()
 		{
-			ibq31t result = op.c();
-			return result;
+			return op.c();
 		}
 
 		public void r(ibq31t value)
@@ -146,8 +139,7 @@ namespace nsoftware.core
 
 		public ibq31t aa()
 		{
-			ibq31t result = og.a();
-			return result;
+			return og.a();
 		}
 
 		public void n(ibq31t value)
@@ -157,8 +149,7 @@ namespace nsoftware.core
 
 		public bool u()
 		{
-			bool result = oq.a();
-			return result;
+			return oq.a();
 		}
 
 		public void b(bool value)
@@ -168,8 +159,7 @@ namespace nsoftware.core
 
 		public ibq31t aj()
 		{
-			ibq31t result = oo.a();
-			return result;
+			return oo.a();
 		}
 
 		public void o(ibq31t value)
@@ -179,8 +169,7 @@ namespace nsoftware.core
 
 		public ibq31t r()
 		{
-			ibq31t result = od.a();
-			return result;
+			return od.a();
 		}
 
 		public void m(ibq31t value)
@@ -190,8 +179,7 @@ namespace nsoftware.core
 
 		public ibq31t am()
 		{
-			ibq31t result = os.a();
-			return result;
+			return os.a();
 		}
 
 		public void x(ibq31t value)
@@ -201,8 +189,7 @@ namespace nsoftware.core
 
 		public ibq31t ap()
 		{
-			ibq31t result = os.c();
-			return result;
+			return os.c();
 		}
 
 		public void p(ibq31t value)
@@ -212,14 +199,12 @@ namespace nsoftware.core
 
 		public int ac()
 		{
-			int result = om.a();
-			return result;
+			return om.a();
 		}
 
 		public ibq31t z()
 		{
-			ibq31t result = of.a();
-			return result;
+			return of.a();
 		}
 
 		public void s(ibq31t value)
@@ -229,8 +214,7 @@ namespace nsoftware.core
 
 		public ibq31t x()
 		{
-			ibq31t result = oj.a();
-			return result;
+			return oj.a();
 		}
 
 		public void h(ibq31t value)
@@ -251,14 +235,12 @@ namespace nsoftware.core
 
 		public int s()
 		{
-			int result = ok.a();
-			return result;
+			return ok.a();
 		}
 
 		public ibq31t aq()
 		{
-			ibq31t result = ol.a();
-			return result;
+			return ol.a();
 		}
 
 		public void l(ibq31t value)
@@ -268,8 +250,7 @@ namespace nsoftware.core
 
 		public ibq31t av()
 		{
-			ibq31t result = ol.c();
-			return result;
+			return ol.c();
 		}
 
 		public void f(ibq31t value)
@@ -279,8 +260,7 @@ namespace nsoftware.core
 
 		public ibq31t ah()
 		{
-			ibq31t result = oe.a();
-			return result;
+			return oe.a();
 		}
 
 		public void q(ibq31t value)

@@ -29,16 +29,14 @@ namespace nsoftware.core {
     /// The FullName.
     /// </summary>
     internal ibq31t a() {
-      ibq31t result = fullName;
-      return result;
+      return fullName;
     }
 
     /// <summary>
     /// The ListID.
     /// </summary>
     internal ibq31t c() {
-      ibq31t result = listId;
-      return result;
+      return listId;
     }
 
     /// <summary>
@@ -113,14 +111,12 @@ namespace nsoftware.core {
 
     /// <exclude />
     internal override bool b() {
-      bool result = !listId.c(ibq31t.a(defaultValue)) || !fullName.c(ibq31t.a(defaultValue));
-      return result;
+      return !listId.c(ibq31t.a(defaultValue)) || !fullName.c(ibq31t.a(defaultValue));
     }
 
     /// <exclude />
     internal override ibq31t f() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), e()), ibq31t.a("</")), ab()), ibq31t.a(">"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a(ibq31t.a("<"), ab()), ibq31t.a(">")), e()), ibq31t.a("</")), ab()), ibq31t.a(">"));
     }
   }
 

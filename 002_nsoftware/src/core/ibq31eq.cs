@@ -24,22 +24,19 @@ namespace nsoftware.core
 
 		internal override ibq31t a()
 		{
-			ibq31t result = ibq31t.a("TimeTracking");
-			return result;
+			return ibq31t.a("TimeTracking");
 		}
 
 		/// <summary>No expense lines.</summary>
 		internal override int c()
 		{
-			int result = -1;
-			return result;
+			return -1;
 		}
 
 		/// <summary>No item lines.</summary>
 		internal override int b()
 		{
-			int result = -1;
-			return result;
+			return -1;
 		}
 
 		protected internal override void m()
@@ -87,14 +84,12 @@ namespace nsoftware.core
 
 		public ibq31t f()
 		{
-			ibq31t result = txnId.a();
-			return result;
+			return txnId.a();
 		}
 
 		public ibq31t d()
 		{
-			ibq31t result = employee.a();
-			return result;
+			return employee.a();
 		}
 
 		public void a(ibq31t value)
@@ -104,8 +99,7 @@ namespace nsoftware.core
 
 		public ibq31t u()
 		{
-			ibq31t result = employee.c();
-			return result;
+			return employee.c();
 		}
 
 		public void h(ibq31t value)
@@ -115,8 +109,7 @@ namespace nsoftware.core
 
 		public ibq31t t()
 		{
-			ibq31t result = customer.a();
-			return result;
+			return customer.a();
 		}
 
 		public void j(ibq31t value)
@@ -126,8 +119,7 @@ namespace nsoftware.core
 
 		public ibq31t q()
 		{
-			ibq31t result = customer.c();
-			return result;
+			return customer.c();
 		}
 
 		public void e(ibq31t value)
@@ -137,8 +129,7 @@ namespace nsoftware.core
 
 		public int s()
 		{
-			int result = duration.a();
-			return result;
+			return duration.a();
 		}
 
 		public void a(int value)
@@ -148,8 +139,7 @@ namespace nsoftware.core
 
 		public bool o()
 		{
-			bool result = isBillable.a();
-			return result;
+			return isBillable.a();
 		}
 
 		public void a(bool value)
@@ -159,14 +149,12 @@ namespace nsoftware.core
 
 		public bool r()
 		{
-			bool result = isBilled.a();
-			return result;
+			return isBilled.a();
 		}
 
 		public ibq31t k()
 		{
-			ibq31t result = notes.a();
-			return result;
+			return notes.a();
 		}
 
 		public void f(ibq31t value)
@@ -176,8 +164,7 @@ namespace nsoftware.core
 
 		public ibq31t p()
 		{
-			ibq31t result = payrollWageItem.a();
-			return result;
+			return payrollWageItem.a();
 		}
 
 		public void c(ibq31t value)
@@ -187,8 +174,7 @@ namespace nsoftware.core
 
 		public ibq31t e()
 		{
-			ibq31t result = payrollWageItem.c();
-			return result;
+			return payrollWageItem.c();
 		}
 
 		public void d(ibq31t value)
@@ -198,8 +184,7 @@ namespace nsoftware.core
 
 		public ibq31t v()
 		{
-			ibq31t result = serviceItem.a();
-			return result;
+			return serviceItem.a();
 		}
 
 		public void i(ibq31t value)
@@ -209,8 +194,7 @@ namespace nsoftware.core
 
 		public ibq31t l()
 		{
-			ibq31t result = serviceItem.c();
-			return result;
+			return serviceItem.c();
 		}
 
 		public void b(ibq31t value)
@@ -220,8 +204,7 @@ namespace nsoftware.core
 
 		public ibq31t g()
 		{
-			ibq31t result = txnDate.a();
-			return result;
+			return txnDate.a();
 		}
 
 		public void g(ibq31t value)

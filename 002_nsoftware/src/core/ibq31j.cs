@@ -55,34 +55,29 @@ namespace nsoftware.core {
 
     /// <exclude />
     protected internal override ibq31t a() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("<"), lineName), ibq31t.a("Add>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("<"), lineName), ibq31t.a("Add>"));
     }
 
     /// <exclude />
     protected internal override ibq31t c() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("</"), lineName), ibq31t.a("Add>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("</"), lineName), ibq31t.a("Add>"));
     }
 
     /// <exclude />
     protected internal override ibq31t i() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("<"), lineName), ibq31t.a("Mod>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("<"), lineName), ibq31t.a("Mod>"));
     }
 
     /// <exclude />
     protected internal override ibq31t h() {
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("</"), lineName), ibq31t.a("Mod>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("</"), lineName), ibq31t.a("Mod>"));
     }
 
     /// <summary>
     /// The line element read back: the Add form while importing an export, else the Ret form.
     /// </summary>
     internal override ibq31t g() {
-      ibq31t result = ibq31t.a(lineName, ibq31t.a(y() ? "Add" : "Ret"));
-      return result;
+      return ibq31t.a(lineName, ibq31t.a(y() ? "Add" : "Ret"));
     }
 
     /// <summary>
@@ -124,8 +119,7 @@ namespace nsoftware.core {
       if (!IsGroup(row)) {
         return base.OpenTag(row, mod);
       }
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("<"), groupName), ibq31t.a(mod ? "Mod>" : "Add>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("<"), groupName), ibq31t.a(mod ? "Mod>" : "Add>"));
     }
 
     /// <exclude />
@@ -133,8 +127,7 @@ namespace nsoftware.core {
       if (!IsGroup(row)) {
         return base.CloseTag(row, mod);
       }
-      ibq31t result = ibq31t.a(ibq31t.a(ibq31t.a("</"), groupName), ibq31t.a(mod ? "Mod>" : "Add>"));
-      return result;
+      return ibq31t.a(ibq31t.a(ibq31t.a("</"), groupName), ibq31t.a(mod ? "Mod>" : "Add>"));
     }
 
     /// <summary>

@@ -10,8 +10,7 @@ namespace nsoftware.core {
 		{
 			// Opening half of a query by ListID; the caller appends the ID and then the closing
 			// half from ai().
-			nsoftware.core.j2cs.ibq31t request = nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<"), a()), nsoftware.core.j2cs.ibq31t.a("QueryRq><ListID>"));
-			return request;
+			return nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<"), a()), nsoftware.core.j2cs.ibq31t.a("QueryRq><ListID>"));
 		}
 
 		internal override nsoftware.core.j2cs.ibq31t ai()
@@ -23,15 +22,13 @@ namespace nsoftware.core {
 				request = nsoftware.core.j2cs.ibq31t.a(request, nsoftware.core.j2cs.ibq31t.a("<OwnerID>0</OwnerID>"));
 			}
 			request = nsoftware.core.j2cs.ibq31t.a(request, nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("</"), a()), nsoftware.core.j2cs.ibq31t.a("QueryRq>")));
-			nsoftware.core.j2cs.ibq31t result = request;
-			return result;
+			return request;
 		}
 
 		internal virtual nsoftware.core.j2cs.ibq31t al()
 		{
 			// Opening half of a query by FullName; pairs with am(), which closes it.
-			nsoftware.core.j2cs.ibq31t request = nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<"), a()), nsoftware.core.j2cs.ibq31t.a("QueryRq><FullName>"));
-			return request;
+			return nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<"), a()), nsoftware.core.j2cs.ibq31t.a("QueryRq><FullName>"));
 		}
 
 		internal virtual nsoftware.core.j2cs.ibq31t am()
@@ -41,20 +38,17 @@ namespace nsoftware.core {
 				request = nsoftware.core.j2cs.ibq31t.a(request, nsoftware.core.j2cs.ibq31t.a("<OwnerID>0</OwnerID>"));
 			}
 			request = nsoftware.core.j2cs.ibq31t.a(request, nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("</"), a()), nsoftware.core.j2cs.ibq31t.a("QueryRq>")));
-			nsoftware.core.j2cs.ibq31t result = request;
-			return result;
+			return request;
 		}
 
 		internal override nsoftware.core.j2cs.ibq31t ae()
 		{
-			nsoftware.core.j2cs.ibq31t request = nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<ListDelRq><ListDelType>"), a()), nsoftware.core.j2cs.ibq31t.a("</ListDelType>"));
-			return request;
+			return nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<ListDelRq><ListDelType>"), a()), nsoftware.core.j2cs.ibq31t.a("</ListDelType>"));
 		}
 
 		internal override nsoftware.core.j2cs.ibq31t af()
 		{
-			nsoftware.core.j2cs.ibq31t request = nsoftware.core.j2cs.ibq31t.a("</ListDelRq>");
-			return request;
+			return nsoftware.core.j2cs.ibq31t.a("</ListDelRq>");
 		}
 
 		/// <summary>
@@ -63,8 +57,7 @@ namespace nsoftware.core {
 		/// </summary>
 		internal virtual nsoftware.core.j2cs.ibq31t s(nsoftware.core.j2cs.ibq31t name)
 		{
-			nsoftware.core.j2cs.ibq31t result = name;
-			return result;
+			return name;
 		}
 
 		public ibq31q(object owner) : base(owner)

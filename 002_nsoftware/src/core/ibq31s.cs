@@ -71,8 +71,7 @@ namespace nsoftware.core
         /// </summary>
         public bool aq(ibq31t version)
         {
-            bool supported = e(h, version);
-            return supported;
+            return e(h, version);
         }
 
         public bool bi()
@@ -132,8 +131,7 @@ namespace nsoftware.core
                 request = ibq31t.a(request, BuildSessionSignon());
             }
             request = ibq31t.a(request, OpeningTags());
-            ibq31t result = request;
-            return result;
+            return request;
         }
 
         /// <summary>
@@ -141,8 +139,7 @@ namespace nsoftware.core
         /// </summary>
         protected internal ibq31t bl()
         {
-            ibq31t tags = closingTags;
-            return tags;
+            return closingTags;
         }
 
         private bool debugTrace = false;
@@ -154,8 +151,7 @@ namespace nsoftware.core
 
         public bool bf()
         {
-            bool value = debugTrace;
-            return value;
+            return debugTrace;
         }
 
         private bool enforceMaxLength = true;
@@ -167,8 +163,7 @@ namespace nsoftware.core
 
         public bool bn()
         {
-            bool value = enforceMaxLength;
-            return value;
+            return enforceMaxLength;
         }
 
         public void at(ibq31t value)
@@ -251,8 +246,7 @@ namespace nsoftware.core
                     number = 0;
                 }
             }
-            int result = number;
-            return result;
+            return number;
         }
 
         /// <summary>
@@ -459,14 +453,12 @@ namespace nsoftware.core
         /// </summary>
         public ibq31t bp()
         {
-            ibq31t value = connectionString;
-            return value;
+            return connectionString;
         }
 
         public ibq31t bm()
         {
-            ibq31t value = h;
-            return value;
+            return h;
         }
 
         public virtual void aa(ibq31t version)
@@ -484,14 +476,12 @@ namespace nsoftware.core
         /// </summary>
         public ibq31t bg()
         {
-            ibq31t value = lg;
-            return value;
+            return lg;
         }
 
         public int bh()
         {
-            int value = connectionMode;
-            return value;
+            return connectionMode;
         }
 
         public void ah(int mode)
@@ -673,16 +663,14 @@ namespace nsoftware.core
             {
                 response = ibq31t.a("");
             }
-            ibq31t result = response;
-            return result;
+            return response;
         }
 
         protected internal ibq31t @as(ibq31t request)
         {
             ibq31t response = c(request, 0);
             bq();
-            ibq31t result = response;
-            return result;
+            return response;
         }
 
         /// <summary>
@@ -786,8 +774,7 @@ namespace nsoftware.core
             {
                 busy = false;
             }
-            ibq31t result = response;
-            return result;
+            return response;
         }
 
         private bool dialogMessagesEnabled = false;
@@ -848,8 +835,7 @@ namespace nsoftware.core
             signon = ibq31t.a(signon, ibq31t.a(ibq31t.a(ibq31t.a("<AppID>"), applicationId), ibq31t.a("</AppID>")));
             signon = ibq31t.a(signon, ibq31t.a("<AppVer>1.0</AppVer>"));
             signon = ibq31t.a(signon, ibq31t.a("</SignonTicketRq></SignonMsgsRq>"));
-            ibq31t result = signon;
-            return result;
+            return signon;
         }
 
         /// <summary>
@@ -874,8 +860,7 @@ namespace nsoftware.core
             signon = ibq31t.a(signon, ibq31t.a(ibq31t.a(ibq31t.a("<AppID>"), applicationId), ibq31t.a("</AppID>")));
             signon = ibq31t.a(signon, ibq31t.a("<AppVer>1.0</AppVer>"));
             signon = ibq31t.a(signon, ibq31t.a("</SignonDesktopRq></SignonMsgsRq>"));
-            ibq31t result = signon;
-            return result;
+            return signon;
         }
 
         /// <summary>

@@ -32,8 +32,7 @@ namespace nsoftware.core {
         internal ibq31ab w; // The opening balance for the vendor.
         
         internal override nsoftware.core.j2cs.ibq31t a() {
-            nsoftware.core.j2cs.ibq31t result = nsoftware.core.j2cs.ibq31t.a("Vendor");
-            return result;
+            return nsoftware.core.j2cs.ibq31t.a("Vendor");
         }
         
         protected internal override void m() {
@@ -125,14 +124,12 @@ namespace nsoftware.core {
         
         // Get the unique identifier for a vendor.
         public nsoftware.core.j2cs.ibq31t z() {
-            nsoftware.core.j2cs.ibq31t result = this.listId.a();
-            return result;
+            return this.listId.a();
         }
         
         // Get the first line of the name associated with the vendor.
         public nsoftware.core.j2cs.ibq31t e() {
-            nsoftware.core.j2cs.ibq31t result = this.name.a();
-            return result;
+            return this.name.a();
         }
         
         // Set the first line of the name associated with the vendor.
@@ -142,8 +139,7 @@ namespace nsoftware.core {
         
         // Get whether the vendor is active.
         public bool aa() {
-            bool result = this.isActive.a();
-            return result;
+            return this.isActive.a();
         }
         
         // Set whether the vendor is active.
@@ -153,8 +149,7 @@ namespace nsoftware.core {
         
         // Get the name of the company associated with the vendor.
         public nsoftware.core.j2cs.ibq31t v() {
-            nsoftware.core.j2cs.ibq31t result = this.companyName.a();
-            return result;
+            return this.companyName.a();
         }
         
         // Set the name of the company associated with the vendor.
@@ -166,8 +161,7 @@ namespace nsoftware.core {
         public nsoftware.core.j2cs.ibq31t f() {
             // This reads through the composite built from the contact and name fields rather than
             // a stored value of its own.
-            nsoftware.core.j2cs.ibq31t result = this.nameAndAddress.a();
-            return result;
+            return this.nameAndAddress.a();
         }
         
         // Set the name and address associated with the vendor.
@@ -177,8 +171,7 @@ namespace nsoftware.core {
         
         // Get the name of the alternative contact associated with the vendor.
         public nsoftware.core.j2cs.ibq31t b() {
-            nsoftware.core.j2cs.ibq31t result = this.altContact.a();
-            return result;
+            return this.altContact.a();
         }
         
         // Set the name of the alternative contact associated with the vendor.
@@ -188,8 +181,7 @@ namespace nsoftware.core {
         
         // Get the name by which the vendor should be addressed on a check.
         public nsoftware.core.j2cs.ibq31t l() {
-            nsoftware.core.j2cs.ibq31t result = this.nameOnCheck.a();
-            return result;
+            return this.nameOnCheck.a();
         }
         
         // Set the name by which the vendor should be addressed on a check.
@@ -199,8 +191,7 @@ namespace nsoftware.core {
         
         // Get the address associated with the vendor.
         public nsoftware.core.j2cs.ibq31t q() {
-            nsoftware.core.j2cs.ibq31t result = this.address.g();
-            return result;
+            return this.address.g();
         }
         
         // Set the address associated with the vendor.
@@ -210,8 +201,7 @@ namespace nsoftware.core {
         
         // Get the phone number for the associated vendor.
         public nsoftware.core.j2cs.ibq31t ac() {
-            nsoftware.core.j2cs.ibq31t result = this.phone.a();
-            return result;
+            return this.phone.a();
         }
         
         // Set the phone number for the associated vendor.
@@ -221,8 +211,7 @@ namespace nsoftware.core {
         
         // Get the alternative phone number for the vendor.
         public nsoftware.core.j2cs.ibq31t g() {
-            nsoftware.core.j2cs.ibq31t result = this.altPhone.a();
-            return result;
+            return this.altPhone.a();
         }
         
         // Set the alternative phone number for the vendor.
@@ -232,8 +221,7 @@ namespace nsoftware.core {
         
         // Get the fax number for the associated vendor.
         public nsoftware.core.j2cs.ibq31t ab() {
-            nsoftware.core.j2cs.ibq31t result = this.fax.a();
-            return result;
+            return this.fax.a();
         }
         
         // Set the fax number for the associated vendor.
@@ -243,8 +231,7 @@ namespace nsoftware.core {
         
         // Get the e-mail address for the vendor.
         public nsoftware.core.j2cs.ibq31t p() {
-            nsoftware.core.j2cs.ibq31t result = this.email.a();
-            return result;
+            return this.email.a();
         }
         
         // Set the e-mail address for the vendor.
@@ -254,14 +241,12 @@ namespace nsoftware.core {
         
         // Get the vendor's balance.
         public int r() {
-            int result = this.xx.a();
-            return result;
+            return this.xx.a();
         }
         
         // Get the tax identification number for the vendor.
         public nsoftware.core.j2cs.ibq31t c() {
-            nsoftware.core.j2cs.ibq31t result = this.taxIdentity.a();
-            return result;
+            return this.taxIdentity.a();
         }
         
         // Set the tax identification number for the vendor.
@@ -271,8 +256,7 @@ namespace nsoftware.core {
         
         // Get whether the vendor is eligible for the 1099 program.
         public bool d() {
-            bool result = this.eligibleFor1099.a();
-            return result;
+            return this.eligibleFor1099.a();
         }
         
         // Set whether the vendor is eligible for the 1099 program.
@@ -282,8 +266,7 @@ namespace nsoftware.core {
         
         // Get the account number associated with vendor.
         public nsoftware.core.j2cs.ibq31t x() {
-            nsoftware.core.j2cs.ibq31t result = this.accountNumber.a();
-            return result;
+            return this.accountNumber.a();
         }
         
         // Set the account number associated with vendor.
@@ -293,8 +276,7 @@ namespace nsoftware.core {
         
         // Get the credit limit associated with the vendor.
         public int o() {
-            int result = this.yb.a();
-            return result;
+            return this.yb.a();
         }
         
         // Set the credit limit associated with the vendor.
@@ -304,8 +286,7 @@ namespace nsoftware.core {
         
         // Get the value of the vendor type assigned to the vendor.
         public nsoftware.core.j2cs.ibq31t t() {
-            nsoftware.core.j2cs.ibq31t result = this.vendorType.a();
-            return result;
+            return this.vendorType.a();
         }
         
         // Set the value of the vendor type assigned to the vendor.
@@ -317,8 +298,7 @@ namespace nsoftware.core {
         public nsoftware.core.j2cs.ibq31t u() {
             // vendorType and terms each expose two values, read through a() and c() and written
             // through d() and a(); the paired getters and setters must use the matching call.
-            nsoftware.core.j2cs.ibq31t result = this.vendorType.c();
-            return result;
+            return this.vendorType.c();
         }
         
         // Set the vendor type assigned to the vendor.
@@ -328,8 +308,7 @@ namespace nsoftware.core {
         
         // Get the value of the terms specified for the vendor.
         public nsoftware.core.j2cs.ibq31t s() {
-            nsoftware.core.j2cs.ibq31t result = this.terms.a();
-            return result;
+            return this.terms.a();
         }
         
         // Set the value of the terms specified for the vendor.
@@ -339,8 +318,7 @@ namespace nsoftware.core {
         
         // Get the terms specified for the vendor.
         public nsoftware.core.j2cs.ibq31t k() {
-            nsoftware.core.j2cs.ibq31t result = this.terms.c();
-            return result;
+            return this.terms.c();
         }
         
         // Set the terms specified for the vendor.
@@ -416,8 +394,7 @@ namespace nsoftware.core {
                 A_0++;
                 joined = nsoftware.core.j2cs.ibq31t.a(joined, nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(" "), this.words[A_0]));
             }
-            nsoftware.core.j2cs.ibq31t result = joined;
-            return result;
+            return joined;
         }
     }
 
@@ -490,21 +467,18 @@ namespace nsoftware.core {
         }
         
         internal nsoftware.core.j2cs.ibq31t a() {
-            nsoftware.core.j2cs.ibq31t result = this.fieldValue;
-            return result;
+            return this.fieldValue;
         }
         
         internal override nsoftware.core.j2cs.ibq31t e() {
-            nsoftware.core.j2cs.ibq31t result = this.fieldValue;
-            return result;
+            return this.fieldValue;
         }
         
         /// <summary>
         /// True whenever the current value differs from the default.
         /// </summary>
         internal override bool b() {
-            bool result = !this.fieldValue.c(nsoftware.core.j2cs.ibq31t.a(this.defaultValue));
-            return result;
+            return !this.fieldValue.c(nsoftware.core.j2cs.ibq31t.a(this.defaultValue));
         }
         
         /// <summary>
@@ -512,8 +486,7 @@ namespace nsoftware.core {
         /// and the value passed through ibq31af.b between them.
         /// </summary>
         internal override nsoftware.core.j2cs.ibq31t f() {
-            nsoftware.core.j2cs.ibq31t result = nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<"), this.ab()), nsoftware.core.j2cs.ibq31t.a(">")), ibq31af.b(this.fieldValue)), nsoftware.core.j2cs.ibq31t.a("</")), this.ab()), nsoftware.core.j2cs.ibq31t.a(">"));
-            return result;
+            return nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a(nsoftware.core.j2cs.ibq31t.a("<"), this.ab()), nsoftware.core.j2cs.ibq31t.a(">")), ibq31af.b(this.fieldValue)), nsoftware.core.j2cs.ibq31t.a("</")), this.ab()), nsoftware.core.j2cs.ibq31t.a(">"));
         }
     }
 
