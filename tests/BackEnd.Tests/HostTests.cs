@@ -147,11 +147,13 @@ namespace BackEnd.Tests
             Assert.Equal(851, Assert.Throws<ibq31ej>(() => local.bo()).b());
 
             var online = new ibq31bd(new HostSink(), new HostSink());
-            online.ar(S("ApplicationId=\"app-1\" QBOESessionTicket=\"pre-1\" QBOEConnectionTicket=\"conn-1\""));
+            online.ar(S("ApplicationId=\"app-1\" QBOESessionTicket=\"pre-1\" QBOEConnectionTicket=\"conn-1\" QBOEFinalSessionTicket=\"old\" ApplicationName=\"Ada's books\""));
+            online.aa(S("2.0"));
             online.c(S("qboeposturl"), S(host.Url));
             online.c(S("qboeloginurl"), S(host.Url + "login"));
             online.bo();
-            Assert.Contains("QBOEFinalSessionTicket=\"T", T(online.bp()));
+            Assert.Matches("^ApplicationId=\"app-1\" QBOESessionTicket=\"pre-1\" QBOEConnectionTicket=\"conn-1\"  ApplicationName=\"Ada's books\" QBOEFinalSessionTicket=\"T[^\"]+\"$", T(online.bp()));
+            Assert.Equal("3.0", T(online.bm()));
             online.y(S("Online " + Guid.NewGuid().ToString("N").Substring(0, 6)));
             online.an();
             Assert.NotEqual("", T(online.f()));
@@ -315,6 +317,10 @@ namespace BackEnd.Tests
             added.E.f(0, 12500);
             added.E.r(1, S("Travel"));
             added.E.f(1, 2550);
+            if (kind == "SalesOrder")
+            {
+                Assert.Equal(999, Assert.Throws<ibq31ej>(() => added.E.aa(S("2.0"))).b());
+            }
             RoundTrip(added, SalesTxn(kind), 15050, read =>
             {
                 Assert.Equal(2, read.E.ax());
@@ -483,6 +489,11 @@ namespace BackEnd.Tests
             read.b(S("Loyalty"), S("Silver"));
             customer.ae(customer.f());
             Assert.Equal("Silver", T(customer.af(S("Loyalty"))));
+            var byId = Engine(s => new ibq31bd(s, s), "3.0");
+            byId.c(S("ro-Id"), customer.f());
+            byId.b(S("Tier"), S("Gold"));
+            read.ae(customer.f());
+            Assert.Equal("Gold", T(read.af(S("Tier"))));
 
             Assert.Equal("", T(customer.an(S(added))));
             customer.d(S("555-0303"));

@@ -21,14 +21,14 @@ namespace nsoftware.core {
 	    /// finalizer relies on this.
 	    /// </summary>
 	    internal void Release() {
-		    if(providerHandle != IntPtr.Zero) {
-			    SecurityInterop.CryptReleaseContext(providerHandle, 0);
-			    providerHandle = IntPtr.Zero;
-		    }
-		
 		    if(keyHandle != IntPtr.Zero) {
 			    SecurityInterop.CryptDestroyKey(keyHandle);
 			    keyHandle = IntPtr.Zero;
+		    }
+		
+		    if(providerHandle != IntPtr.Zero) {
+			    SecurityInterop.CryptReleaseContext(providerHandle, 0);
+			    providerHandle = IntPtr.Zero;
 		    }
 	    }
 	

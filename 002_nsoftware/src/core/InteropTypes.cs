@@ -87,7 +87,7 @@ namespace nsoftware.core
 
 	/// <summary>
 	/// Callbacks for connection, transfer, redirect and server-authentication events. The
-	/// OnRedirect accept array lets a handler return its decision.
+	/// OnRedirect and OnServerAuthentication arrays let a handler return its decision.
 	/// </summary>
 	internal interface IHttpEvents
 	{
@@ -110,9 +110,9 @@ namespace nsoftware.core
 		void OnRedirect(j2cs.ibq31t location, bool[] accept);
 
 		/// <summary>
-		/// Here accepted is passed by value, so a handler's change to it is not seen by the caller.
+		/// The handler writes accepted[0] to return its decision, as OnRedirect does.
 		/// </summary>
-		void OnServerAuthentication(j2cs.ibq31t certificate, j2cs.ibq31t subject, j2cs.ibq31t issuer, j2cs.ibq31t status, j2cs.ibq31t details, bool accepted);
+		void OnServerAuthentication(j2cs.ibq31t certificate, j2cs.ibq31t subject, j2cs.ibq31t issuer, j2cs.ibq31t status, j2cs.ibq31t details, bool[] accepted);
 
 		void OnEndTransfer(int direction);
 

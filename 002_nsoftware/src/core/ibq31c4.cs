@@ -60,6 +60,8 @@ internal abstract class ibq31c4 : ibq31s
 		importAttributeValues = new ibq31b();
 		d = new ibq31b();
 		e = new ibq31b();
+		lm = new ibq31b();
+		ln = new ibq31b();
 		appendAfterFields = new ibq31b();
 		appendAfterValues = new ibq31b();
 	}

@@ -25,7 +25,7 @@ namespace nsoftware.core
             accept[0] = true;
         }
 
-        public void OnServerAuthentication(ibq31t certificate, ibq31t subject, ibq31t issuer, ibq31t status, ibq31t details, bool accepted) { }
+        public void OnServerAuthentication(ibq31t certificate, ibq31t subject, ibq31t issuer, ibq31t status, ibq31t details, bool[] accepted) { }
 
         public void OnEndTransfer(int direction) { }
 

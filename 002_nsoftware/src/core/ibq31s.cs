@@ -332,7 +332,7 @@ namespace nsoftware.core
                 {
                     int singleQuote = connectionString.a("'", fieldIndex);
                     int doubleQuote = connectionString.a("\"", fieldIndex);
-                    if (singleQuote != -1)
+                    if (singleQuote != -1 && (doubleQuote == -1 || singleQuote < doubleQuote))
                     {
                         int closingQuote = connectionString.a("'", singleQuote + 1);
                         remaining = ibq31t.a(connectionString.a(0, fieldIndex));
@@ -377,7 +377,6 @@ namespace nsoftware.core
                 if (connectionString.f("QBConnectionTicket") != -1)
                 {
                     br();
-                    return;
                 }
             }
             if (newString.c("interrupt"))
@@ -719,7 +718,7 @@ namespace nsoftware.core
                 {
                     ObtainFinalSessionTicket();
                 }
-                if (bm().f("CA") != -1 && bm().f("UK") != -1 && bm().f("OZ") != -1 && !aq(ibq31t.a("3.0")))
+                if (bm().f("CA") == -1 && bm().f("UK") == -1 && bm().f("OZ") == -1 && !aq(ibq31t.a("3.0")))
                 {
                     aa(ibq31t.a("3.0"));
                 }
