@@ -769,10 +769,6 @@ internal abstract class ibq31c4 : ibq31s
 
 	public ibq31t af(ibq31t name)
 	{
-		if (lm == null)
-		{
-			return ibq31t.a("");
-		}
 		for (int index = 0; index < lm.c(); index++)
 		{
 			ibq31t current = (ibq31t) lm.e(index);

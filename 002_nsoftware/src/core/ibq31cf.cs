@@ -131,8 +131,8 @@ namespace nsoftware.core {
 
     /// <exclude />
     public override void aa(ibq31t A_0) {
-      // Rejects a version string that contains "1." or "2.0".
-      if (A_0.f("1.") != -1 || A_0.f("2.0") != -1) {
+      // Rejects a version that the shared version rule places below 2.1.
+      if (!e(A_0, ibq31t.a("2.1"))) {
         throw new ibq31ej(999,
           ibq31t.a("The SalesOrder component requires that QBXMLVersion be 2.1 or higher."));
       }
